@@ -1,0 +1,39 @@
+using System.Runtime.InteropServices;
+
+namespace Interpreter
+{
+	public abstract class ISeriesLink : PTCBoardLink
+	{
+		unsafe PrivoVan32.ISeries *iseries;
+		
+		public override void InitializeDeviceSpecificWires()
+		{					
+		}
+
+		unsafe public override void SetHardware(PrivoVan32.PTCHardware *device)
+		{
+			iseries = (PrivoVan32.ISeries *) device;			
+			
+			base.SetHardware(device);
+		}
+
+		/// <summary>
+		/// Always reports false, whatever wires are attached.
+		/// </summary>
+		[return : MarshalAs(UnmanagedType.U1)]
+		public override bool WiresSatisfied()
+		{
+			bool isSatisfied = false;
+
+			return isSatisfied;
+		}
+
+		/// <summary>
+		/// Sets only the name; wires are created later through InitializeWires.
+		/// </summary>
+		public ISeriesLink(string name)
+		{
+			_name = name;
+		}
+	}
+}

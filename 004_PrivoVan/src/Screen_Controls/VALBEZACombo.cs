@@ -1,0 +1,106 @@
+using System;
+using System.Windows.Forms;
+
+namespace PrivoVan.Screen_Controls
+{
+    /// <summary>
+    /// Summary description for valbezaCombo.
+    /// </summary>
+    /// 
+
+
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    [System.ComponentModel.ToolboxItem(true)]
+    public class valbezaCombo : System.Windows.Forms.ComboBox
+    {
+        private bool textChanged;
+        private string _previousText;
+
+        /// <summary>
+        /// Tells subscribers whether the last event came from a list pick (true) or from typed text
+        /// committed by key or focus loss (false).
+        /// </summary>
+        private bool _selectedIndexChanged;
+
+        private UserChange afs;
+
+        public event UserChange UserChangeEvent { add => afs += value; remove => afs -= value; }
+
+        [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+        public delegate void UserChange();
+
+        public string previousText
+        {
+            get => _previousText;
+        }
+
+        public bool selectedIndexChanged
+        {
+            get => _selectedIndexChanged;
+        }
+
+        public valbezaCombo()
+        {
+            textChanged = false;
+
+            TextChanged += new System.EventHandler(this.valbezaCombo_TextChanged);
+            this.SelectedIndexChanged += new System.EventHandler(this.valbezaCombo_SelectedIndexChanged);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.valbezaCombo_KeyDown);
+            this.Leave += new System.EventHandler(this.valbezaCombo_Leave);
+        }
+
+        private void valbezaCombo_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            _selectedIndexChanged = true;
+
+            if (afs != null)
+            {
+                afs();
+            }
+
+            // Cleared after a pick so the following Leave does not raise a second event for the
+            // same change.
+            textChanged = false;
+        }
+
+        private void valbezaCombo_TextChanged(object sender, System.EventArgs e)
+        {
+            textChanged = true;
+        }
+
+        private void valbezaCombo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            // Return or Tab always raises the event, even when the text is unchanged.
+            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
+            {
+                _selectedIndexChanged = false;
+
+                if (afs != null)
+                {
+                    afs();
+                }
+
+                textChanged = false;
+            }
+        }
+
+        private void valbezaCombo_Leave(object sender, System.EventArgs e)
+        {
+            // Raises the event only if text was typed since the last event.
+            if (textChanged)
+            {
+                _selectedIndexChanged = false;
+                if (afs != null)
+                {
+                    afs();
+                }
+                textChanged = false;
+            }
+        }
+
+        public void ValidateUserChange()
+        {
+            _previousText = SelectedText;
+        }
+    }
+}

@@ -1,0 +1,552 @@
+using System;
+using System.ComponentModel;
+using System.Text;
+using System.Xml;
+using System.Windows.Forms;
+using System.Collections.Generic;
+
+namespace PrivoVan
+{
+    /// <summary>
+    /// Driver for the E1223 board. It holds nine wires (0-8) set up by the base constructor, and
+    /// sends its commands as explicit BS messages.
+    /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public class VALBEZA_E1223Board : VALBEZABoard
+    {
+        [System.Runtime.InteropServices.ComVisible(false)]
+        public delegate void DataIn(VALBEZABoard.ErrorCodes errorCode, float data);
+        [System.Runtime.InteropServices.ComVisible(false)]
+        public delegate void GetValueDelegate(DeviceValue value);
+        [System.Runtime.InteropServices.ComVisible(false)]
+        public delegate void GetConfigurationDelegate(DeviceConfiguration configuration);
+        [System.Runtime.InteropServices.ComVisible(false)]
+        public delegate void GetCalibrationDelegate(DeviceCalibration calibration);
+        [System.Runtime.InteropServices.ComVisible(false)]
+        public delegate void GetOutputDelegate(DeviceOutput output);
+
+        public event GetValueDelegate DeviceValueIn;
+        public event GetConfigurationDelegate DeviceConfigurationIn;
+        public event GetCalibrationDelegate DeviceCalibrationIn;
+        public event GetOutputDelegate DeviceOutputIn;
+        public event DataIn ExternalBiasIn;
+        public event CommandReceived SetExternalBiasIn;
+        public event CommandReceived SetExternalBiasMaxIn;
+        public event CommandReceived CalibrateIn;
+        public event CommandReceived CalibrationRcl;
+        public event CommandReceived SetPeriodIn;
+
+        #region Fields          
+        /// <summary>
+        /// Calibration structure, accessed via GetCalibration delegate
+        /// </summary>
+        public struct DeviceCalibration
+        {
+            /// <summary>
+            /// True if gain value for range is valid
+            /// </summary>
+            public bool[] validGains;
+            /// <summary>
+            /// True if offset value for range is valid
+            /// </summary>
+            public bool[] validOffsets;
+            /// <summary>
+            /// One per range, Gain = (measured range / known range)
+            /// </summary>
+            public float[] gain;
+            /// <summary>
+            /// [2,16], where 0 < range < 16 and zero[0] = gate off and zero[1] = gate on
+            /// </summary>
+            public float[,] zero;
+        }
+        private DeviceCalibration _calibration;
+        [Browsable(false)]
+        public DeviceCalibration calibration
+        {
+            get { return _calibration; }
+        }
+
+        /// <summary>
+        /// Regional configuration parameters, accessed via GetConfiguration delegate
+        /// </summary>
+        public struct DeviceConfiguration
+        {
+            public short externalBiasMax;
+        }
+        private DeviceConfiguration _configuration;
+        [Browsable(false)]
+        public DeviceConfiguration configuration
+        {
+            get { return _configuration; }
+        }
+
+        /// <summary>
+        /// Output structure, accessed via GetOutput delegate
+        /// </summary>
+        public struct DeviceOutput
+        {
+            public float period;
+            public float range;
+            public byte rangeIndex;
+            public bool rangeAuto;
+            public float triggerDelay;
+            public uint triggerPoints;
+            public bool triggerPolarity;
+            public byte triggerSource;
+            public byte dataPoints;
+            public byte calibrationSource;
+            public Int16 externalBias;
+            public bool relayActuated;
+        }
+        private DeviceOutput _output;
+        [Browsable(false)]
+        public DeviceOutput output
+        {
+            get { return _output; }
+        }
+
+        /// <summary>
+        /// Device current data, accessed via GetOutput delegate
+        /// </summary>
+        public struct DeviceDataOut
+        {
+            public DeviceDigital digital;
+            public byte range;
+            public bool[] overRange;
+            public float[] data;
+        }
+
+        /// <summary>
+        /// Digital byte structure describes different states of the device
+        /// </summary>
+        public struct DeviceDigital
+        {
+            public bool measuring;
+            public bool triggering;
+            public bool calibrated;
+            public bool hvEnable;
+            public bool gate;
+            public bool actuatorA;
+            public bool actuatorB;
+            public bool autorange;
+        }
+
+        public struct DeviceDataIn
+        {
+            public byte reserved1;
+            public byte reserved2;
+        }
+
+        private DeviceValue _value;
+        [Browsable(false)]
+        public DeviceValue value
+        {
+            get { return _value; }
+        }
+
+        private bool _Calibrated = false;
+        [Browsable(false)]
+        public bool Calibrated
+        {
+            get { return _Calibrated; }
+        }
+
+        public struct DeviceValue
+        {
+            public float[] range;
+            public DeviceJumper jumper;
+            public Int16 maxExternalHV;
+        }
+
+        public struct DeviceJumper
+        {
+            public bool sw1;
+            public bool sw2;
+            public byte hvExternal;
+            public byte hvExternalNeg;
+            public byte range;
+        }
+
+        /// <summary>
+        /// The codes follow on from ACTUATERELAY = 1, so CALIBRATIONINTERNAL is 2 and so on up to
+        /// FETCHEXTERNAL at 13. Inserting or reordering a member shifts every later code sent to
+        /// the board.
+        /// </summary>
+        public enum StandardBSMessageCodes : int
+        {
+            ACTUATERELAY = 1,
+            CALIBRATIONINTERNAL, // auto self calibration
+            CALIBRATIONSOURCE,
+            CALIBRATIONRCL,
+            CALIBRATIONSAVE,
+            CONFIGUREGATEEXTERNALPOLARITY,
+            CONFIGUREGATEINTERNALPERIOD,
+            CONFIGUREGATEINTERNALRANGE,
+            CONFIGUREHIVOLTAGEEXTERNALMAXVALUE,
+            CONFIGUREHIVOLTAGEEXTERNALVOLTS,
+            FETCHCURRENT,
+            FETCHDIGITAL, 
+            FETCHEXTERNAL
+        }
+
+        public enum TriggerSources : int
+        {
+            TRIGGERSOURCEINTERNAL = 1,
+            TRIGGERSOURCETRIGGERED = 2,
+            TRIGGERSOURCEMESSAGE = 3
+        }
+        #endregion
+
+        /// <summary>
+        /// Constructor, calls base constructor to set board parameters, n receives 9.
+        /// </summary>
+        public VALBEZA_E1223Board()
+            : base(9)
+        {
+            DeviceType = PSIDeviceTypes.DEVICE_TYPE_E1223;
+            // The diagnostic UI is only created when DiagnosticMode is already set at construction
+            // time.
+            if (DiagnosticMode) UI = new VALBEZA_E1223BoardUI(this);
+            IOMode = IOModes.SINGLE;
+        }
+
+        public override void LoadXML(XmlNode loopNode)
+        {
+            // The board stores no settings of its own in XML, so loading is a no-op.
+            return; // nothing to do
+        }
+
+        /// <summary>
+        /// Only type, name and address are written. Name and Address are concatenated as they
+        /// stand, with no XML escaping.
+        /// </summary>
+        public override string SaveXML()
+        {
+            string saveString = "\t<board>\n";
+            saveString += "\t<type>E1223</type>\n";
+            saveString += "\t<name>" + Name.ToString() + "</name>\n";
+            saveString += "\t<address>" + Address.ToString() + "</address>\n";
+            saveString += "\t</board>\n";
+            return saveString;
+        }
+
+        [System.ComponentModel.Category("Current Readback Channels")]
+        public ReadbackChannel Channel1
+        {
+            get
+            {
+                // Wires 0-3 are current readbacks, wire 4 is integration time and wires 5-8 are
+                // command channels. Each getter casts, so a wire of another type set through the
+                // base throws InvalidCastException here.
+                return (ReadbackChannel)wires[0];
+            }
+            set
+            {
+                wires[0] = value;
+            }
+        }
+
+        [System.ComponentModel.Category("Current Readback Channels")]
+        public ReadbackChannel Channel2
+        {
+            get
+            {
+                return (ReadbackChannel)wires[1];
+            }
+            set
+            {
+                wires[1] = value;
+            }
+        }
+
+        [System.ComponentModel.Category("Current Readback Channels")]
+        public ReadbackChannel Channel3
+        {
+            get
+            {
+                return (ReadbackChannel)wires[2];
+            }
+            set
+            {
+                wires[2] = value;
+            }
+        }
+
+        [System.ComponentModel.Category("Current Readback Channels")]
+        public ReadbackChannel Channel4
+        {
+            get
+            {
+                return (ReadbackChannel)wires[3];
+            }
+            set
+            {
+                wires[3] = value;
+            }
+        }
+
+        [System.ComponentModel.Category("Current Readback Channels")]
+        public ReadbackChannel IntegrationTime
+        {
+            get
+            {
+                return (ReadbackChannel)wires[4];
+            }
+            set
+            {
+                wires[4] = value;
+            }
+        }
+
+        [System.ComponentModel.Category("Command Channels")]
+        public CommandChannel Range
+        {
+            get
+            {
+                return (CommandChannel)wires[5];
+            }
+            set
+            {
+                wires[5] = value;
+            }
+        }
+
+        [System.ComponentModel.Category("Command Channels")]
+        public CommandChannel GateTime
+        {
+            get
+            {
+                return (CommandChannel)wires[6];
+            }
+            set
+            {
+                wires[6] = value;
+            }
+        }
+
+        [System.ComponentModel.Category("Command Channels")]
+        public CommandChannel SignalBias
+        {
+            get
+            {
+                return (CommandChannel)wires[7];
+            }
+            set
+            {
+                wires[7] = value;
+            }
+        }
+
+        [System.ComponentModel.Category("Command Channels")]
+        public CommandChannel ExternalBias
+        {
+            get
+            {
+                return (CommandChannel)wires[8];
+            }
+            set
+            {
+                wires[8] = value;
+            }
+        }
+
+
+        #region VALBEZABoard Implementation
+        /// <summary>
+        /// Transport results need no board-specific handling, so these overrides do nothing.
+        /// </summary>
+        protected override void TimeoutErrorBS()
+        {            
+        }
+
+        protected override void EchoErrorBS()
+        {            
+        }
+
+        protected override void ChecksumErrorBS()
+        {
+        }
+
+        protected override void MessageSuccessBS()
+        {
+        }
+        #endregion
+
+        #region VALBEZADevice Implementation
+        /// <summary>
+        /// Writes through wires are accepted and ignored; hardware changes go only through the
+        /// command methods below.
+        /// </summary>
+        public override bool setValue(int wire, DataType data)
+        {
+            return true;
+        }
+
+
+        #endregion
+        #region Commands
+        /// <summary>
+        /// These constants are not used by the commands in this class.
+        /// </summary>
+        public const int CHANNEL_COUNT = 1;
+        /// <summary>
+        /// This matches the 16 ranges described for the calibration zero table.
+        /// </summary>
+        public const int RANGE_COUNT = 16;
+
+        public void CalibrationSource(byte source, bool background, PSIMessagePriority priority)
+        {
+            const int ID = (int)StandardBSMessageCodes.CALIBRATIONSOURCE;
+            // Single-byte arguments go out as a two-byte payload with the second byte always zero.
+            byte[] buffer = { source, 0 };
+            SendExplicitMessageBS((byte)ID, buffer, background, ((StandardBSMessageCodes)ID).ToString(), priority);
+        }
+
+        public void Calibrate(bool runRoutine, bool background, PSIMessagePriority priority)
+        {
+            const int ID = (int)StandardBSMessageCodes.CALIBRATIONINTERNAL;
+            // The flag is inverted on the wire: runRoutine true sends 0 and false sends 1.
+            byte[] buffer = { Convert.ToByte(!runRoutine), 0 };
+            SendExplicitMessageBS((byte)ID, buffer, background, ((StandardBSMessageCodes)ID).ToString(), priority);
+        }
+
+        public void SaveCalibration(bool background, PSIMessagePriority priority)
+        {
+            const int ID = (int)StandardBSMessageCodes.CALIBRATIONSAVE;
+            // A zeroed two-byte payload; the command code alone selects the action.
+            byte[] buffer = new byte[2];
+            SendExplicitMessageBS((byte)ID, buffer, background, ((StandardBSMessageCodes)ID).ToString(), priority);
+        }
+
+        public void RecallCalibration(bool background, PSIMessagePriority priority)
+        {
+            const int ID = (int)StandardBSMessageCodes.CALIBRATIONRCL;
+            // A zeroed two-byte payload; the command code alone selects the action.
+            byte[] buffer = new byte[2];
+            SendExplicitMessageBS((byte)ID, buffer, background, ((StandardBSMessageCodes)ID).ToString(), priority);
+        }
+
+        public void SetRange(byte range, bool background, PSIMessagePriority priority)
+        {
+            const int ID = (int)StandardBSMessageCodes.CONFIGUREGATEINTERNALRANGE;
+            byte[] buffer = { range, 0 };
+            SendExplicitMessageBS((byte)ID, buffer, background, ((StandardBSMessageCodes)ID).ToString(), priority);
+        }
+
+        public void SetPeriod(float time, bool background, PSIMessagePriority priority)
+        {
+            const int ID = (int)StandardBSMessageCodes.CONFIGUREGATEINTERNALPERIOD;
+            // The payload is the 4 raw bytes of the float, with no trailing pad byte unlike the
+            // byte-sized commands.
+            SendExplicitMessageBS((byte)ID, BitConverter.GetBytes(time), background, ((StandardBSMessageCodes)ID).ToString(), priority);
+        }
+
+        /// <summary>
+        /// Every incoming message type is ignored, so the structures and events in this class are
+        /// never filled or raised here.
+        /// </summary>
+        protected  override void ProcessIOResponse(VALBEZALoopInMessage IOmessage)
+        {
+            return;  // no Io commands are valid
+        }
+
+        protected override void ProcessBoardValue(VALBEZALoopInMessage value)
+        {
+            return; // no Value commands are valid
+        }
+
+        protected override void ProcessBoardOutput(VALBEZALoopInMessage output)
+        {
+            return; // no Output commands are valid
+        }
+
+        protected override void ProcessBoardCalibration(VALBEZALoopInMessage calibration)
+        {
+            return; // no Calibration commands are valid
+        }
+
+        protected override void ProcessBoardConfiguration(VALBEZALoopInMessage configuration)
+        {
+            return; // no Configuration commands are valid
+        }
+
+        protected override void ProcessExplicitBSResponse(VALBEZALoopInMessage BSmessage)
+        {
+            return; // no BSresoponse commands are valid
+        }
+
+        protected override void ProcessBoardSetup(VALBEZALoopInMessage setup)
+        {
+            return; // no Board setup commands are valid
+        }
+
+        public void SetGatePolarity(bool rising, bool background, PSIMessagePriority priority)
+        {
+            // Rising edge is encoded as 0 and falling edge as 1.
+            byte polarity = 0x00; // external gate polarity is rising edge
+            if (!rising)
+                polarity = 0x01;   // external gate polarity is falling edge
+            const int ID = (int)StandardBSMessageCodes.CONFIGUREGATEEXTERNALPOLARITY;
+            byte[] buffer = { polarity, 0 };
+            SendExplicitMessageBS((byte)ID, buffer, background, ((StandardBSMessageCodes)ID).ToString(), priority);
+        }
+
+        /// <summary>
+        /// Volts is a signed 16-bit value, limiting it to -32768 through 32767.
+        /// </summary>
+        public void SetBias(StandardBSMessageCodes biasType, Int16 volts, bool background, PSIMessagePriority priority)
+        {
+            // Sends exactly two bytes in the host's byte order, low byte first on little-endian
+            // Windows, so -5 becomes { 0xFB, 0xFF }.
+            byte[] data = BitConverter.GetBytes(volts);
+            // The message code is whatever biasType holds, so the caller chooses between the
+            // maximum and volts codes or any other code.
+            SendExplicitMessageBS((byte)biasType, data, background, ((StandardBSMessageCodes)biasType).ToString(), priority);
+        }
+
+        public void SetAcquisitionTime(float integrationTime, byte subSamples, bool background, PSIMessagePriority priority)
+        {
+            // Shares the CONFIGUREGATEINTERNALPERIOD code (7) with SetPeriod; only the payload
+            // length tells the two apart, 5 bytes here against 4 there.
+            const int ID = ((int)StandardBSMessageCodes.CONFIGUREGATEINTERNALPERIOD);
+            // Layout is the 4-byte float integration time in bytes 0-3, then the sub-sample count
+            // in byte 4.
+            byte[] buffer = new byte[5];
+            BitConverter.GetBytes(integrationTime).CopyTo(buffer, 0);
+            buffer[4] = subSamples;
+            SendExplicitMessageBS((byte)ID, buffer, background, ((StandardBSMessageCodes)ID).ToString(), priority);
+        }
+
+        public void SetRange(float amps, byte subSamples, bool background, PSIMessagePriority priority)
+        {
+            // Shares the CONFIGUREGATEINTERNALRANGE code (8) with the byte overload of SetRange;
+            // this payload is 5 bytes (float amps, then sub-samples) against that one's 2 bytes.
+            const int ID = ((int)StandardBSMessageCodes.CONFIGUREGATEINTERNALRANGE);
+            byte[] buffer = new byte[5];
+            BitConverter.GetBytes(amps).CopyTo(buffer, 0);
+            buffer[4] = subSamples;
+            SendExplicitMessageBS((byte)ID, buffer, background, ((StandardBSMessageCodes)ID).ToString(), priority);
+        }
+
+        /// <summary>
+        /// Requests the external bias voltage from the board.
+        /// </summary>
+        /// <param name="background"></param>
+        /// <param name="priority"></param>
+        public void GetExternalBias(bool background, PSIMessagePriority priority)
+        {
+            const int ID = (int)StandardBSMessageCodes.FETCHEXTERNAL;
+            // Two zero bytes; the command code alone makes the request.
+            byte[] buffer = { 0, 0 };
+            SendExplicitMessageBS((byte)ID, buffer, background, ((StandardBSMessageCodes)ID).ToString(), priority);
+        }
+        public void ActuateRelay(bool actuate, bool background, PSIMessagePriority priority)
+        {
+            const int ID = (int)StandardBSMessageCodes.ACTUATERELAY;
+            // Convert.ToByte maps true to 1 and false to 0.
+            byte[] buffer = { Convert.ToByte(actuate), 0 };
+            SendExplicitMessageBS((byte)ID, buffer, background, ((StandardBSMessageCodes)ID).ToString(), priority);
+        }
+        #endregion
+    }
+}

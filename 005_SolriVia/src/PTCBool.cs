@@ -1,0 +1,129 @@
+using System.ComponentModel;
+using Interpreter;
+using System.Windows.Forms;
+using GrayIris.Utilities;
+
+namespace SolriVia
+{
+    /// <summary>
+    /// Non-visual boolean variable. It stores non-error readbacks and forwards every passing update
+    /// to DataUpdate subscribers.
+    /// </summary>
+    public class PTCBool : PTCDataVariable
+    {
+        #region Component Designer generated code
+        
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+        }
+
+        #endregion
+
+        protected Interpreter.CommandChannel commandChannel = null;
+        PTCDataVariableUpdateHandler an;
+
+        public override event PTCDataVariableUpdateHandler DataUpdate
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add { an += value; }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove { an -= value; }
+        }
+
+        protected bool LatestValue = false, LatestSetValue = false;
+
+        public bool Value
+        {
+            get { return LatestValue; }
+            set { this.LatestValue = value; }
+        }
+
+        public override bool Invoke()
+        {
+            // Only one command may be in flight. A false return means nothing was sent.
+            if (commandChannel != null && !CommandOutstanding)
+            {
+                CommandOutstanding = true;
+                // The sent value is remembered so a successful reply can commit it, even if Value
+                // changes meanwhile.
+                LatestSetValue = LatestValue;
+                commandChannel.SetValue(new PTCData(LatestValue));
+                return true;
+            }
+            else
+                return false;
+        }
+
+        public override PTCData GetData()
+        {
+            return new PTCData(LatestValue);
+        }
+
+        public PTCBool()
+            : base()
+        {
+        }
+
+        public override PTCData.DataType GetDataType()
+        {
+            return PTCData.DataType.Bool;
+        }
+
+        public override void CommandReply(bool success)
+        {
+            if (success)
+            {
+                LatestValue = LatestSetValue;
+            }
+            else
+            {
+                // On failure, subscribers are sent the last accepted value. This is still subject
+                // to the rate limit, so it can be dropped.
+                PTCData message = new PTCData(LatestValue);
+                this.UpdateScreen(message);
+            }
+            CommandOutstanding = false;
+        }
+
+        protected override void UpdateScreen(PTCData data)
+        {
+            // Critical data skips the _UpdateRate limit. Error data is forwarded but leaves
+            // LatestValue unchanged.
+            if (data.Critical || HighResClock.TicksToMs(HighResClock.NowTicks) - LastUpdate > _UpdateRate)
+            {
+                if (!data.Error)
+                {
+                    LatestValue = data.Bool;
+                }
+                if (an != null)
+                {
+                    an.Invoke(this, data);
+                }
+                LastUpdate = HighResClock.TicksToMs(HighResClock.NowTicks);
+            }
+        }
+
+        public override void SetChannel(Channel channel)
+        {
+            if (channel is CommandChannel)
+            {
+                this.commandChannel = (CommandChannel)channel;
+                SetMode(false);
+            }
+            else
+                SetMode(true);
+        }
+    }
+}
