@@ -652,4 +652,155 @@ internal partial class Module1
             ? 0
             : 1;
     }
+
+    // Native PInvoke: sbinectl_aux_get_tick (the scanning-controller library's millisecond tick)
+    [DllImport("microscan.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    public extern static uint sbinectl_aux_get_tick();
+
+    // The XDR primitives are the ONC RPC library's (libtirpc).
+    [DllImport("libtirpc.so.3", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe int xdr_u_int(XDR* xdrs, uint* objp);
+
+    [DllImport("libtirpc.so.3", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe int xdr_int(XDR* xdrs, int* objp);
+
+    [DllImport("libtirpc.so.3", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe int xdr_enum(XDR* xdrs, int* objp);
+
+    [DllImport("libtirpc.so.3", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe int xdr_float(XDR* xdrs, float* objp);
+
+    [DllImport("libtirpc.so.3", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe int xdr_u_long(XDR* xdrs, uint* objp);
+
+    [DllImport("libtirpc.so.3", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe int xdr_bytes(XDR* xdrs, sbyte** bytes, uint* size, uint maxsize);
+
+    [DllImport("libtirpc.so.3", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe void xdrmem_create(XDR* xdrs, byte* addr, uint size, int op);
+
+    private static unsafe int xdr_floats(XDR* xdrs, float* values, int count)
+    {
+        for (int i = 0; i < count; i++)
+            if (xdr_float(xdrs, values + i) == 0)
+                return 0;
+        return 1;
+    }
+
+    internal static unsafe int xdr_ScanningControllerRpcStatus(XDR* xdrs, ScanningControllerRpcStatus* objp) =>
+        xdr_enum(xdrs, (int*)&objp->rpcSuccess) != 0 && xdr_bytes(xdrs, &objp->message, (uint*)&objp->messageSize, 1024) != 0 ? 1 : 0;
+
+    internal static unsafe int xdr_ScanningControllerFcuOffsets(XDR* xdrs, ScanningControllerFcuOffsets* objp) =>
+        xdr_floats(xdrs, (float*)objp, 64);
+
+    internal static unsafe int xdr_ScanningControllerNecuOffsets(XDR* xdrs, ScanningControllerNecuOffsets* objp) =>
+        xdr_floats(xdrs, (float*)objp, 64);
+
+    internal static unsafe int xdr_FailureDetails(XDR* xdrs, FailureDetails* objp) =>
+        xdr_ScanningControllerErrorReport(xdrs, &objp->sc_error) != 0 && xdr_A500ControllerErrorReport(xdrs, &objp->a500_error) != 0 ? 1 : 0;
+
+    internal static unsafe int xdr_FactoryAxisData(XDR* xdrs, FactoryAxisData* objp) => xdr_floats(xdrs, (float*)objp, 72);
+
+    internal static unsafe int xdr_PbsDataRecorderRpcFactoryAxisData(XDR* xdrs, PbsDataRecorderRpcFactoryAxisData* objp) =>
+        xdr_floats(xdrs, (float*)objp, 72);
+
+    internal static unsafe int xdr_ScanningControllerBeamDataAtNozzleEntrance(XDR* xdrs, ScanningControllerBeamDataAtNozzleEntrance* objp) =>
+        xdr_u_int(xdrs, &objp->layerId) != 0 && xdr_int(xdrs, &objp->elementId) != 0 && xdr_floats(xdrs, &objp->xDose, 70) != 0 &&
+        xdr_int(xdrs, &objp->xValid) != 0 && xdr_int(xdrs, &objp->yValid) != 0 ? 1 : 0;
+
+    internal static unsafe int xdr_ScanningControllerBeamDataAtNozzleEntranceMulti(XDR* xdrs, ScanningControllerBeamDataAtNozzleEntranceMulti* objp) =>
+        xdr_u_int(xdrs, &objp->layerId) != 0 && xdr_int(xdrs, &objp->elementId) != 0 &&
+        xdr_ScanningControllerBeamDataAtNozzleEntrance(xdrs, &objp->atNozzleEntranceData) != 0 ? 1 : 0;
+
+    /// <summary>
+    /// A layer on the wire (and in an XDR map file): the element count, then each element. On decode the elements
+    /// go to the buffer pbsLayerPbsPtr already points at, which holds at most maxElements.
+    /// </summary>
+    internal static unsafe int xdr_ScanningControllerPbsLayer(XDR* xdrs, ScanningControllerPbsLayer* objp, uint maxElements)
+    {
+        if (xdr_u_int(xdrs, &objp->pbsLayerPbsCount) == 0 || objp->pbsLayerPbsCount > maxElements)
+            return 0;
+        for (uint i = 0; i < objp->pbsLayerPbsCount; i++)
+            if (xdr_ScanningControllerPbsLayerElement(xdrs, objp->pbsLayerPbsPtr + i) == 0)
+                return 0;
+        return 1;
+    }
+
+    // The watchdog timers and locks of the RPC servers.
+    internal static unsafe PrivoVan32.PTCTimer* CreateTimer(uint periodMs)
+    {
+        var timer = (PrivoVan32.PTCTimer*)Marshal.AllocHGlobal(sizeof(PrivoVan32.PTCTimer)).ToPointer();
+        timer->periodMs = periodMs;
+        timer->resetTick = (uint)System.Environment.TickCount - periodMs - 1;
+        return timer;
+    }
+
+    internal static unsafe void ResetTimer(PrivoVan32.PTCTimer* timer) => timer->resetTick = (uint)System.Environment.TickCount;
+
+    internal static unsafe bool TimerExpired(PrivoVan32.PTCTimer* timer) => (uint)System.Environment.TickCount - timer->resetTick > timer->periodMs;
+
+    internal static unsafe PrivoVan32.SynchronizationLock* CreateSynchLock()
+    {
+        var synchLock = (PrivoVan32.SynchronizationLock*)Marshal.AllocHGlobal(sizeof(PrivoVan32.SynchronizationLock)).ToPointer();
+        synchLock->taken = 0;
+        return synchLock;
+    }
+
+    internal static unsafe void LockSynchLock(PrivoVan32.SynchronizationLock* synchLock)
+    {
+        while (System.Threading.Interlocked.CompareExchange(ref synchLock->taken, 1, 0) != 0)
+            System.Threading.Thread.Yield();
+    }
+
+    internal static unsafe void UnlockSynchLock(PrivoVan32.SynchronizationLock* synchLock) => System.Threading.Volatile.Write(ref synchLock->taken, 0);
+
+    internal static unsafe void CopyNativeValueA(std.NativeCopyableA* t, std.NativeCopyableA* t1) => *t = *t1;
+
+    internal static unsafe void CopyNativeValueB(std.NativeCopyableB* t, std.NativeCopyableB* t1) => *t = *t1;
+
+    internal static unsafe void CopyNativeValueC(std.NativeCopyableC* t, std.NativeCopyableC* t1) => *t = *t1;
+
+    // The gateway service (comtogateway) calls these dispatch functions back with each call it receives.
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    internal unsafe delegate void* Dispatch(void* arg);
+
+    [DllImport("comtogateway.dll", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static void BDS_RegisterDispatch(Dispatch notifystate, Dispatch update, Dispatch factoryupdate);
+
+    [DllImport("comtogateway.dll", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static void PBS_RegisterDispatch(Dispatch factoryupdate, Dispatch savelayerrecord, Dispatch update);
+
+    // The SCT tester device (PTC_IBA).
+    [DllImport("PTC_IBA.dll", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe PTC_IBA.IBASystem* IBA_OpenSystem();
+
+    [DllImport("PTC_IBA.dll", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe PTC_IBA.IBATester* IBA_OpenTester(PTC_IBA.IBASystem* system, System.IntPtr status, System.IntPtr response);
+
+    [DllImport("PTC_IBA.dll", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe void SetStatusMessageMode(PTC_IBA.IBATester* tester, [MarshalAs(UnmanagedType.U1)] bool enable);
+
+    [DllImport("PTC_IBA.dll", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe short IBA_SetStatus(PTC_IBA.IBATester* tester, [In] GatewayClient.SCT.SCTStatusWrite_m values, int wait);
+
+    [DllImport("PTC_IBA.dll", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe short IBA_SetFiberPassThru(PTC_IBA.IBATester* tester, [In] GatewayClient.SCT.SCTFiberPassThru_m fiberPassThru, int wait);
+
+    [DllImport("PTC_IBA.dll", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe short IBA_SetPower(PTC_IBA.IBATester* tester, [In] GatewayClient.SCT.SCTPower_m power, int wait);
+
+    [DllImport("PTC_IBA.dll", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe short IBA_SetLoopback(PTC_IBA.IBATester* tester, [In] GatewayClient.SCT.SCTLoopback_m loopback, int wait);
+
+    [DllImport("PTC_IBA.dll", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe short IBA_SetErrorCondition(PTC_IBA.IBATester* tester, [In] GatewayClient.SCT.SCTErrorCondition_m condition, int wait);
+
+    [DllImport("PTC_IBA.dll", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe short IBA_SetDacForCalibration(PTC_IBA.IBATester* tester, int dac, int wait);
+
+    [DllImport("PTC_IBA.dll", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe short IBA_SetCalibrationSource(PTC_IBA.IBATester* tester, uint source, int wait);
+
+    [DllImport("PTC_IBA.dll", CallingConvention = CallingConvention.Cdecl)]
+    internal extern static unsafe short IBA_SetCalibration(PTC_IBA.IBATester* tester, _SCTCalibration* calibration, int wait);
 }

@@ -102,6 +102,47 @@ namespace PrivoVan
 			return packetArray;
 		}
 
+		/// <summary>
+		/// Adds one sample as a packet whose first channel holds it; GetData and GetPeak read the
+		/// samples held.
+		/// </summary>
+		public void DataIn(float value)
+		{
+			this.AddRange(new DataStreamPacket[] { new DataStreamPacket(0f, new float[] { value, 0f, 0f, 0f }, 0, 0, null) });
+		}
+
+		/// <summary>
+		/// The mean of each of the four channels over the packets held (zeros when empty).
+		/// </summary>
+		public double[] GetData()
+		{
+			double[] means = new double[4];
+			int count = this.AvailableData();
+			for (int i = 0; i < count; i++)
+			{
+				float[] data = this.packets[(this.readPointer + i) % this.bufferSize].data;
+				for (int j = 0; j < 4; j++)
+				{
+					means[j] += data[j] / count;
+				}
+			}
+			return means;
+		}
+
+		/// <summary>
+		/// The largest first-channel value of the packets held (0 when empty).
+		/// </summary>
+		public double GetPeak()
+		{
+			int count = this.AvailableData();
+			double peak = count > 0 ? double.MinValue : 0;
+			for (int i = 0; i < count; i++)
+			{
+				peak = Math.Max(peak, this.packets[(this.readPointer + i) % this.bufferSize].data[0]);
+			}
+			return peak;
+		}
+
 		public void AddRange(DataStreamPacket[] packets)
 		{
 			int length = packets.Length;

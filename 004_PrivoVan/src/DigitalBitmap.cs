@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using NationalInstruments.UI.WindowsForms;
+using Boolean = System.Boolean;
 using NationalInstruments.UI;
 using NationalInstruments.Analysis;
 

@@ -351,7 +351,7 @@ namespace PrivoVan {
 		protected int count = 0;
 
 		public PhysicalHardwareCollectionEditor(Type type): base(type) {
-			this.types = new System.Type[]{ typeof(Keithley2000DMM), typeof(Motor), typeof(IonizationChambers) };
+			this.types = new System.Type[]{ typeof(Keithley2000DMM), typeof(Motor), typeof(CNMC_PWS) };
 		}//Constructor
 
 		protected override Type[] CreateNewItemTypes() {

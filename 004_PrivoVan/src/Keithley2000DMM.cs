@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Timers;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
+using Boolean = System.Boolean;
 
 namespace PrivoVan
 {
@@ -458,7 +459,8 @@ namespace PrivoVan
         /// <param name="message">Command to send</param>
         public void sendMessage(String message) {
             try {
-                _TransmitChannel.setValue(new StringData(message));
+                // The meter acts on a command only once its terminator (carriage return) arrives.
+                _TransmitChannel.setValue(new StringData(message + "\r"));
             }
             catch (BririMexException ex) {
                 valbezaForm.processException(ex, false);

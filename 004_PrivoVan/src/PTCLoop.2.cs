@@ -77,7 +77,7 @@ namespace PrivoVan
 	}
 
 	[ComVisible(false)]
-	public abstract class PTCLoopMessage
+	public abstract class VALBEZALoopMessage
 	{
 		protected byte _Address;
 		protected byte[] _Data;
@@ -124,6 +124,10 @@ namespace PrivoVan
 		{
 			get {return _Address;}
 		}
+		/// <summary>
+		/// Only 9-bit messages carry a loop number; they override this.
+		/// </summary>
+		public virtual byte LoopNumber { get; set; }
 		public byte[] Data
 		{
 			get{return _Data;}
@@ -134,21 +138,21 @@ namespace PrivoVan
 			get{return _Command;}
 			set{_Command=value;}
 		}
-		public PTCLoopMessage()
+		public VALBEZALoopMessage()
 		{
 		}
 	}
 	[ComVisible(false)]
-	public abstract class PTCLoopOutMessage : PTCLoopMessage
+	public abstract class VALBEZALoopOutMessage : VALBEZALoopMessage
 	{
-		public enum MessageType {LOOPSTANDARD, EXPLICITBOARDLEVEL, EXPLICITBOARDSPECIFIC};
+		public enum MessageType {LOOPSTANDARD, EXPLICITBOARDLEVEL, EXPLICITBOARDSPECIFIC, IO, CONTROLLER, SYSTEMBROADCASTLEVEL};
 		protected MessageType _messageType;
 		public MessageType messageType
 		{
 			get{return _messageType;}
 		}
-		protected PTCBoard _SourceBoard;
-		public PTCBoard SourceBoard
+		protected VALBEZABoard _SourceBoard;
+		public VALBEZABoard SourceBoard
 		{
 			get{return _SourceBoard;}
 		}
@@ -158,7 +162,7 @@ namespace PrivoVan
 		}
 
 
-		public PTCLoopOutMessage(byte address,MessageType type, PSIMessagePriority priority , byte command, byte[] data, string commandString)
+		public VALBEZALoopOutMessage(byte address,MessageType type, PSIMessagePriority priority , byte command, byte[] data, string commandString)
 		{
 			// Messages built from an address alone have no source board.
 			_SourceBoard=null;
@@ -169,7 +173,7 @@ namespace PrivoVan
 			_CommandString=commandString;
             _Priority = priority;
 		}
-		public PTCLoopOutMessage(PTCBoard source, MessageType type, PSIMessagePriority priority, byte command, byte[] data, string commandString)
+		public VALBEZALoopOutMessage(VALBEZABoard source, MessageType type, PSIMessagePriority priority, byte command, byte[] data, string commandString)
 		{
 			_SourceBoard=source;
 			_messageType=type;
@@ -183,7 +187,7 @@ namespace PrivoVan
 		public abstract byte[] GetByteArray();
 	}
 	[ComVisible(false)]
-	public abstract class PTCLoopInMessage : PTCLoopMessage
+	public abstract class VALBEZALoopInMessage : VALBEZALoopMessage
 	{
 		protected bool _Pending;
 		protected bool _Connected;
@@ -193,9 +197,9 @@ namespace PrivoVan
 		protected byte _Status;
 		protected short _ErrorCode;
 		protected string _ErrorMessage;
-        protected PTCLoopOutMessage _OutMessage;
+        protected VALBEZALoopOutMessage _OutMessage;
 
-		public PTCLoopOutMessage OutMessage
+		public VALBEZALoopOutMessage OutMessage
 		{
 			get{return _OutMessage;}
             set { _OutMessage = value; }
@@ -242,14 +246,14 @@ namespace PrivoVan
 		{
 			get{return _Pending;}
 		}
-		public abstract PTCLoop.ResponseMessageError DecodeMessage(byte[] message);
+		public abstract VALBEZALoop.ResponseMessageError DecodeMessage(byte[] message);
 
-		public PTCLoopInMessage()
+		public VALBEZALoopInMessage()
 		{
 		}
 	}
 	[ComVisible(false)]
-	public class PTCLoopInMessage8Bit : PTCLoopInMessage
+	public class VALBEZALoopInMessage8Bit : VALBEZALoopInMessage
 	{
 		/// <summary>
 		/// Reply frames are marked by these bytes; the low five bits of the first byte hold the
@@ -265,7 +269,7 @@ namespace PrivoVan
 		{
 			get{return(_EOM);}
 		}
-		public PTCLoopInMessage8Bit()
+		public VALBEZALoopInMessage8Bit()
 		{
 		}
 
@@ -274,10 +278,10 @@ namespace PrivoVan
         /// per data byte, a 16-bit checksum as four nibbles, then the end byte. Every 8-bit value
         /// is sent low nibble first.
         /// </summary>
-        public override PTCLoop.ResponseMessageError DecodeMessage(byte[] message)
+        public override VALBEZALoop.ResponseMessageError DecodeMessage(byte[] message)
         {
             if (!VerifyChecksum(message))
-                return (PTCLoop.ResponseMessageError.CHECKSUM_ERROR);
+                return (VALBEZALoop.ResponseMessageError.CHECKSUM_ERROR);
             try
             {
                 // Fields are assigned as decoding goes, so a frame that fails part way leaves the
@@ -308,10 +312,10 @@ namespace PrivoVan
             }
             catch (Exception)
             {
-                return (PTCLoop.ResponseMessageError.MESSAGE_FORMAT_ERROR);
+                return (VALBEZALoop.ResponseMessageError.MESSAGE_FORMAT_ERROR);
 
             }
-            return PTCLoop.ResponseMessageError.SUCCESS;     // No Error
+            return VALBEZALoop.ResponseMessageError.SUCCESS;     // No Error
         }
 
         private bool VerifyChecksum(byte[] message)
@@ -347,7 +351,7 @@ namespace PrivoVan
 	}
 
     [ComVisible(false)]
-    public class PTCLoopOutMessage8Bit : PTCLoopOutMessage
+    public class VALBEZALoopOutMessage8Bit : VALBEZALoopOutMessage
     {
         /// <summary>
         /// Command frames are marked by these bytes; OR-ing in the address keeps the marker bits
@@ -371,11 +375,11 @@ namespace PrivoVan
             set{_TriggerMessage=value;}
         }
 
-        public PTCLoopOutMessage8Bit(PTCBoard source, PSIMessagePriority priority, MessageType type,
+        public VALBEZALoopOutMessage8Bit(VALBEZABoard source, PSIMessagePriority priority, MessageType type,
             byte command, byte[] data, string commandString)
             : base(source, type, priority, command, data, commandString)
         { }
-        public PTCLoopOutMessage8Bit(byte address, PSIMessagePriority priority, MessageType type,
+        public VALBEZALoopOutMessage8Bit(byte address, PSIMessagePriority priority, MessageType type,
             byte command, byte[] data, string commandString)
             : base(address, type, priority, command, data, commandString)
         { }

@@ -8,10 +8,10 @@ using System.Xml;
 namespace PrivoVan
 {
     /// <summary>
-    /// contains implementation of PTCLoop for Console 8 Bit.
+    /// contains implementation of VALBEZALoop for Console 8 Bit.
     /// </summary>
     [ComVisible(false)]
-    public class PTCLoop8Bit : PTCLoop
+    public class VALBEZALoop8Bit : VALBEZALoop
     {
         private byte[] DeviceID;
         private LoopBrokenUI loopBroken = new LoopBrokenUI();
@@ -21,7 +21,7 @@ namespace PrivoVan
         /// <summary>
         /// Constructor.
         /// </summary>
-        public PTCLoop8Bit()
+        public VALBEZALoop8Bit()
         {
         }
 
@@ -36,15 +36,15 @@ namespace PrivoVan
 
             byte addr = 0x1f;
 
-            PTCLoopOutMessage echoMessage = new PTCLoopOutMessage8Bit(addr, PSIMessagePriority.LOW, PTCLoopOutMessage.MessageType.LOOPSTANDARD,
+            VALBEZALoopOutMessage echoMessage = new VALBEZALoopOutMessage8Bit(addr, PSIMessagePriority.LOW, VALBEZALoopOutMessage.MessageType.LOOPSTANDARD,
                 0xc1, new byte[] { 0x00, 0x00 },
-                PTCBoard.StandardBLMessageCodes.SYSTEMCOMMECHO.ToString());
+                VALBEZABoard.StandardBLMessageCodes.SYSTEMCOMMECHO.ToString());
 
             addr = 0x1f;
 
-            PTCLoopOutMessage idMessage = new PTCLoopOutMessage8Bit(addr, PSIMessagePriority.LOW, PTCLoopOutMessage.MessageType.LOOPSTANDARD,
+            VALBEZALoopOutMessage idMessage = new VALBEZALoopOutMessage8Bit(addr, PSIMessagePriority.LOW, VALBEZALoopOutMessage.MessageType.LOOPSTANDARD,
                 0xc2, new byte[] { 0x80, 0x00 },
-                PTCBoard.StandardBLMessageCodes.SYSTEMCOMMIDENTITY.ToString());
+                VALBEZABoard.StandardBLMessageCodes.SYSTEMCOMMIDENTITY.ToString());
 
             // Make sure the loop is synchronized.
             uint bytesRead = 0;
@@ -70,7 +70,7 @@ namespace PrivoVan
 
             byte[] messageBytes = new byte[bytes];
             Array.Copy(inBuffer, 0, messageBytes, 0, bytes);
-            PTCLoopInMessage8Bit message = new PTCLoopInMessage8Bit();
+            VALBEZALoopInMessage8Bit message = new VALBEZALoopInMessage8Bit();
             message.DecodeMessage(messageBytes);
             // Both serial buffers are cleared after decoding so leftovers from the identity
             // exchange do not reach the polling loop.
@@ -109,69 +109,69 @@ namespace PrivoVan
                     byte id = (byte)(boardsIDs[BIndex + 1] >> 4);
                     byte options = (byte)(boardsIDs[BIndex + 1] & 0x0f);
 
-                    PTCBoard newBoard = null;
+                    VALBEZABoard newBoard = null;
                     switch (id)
                     {
                         case 1:
-                            newBoard = new PTC_I400Board();
+                            newBoard = new VALBEZA_I400Board();
                             newBoard.Name = "I400";
                             break;
                         case 14:
-                            newBoard = new PTC_I404Board();
+                            newBoard = new VALBEZA_I404Board();
                             newBoard.Name = "I404";
                             break;
                         case 2:
-                            newBoard = new PTC_M400Board();
+                            newBoard = new VALBEZA_M400Board();
                             newBoard.Name = "M400";
                             break;
                         case 3:
-                            newBoard = new PTC_D100Board();
+                            newBoard = new VALBEZA_D100Board();
                             newBoard.Name = "D100";
                             break;
                         case 4:
-                            newBoard = new PTC_S100Board();
+                            newBoard = new VALBEZA_S100Board();
                             newBoard.Name = "S100";
                             break;
                         case 5:
-                            newBoard = new PTC_I3200Board();
+                            newBoard = new VALBEZA_I3200Board();
                             newBoard.Name = "I3200";
                             break;
                         case 6:
-                            newBoard = new PTC_F100Board();
+                            newBoard = new VALBEZA_F100Board();
                             newBoard.Name = "F100";
                             break;
                         case 12:
-                            newBoard = new PTC_F3200Board();
+                            newBoard = new VALBEZA_F3200Board();
                             newBoard.Name = "F3200";
                             break;
                         case 7:
-                            newBoard = new PTC_E1223Board();
+                            newBoard = new VALBEZA_E1223Board();
                             newBoard.Name = "E1223";
                             break;
                         case 8:
-                            newBoard = new PTC_M10Board();
+                            newBoard = new VALBEZA_M10Board();
                             newBoard.Name = "M10";
                             break;
                         case 10:
-                            newBoard = new PTC_B10Board();
+                            newBoard = new VALBEZA_B10Board();
                             newBoard.Name = "B10";
                             break;
                         case 9:
-                            newBoard = new PTC_I200Board();
+                            newBoard = new VALBEZA_I200Board();
                             newBoard.Name = "I200";
                             break;
                         case 11:
-                            newBoard = new PTC_N2400Board();
+                            newBoard = new VALBEZA_N2400Board();
                             newBoard.Name = "N2400";
                             break;
                         case 13:
-                            newBoard = new PTC_H10Board();
+                            newBoard = new VALBEZA_H10Board();
                             newBoard.Name = "H10";
                             break;
                         // An unrecognised type still creates a board, so one unknown ID does not
                         // abort the scan; it gets an error name.
                         default:
-                            newBoard = new PTC_I400Board();
+                            newBoard = new VALBEZA_I400Board();
                             newBoard.Name = "Error Unknown Device";
                             break;
                     }
@@ -182,7 +182,7 @@ namespace PrivoVan
                     // earlier stay in the collection.
                     if (AddNewBoard(newBoard) == false)
                     {
-                        ptcForm.processException(new BririMexException("Duplicate address " + addr + " on " + Name), false);
+                        valbezaForm.processException(new BririMexException("Duplicate address " + addr + " on " + Name), false);
                         return 0;
                     }
                     BIndex = BIndex + 5;
@@ -190,7 +190,7 @@ namespace PrivoVan
             }
             catch (Exception)
             {
-                ptcForm.processException(new BririMexException("ID format error on " + Name), false);
+                valbezaForm.processException(new BririMexException("ID format error on " + Name), false);
                 return 0;
             }
             // Returns the count reported by the loop itself, not the number of records parsed.
@@ -204,10 +204,10 @@ namespace PrivoVan
         {
             // The trigger goes to address 0x1e and expects no reply, so ProcessInBuffer checks
             // only its echo.
-            PTCLoopOutMessage triggerMessage = new PTCLoopOutMessage8Bit(new PTC_TemplateBoard()
+            VALBEZALoopOutMessage8Bit triggerMessage = new VALBEZALoopOutMessage8Bit(new VALBEZA_TemplateBoard()
                 {
                     Address = 0x1e
-                }, priority, PTCLoopOutMessage.MessageType.LOOPSTANDARD,
+                }, priority, VALBEZALoopOutMessage.MessageType.LOOPSTANDARD,
                 0, new byte[] { 0, 0 }, "");
 
             triggerMessage.NoReply = true;
@@ -221,12 +221,12 @@ namespace PrivoVan
         /// <param name="echo"></param>
         public override void EchoState(bool echo, PSIMessagePriority priority)
         {
-            PTCLoopOutMessage echoMessage = new PTCLoopOutMessage8Bit(new PTC_I400Board()
+            VALBEZALoopOutMessage echoMessage = new VALBEZALoopOutMessage8Bit(new VALBEZA_I400Board()
                 {
                     Address = 0x0f
-                }, priority, PTCLoopOutMessage.MessageType.LOOPSTANDARD,
+                }, priority, VALBEZALoopOutMessage.MessageType.LOOPSTANDARD,
                 0xc1, new byte[] { System.Convert.ToByte(echo), 0 },
-                PTCBoard.StandardBLMessageCodes.SYSTEMCOMMECHO.ToString());
+                VALBEZABoard.StandardBLMessageCodes.SYSTEMCOMMECHO.ToString());
 
             // Stored now and applied to VerifyEcho only after the echo command succeeds, so that
             // command is still verified under the old setting.
@@ -250,9 +250,9 @@ namespace PrivoVan
                 if (AutoIOUpdate)
                 {
                     //Send IO to all boards in the collection
-                    for (int bInd = 0; bInd < this.PTCBoardCollection.Count; ++bInd)
+                    for (int bInd = 0; bInd < this.VALBEZABoardCollection.Count; ++bInd)
                     {
-                        PTCBoard board = this.PTCBoardCollection[bInd];
+                        VALBEZABoard board = this.VALBEZABoardCollection[bInd];
 
                         //If the board is not included in the IO polling, don't send.
                         if (board.sendIO == false)
@@ -263,7 +263,7 @@ namespace PrivoVan
                             continue;
                         }
 
-                        PTCLoopOutMessage message;
+                        VALBEZALoopOutMessage message;
 
                         //Unless connected or being connected, try to connect
                         if (board.Connected == false || board.Reset == true)
@@ -291,7 +291,7 @@ namespace PrivoVan
                         if (message == null) continue;
 
                         //Process the reply
-                        PTCLoopInMessage response = new PTCLoopInMessage8Bit();
+                        VALBEZALoopInMessage response = new VALBEZALoopInMessage8Bit();
                         response.BackgroundMessage = true;
                         response.Command = message.Command;
                         response.CommandString = message.CommandString;
@@ -351,16 +351,16 @@ namespace PrivoVan
                 }
 
                 //Check for an Explicit message
-                PTCLoopOutMessage8Bit message8Bit = (PTCLoopOutMessage8Bit)ExplicitMessagePeek();
+                VALBEZALoopOutMessage8Bit message8Bit = (VALBEZALoopOutMessage8Bit)ExplicitMessagePeek();
 
                 // A message whose source board is pending stays at the head of the queue and
                 // blocks the messages behind it, unless it is Critical.
                 if (message8Bit != null && (!message8Bit.SourceBoard.Pending || message8Bit.Critical))
                 {
-                    message8Bit = (PTCLoopOutMessage8Bit)ExplicitMessageDequeue();
+                    message8Bit = (VALBEZALoopOutMessage8Bit)ExplicitMessageDequeue();
 
                     //Process the reply
-                    PTCLoopInMessage response = new PTCLoopInMessage8Bit();
+                    VALBEZALoopInMessage response = new VALBEZALoopInMessage8Bit();
                     response.Command = message8Bit.Command;
                     response.CommandString = message8Bit.CommandString;
                     response.BackgroundMessage = message8Bit.BackgroundMessage;
@@ -388,7 +388,7 @@ namespace PrivoVan
 
                                 if (message8Bit.NoReply == false)
                                 {
-                                    if (message8Bit.messageType != PTCLoopOutMessage.MessageType.LOOPSTANDARD)
+                                    if (message8Bit.messageType != VALBEZALoopOutMessage.MessageType.LOOPSTANDARD)
                                     {
                                         message8Bit.SourceBoard.MessageSuccessNotify();
                                     }
@@ -431,11 +431,11 @@ namespace PrivoVan
                         //Only message with data for now
                         if (response.Data != null)
                         {
-                            if (message8Bit.messageType == PTCLoopOutMessage.MessageType.EXPLICITBOARDLEVEL)
+                            if (message8Bit.messageType == VALBEZALoopOutMessage.MessageType.EXPLICITBOARDLEVEL)
                             {
                                 message8Bit.SourceBoard.QueueExplicitBLMessage(response);
                             }
-                            else if (message8Bit.messageType == PTCLoopOutMessage.MessageType.EXPLICITBOARDSPECIFIC)
+                            else if (message8Bit.messageType == VALBEZALoopOutMessage.MessageType.EXPLICITBOARDSPECIFIC)
                             {
                                 message8Bit.SourceBoard.QueueExplicitBSMessage(response);
                             }
@@ -463,14 +463,14 @@ namespace PrivoVan
             bool found = false;
             // Only a buffer that starts with a begin-of-message byte can be a loop-break notice;
             // the caller passes at least one echo length of bytes, so index 0 exists.
-            if ((message[0] & PTCLoopInMessage8Bit.BOM) == PTCLoopInMessage8Bit.BOM)
+            if ((message[0] & VALBEZALoopInMessage8Bit.BOM) == VALBEZALoopInMessage8Bit.BOM)
             {
                 for (int i = 0; i < message.Count; i++)
                 {
                     localMessage.Add(message[i]);
                     // The end marker is not looked for at index 0, so a single byte carrying both
                     // BOM and EOM bits does not count as a whole message.
-                    if (i > 0 && (message[i] & PTCLoopInMessage8Bit.EOM) == PTCLoopInMessage8Bit.EOM)
+                    if (i > 0 && (message[i] & VALBEZALoopInMessage8Bit.EOM) == VALBEZALoopInMessage8Bit.EOM)
                     {
                         found = true;
                         break;
@@ -485,7 +485,7 @@ namespace PrivoVan
             //if we found something to parse
             if (found)
             {
-                PTCLoopInMessage8Bit newLoopMessage = new PTCLoopInMessage8Bit();
+                VALBEZALoopInMessage8Bit newLoopMessage = new VALBEZALoopInMessage8Bit();
                 byte[] messageBytes = localMessage.ToArray();
                 newLoopMessage.DecodeMessage(messageBytes);
 
@@ -495,9 +495,9 @@ namespace PrivoVan
                 {
                     //find out where
                     int indexOf = 0;
-                    for (; indexOf < this.PTCBoardCollection.Count; indexOf++)
+                    for (; indexOf < this.VALBEZABoardCollection.Count; indexOf++)
                     {
-                        if (this.PTCBoardCollection[indexOf].Address == newLoopMessage.Address)
+                        if (this.VALBEZABoardCollection[indexOf].Address == newLoopMessage.Address)
                             break;
                     }
 
@@ -510,7 +510,7 @@ namespace PrivoVan
                     }
                     else
                     {
-                        errorDetails += "BOARD ADD " + this.PTCBoardCollection[indexOf - 1].Address.ToString() + " and ";
+                        errorDetails += "BOARD ADD " + this.VALBEZABoardCollection[indexOf - 1].Address.ToString() + " and ";
                     }
 
                     errorDetails += "BOARD ADD " + newLoopMessage.Address.ToString();
@@ -532,7 +532,7 @@ namespace PrivoVan
         /// <param name="echo"></param>
         /// <param name="response"></param>
         /// <returns></returns>
-        protected override ResponseMessageError ProcessInBuffer(byte[] echo, PTCLoopInMessage response)
+        protected override ResponseMessageError ProcessInBuffer(byte[] echo, VALBEZALoopInMessage response)
         {
             bool messageComplete = false;
 
@@ -602,8 +602,8 @@ namespace PrivoVan
             }
 
             //locals
-            byte firstByteMask = PTCLoopInMessage8Bit.BOM;
-            byte lastByteTarget = PTCLoopInMessage8Bit.EOM;
+            byte firstByteMask = VALBEZALoopInMessage8Bit.BOM;
+            byte lastByteTarget = VALBEZALoopInMessage8Bit.EOM;
 
             // Outside master mode, framing uses fixed masks: the first byte needs its top two bits
             // set and the end byte is 0x80 plus the length.
@@ -683,9 +683,9 @@ namespace PrivoVan
             xml += Comms.SaveXML();
 
             xml += "\t<boards>\n";
-            for (int ib = 0; ib < this.PTCBoardCollection.Count; ib++)
+            for (int ib = 0; ib < this.VALBEZABoardCollection.Count; ib++)
             {
-                xml += this.PTCBoardCollection[ib].SaveXML();
+                xml += this.VALBEZABoardCollection[ib].SaveXML();
             }
             xml += "\t</boards>\n";
 

@@ -11,7 +11,7 @@ namespace PrivoVan
     /// structs below and raises one event per response type.
     /// </summary>
     [ComVisible(false)]
-    public class PTC_H10Board : PTCBoard
+    public class VALBEZA_H10Board : VALBEZABoard
     {
         public const int     ADC_COUNT = 2;
 
@@ -317,16 +317,16 @@ namespace PrivoVan
         }
 
         /// <summary>
-        /// The diagnostic UI is only created when PTCBoard.DiagnosticMode is set, so UI stays unset
+        /// The diagnostic UI is only created when VALBEZABoard.DiagnosticMode is set, so UI stays unset
         /// otherwise.
         /// </summary>
-        public PTC_H10Board() : base(0)
+        public VALBEZA_H10Board() : base(0)
         {
 			DeviceType = PSIDeviceTypes.DEVICE_TYPE_H10;
 			
-            if (PTCBoard.DiagnosticMode)
+            if (VALBEZABoard.DiagnosticMode)
             {
-                UI = new PTC_H10BoardUI(this);
+                UI = new VALBEZABoardUI(this);
             }
         }
 
@@ -345,7 +345,7 @@ namespace PrivoVan
         /// Responses with an error, or with any length other than 26, are dropped without raising
         /// an event.
         /// </summary>
-        protected override void ProcessIOResponse(PTCLoopInMessage IOmessage)
+        protected override void ProcessIOResponse(VALBEZALoopInMessage IOmessage)
         {
             if (!IOmessage.Error && IOmessage.Data.Length == DeviceDataOut.size)
             {
@@ -395,7 +395,7 @@ namespace PrivoVan
         /// code to subscribers even when the reply failed. A temperature reply is only raised when
         /// it has no error and carries exactly one 4-byte float.
         /// </summary>
-        protected override void ProcessExplicitBSResponse(PTCLoopInMessage BSmessage)
+        protected override void ProcessExplicitBSResponse(VALBEZALoopInMessage BSmessage)
         {
             switch ((StandardBSMessageCodes) BSmessage.Command)
             {
@@ -435,7 +435,7 @@ namespace PrivoVan
         /// array is allocated on each reply, so earlier copies handed to subscribers keep their old
         /// values.
         /// </summary>
-        protected override void ProcessBoardValue(PTCLoopInMessage value)
+        protected override void ProcessBoardValue(VALBEZALoopInMessage value)
         {
             if (!(value.Error) && (value.Data.Length == 18))
             {
@@ -460,7 +460,7 @@ namespace PrivoVan
         /// The 8 bytes are a float period followed by a uint trigger-point count. The stored period
         /// feeds GetTime.
         /// </summary>
-        protected override void ProcessBoardOutput(PTCLoopInMessage output)
+        protected override void ProcessBoardOutput(VALBEZALoopInMessage output)
         {
             if (!(output.Error) && output.Data.Length == 8)
             {
@@ -480,7 +480,7 @@ namespace PrivoVan
         /// <summary>
         /// The reply holds one range byte per ADC, in ADC order.
         /// </summary>
-        protected override void ProcessBoardConfiguration(PTCLoopInMessage configuration)
+        protected override void ProcessBoardConfiguration(VALBEZALoopInMessage configuration)
         {
             if (!(configuration.Error) && (configuration.Data.Length == 2))
             {
@@ -502,7 +502,7 @@ namespace PrivoVan
         /// Length 32 is 8 floats of 4 bytes: four gains followed by four zero values, in the same
         /// layout that Calibrate writes. The two methods must change together.
         /// </summary>
-        protected override void ProcessBoardCalibration(PTCLoopInMessage calibration)
+        protected override void ProcessBoardCalibration(VALBEZALoopInMessage calibration)
         {
             if (!(calibration.Error) && calibration.Data.Length == 32)
             {
@@ -563,7 +563,7 @@ namespace PrivoVan
                 }
             }
 
-            PTCLoopOutMessage outMessage = Loop.GetLoopOutMessage(this, priority, PTCLoopOutMessage.MessageType.EXPLICITBOARDSPECIFIC, (byte)StandardBSMessageCodes.Calibrate, message,StandardBSMessageCodes.Calibrate.ToString());
+            VALBEZALoopOutMessage outMessage = Loop.GetLoopOutMessage(this, priority, VALBEZALoopOutMessage.MessageType.EXPLICITBOARDSPECIFIC, (byte)StandardBSMessageCodes.Calibrate, message,StandardBSMessageCodes.Calibrate.ToString());
             outMessage.BackgroundMessage = background;
             ExplicitBSMessageOut(outMessage);
         }
@@ -572,7 +572,7 @@ namespace PrivoVan
         {
             // The payload is ANIN_COUNT zero bytes. The temperature arrives later through
             // GetTemperatureIn.
-            PTCLoopOutMessage outMessage = Loop.GetLoopOutMessage(this, priority, PTCLoopOutMessage.MessageType.EXPLICITBOARDSPECIFIC, (byte)StandardBSMessageCodes.FetchTemperature, new byte[ANIN_COUNT], StandardBSMessageCodes.FetchTemperature.ToString());
+            VALBEZALoopOutMessage outMessage = Loop.GetLoopOutMessage(this, priority, VALBEZALoopOutMessage.MessageType.EXPLICITBOARDSPECIFIC, (byte)StandardBSMessageCodes.FetchTemperature, new byte[ANIN_COUNT], StandardBSMessageCodes.FetchTemperature.ToString());
             outMessage.BackgroundMessage = background;
             ExplicitBSMessageOut(outMessage);
         }
@@ -580,7 +580,7 @@ namespace PrivoVan
         public void SetRange(byte channel, byte range,bool background, PSIMessagePriority priority)
         {
             // The payload is two bytes, the channel and then the range, in that order.
-            PTCLoopOutMessage outMessage = Loop.GetLoopOutMessage(this, priority, PTCLoopOutMessage.MessageType.EXPLICITBOARDSPECIFIC, (byte)StandardBSMessageCodes.ConfigureRange, new byte[]{channel,range }, StandardBSMessageCodes.ConfigureRange.ToString());
+            VALBEZALoopOutMessage outMessage = Loop.GetLoopOutMessage(this, priority, VALBEZALoopOutMessage.MessageType.EXPLICITBOARDSPECIFIC, (byte)StandardBSMessageCodes.ConfigureRange, new byte[]{channel,range }, StandardBSMessageCodes.ConfigureRange.ToString());
             outMessage.BackgroundMessage = background;
             ExplicitBSMessageOut(outMessage);
         }

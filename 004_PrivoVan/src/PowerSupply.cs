@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 using System.ComponentModel;
-using ClassExtensions;
 namespace PrivoVan
 {
 	/// <summary>

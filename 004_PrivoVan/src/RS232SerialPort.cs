@@ -1,5 +1,6 @@
 using System;
 using System.IO.Ports;
+using System.Threading;
 using System.Xml;
 
 
@@ -17,11 +18,26 @@ namespace PrivoVan
         /// </summary>
         private System.IO.Ports.SerialPort serial;
 
+        /// <summary>
+        /// Mono's SerialPort does not implement DiscardNull (both accessors throw), so the setting
+        /// is kept here and passed on only where the runtime supports it.
+        /// </summary>
+        private bool discardNull;
+        /// <summary>
+        /// Set by setValue: a text protocol (strings sent) gets its received data as strings.
+        /// </summary>
+        private bool textProtocol;
+
         [System.ComponentModel.Category("Serial Parameters")]
         public bool DiscardNull
         {
-            get { return serial.DiscardNull; }
-            set { serial.DiscardNull = value; }
+            get { return discardNull; }
+            set
+            {
+                discardNull = value;
+                try { serial.DiscardNull = value; }
+                catch (NotImplementedException) { }
+            }
         }
 
         [System.ComponentModel.Category("Serial Parameters")]
@@ -82,7 +98,7 @@ namespace PrivoVan
 
             serial.DataBits = 8;
             serial.Parity = Parity.None;
-            serial.DiscardNull = false;				//-------by default this is false, but if changed don't knock it off.
+            DiscardNull = false;				//-------by default this is false, but if changed don't knock it off.
         }
 
         /// <summary>
@@ -157,9 +173,10 @@ namespace PrivoVan
 
         public override bool setValue(int wire, DataType data)
         {
-            // The data must hold a byte array, and this cast is outside the try, so a wrong type
-            // throws to the caller.
-            byte[] bytesToSend = (byte[])data.data;
+            // The data must hold a string (sent in the port's encoding) or a byte array, and this
+            // cast is outside the try, so a wrong type throws to the caller.
+            textProtocol = data.data is string;
+            byte[] bytesToSend = textProtocol ? serial.Encoding.GetBytes((string)data.data) : (byte[])data.data;
             try
             {
                 // Writes fail and return false while the port is closed, because
@@ -258,9 +275,43 @@ namespace PrivoVan
 
         //----------------------------------------------------------
 
+        /// <summary>
+        /// Hands received data to the receive channel once the line has been quiet for a
+        /// moment, so a reply that arrives in pieces is delivered whole (an echoed character
+        /// alone is delivered alone).
+        /// </summary>
         protected override void InBufferMonitor()
         {
+            while (monitor)
+            {
+                try
+                {
+                    int waiting = serial.BytesToRead;
+                    Thread.Sleep(2);
+                    if (waiting > 0 && waiting == serial.BytesToRead)
+                    {
+                        byte[] data = Read();
+                        ReceiveChannel.updateChannel(textProtocol ? (DataType)new StringData(serial.Encoding.GetString(data)) : new ByteArrayData(data));
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    Thread.Sleep(2);                    //the port is closed, e.g. while it is reset
+                }
+            }
+        }
 
+        /// <summary>
+        /// Starts delivering received data when a client has connected to the receive channel;
+        /// loops read the port themselves and leave it unconnected.
+        /// </summary>
+        public override void startAcquisition()
+        {
+            if (ReceiveChannel == null || !ReceiveChannel.connectedToControl)
+                return;
+            monitor = true;
+            Monitor = new Thread(new ThreadStart(InBufferMonitor));
+            Monitor.Start();
         }
 
         //----------------------------------------------------------

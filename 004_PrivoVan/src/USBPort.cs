@@ -4,7 +4,6 @@ using System.Text;
 using System.Xml;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ClassExtensions;
 
 namespace PrivoVan {
 	/// <summary>

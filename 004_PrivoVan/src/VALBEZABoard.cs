@@ -21,6 +21,7 @@ namespace PrivoVan
 		public enum ErrorCodes
 		{
 			None = 0,
+			NO_ERROR = 0,
 			UndefinedHeader = -113,
 			UnexpectedNumberOfParameters = -115,
 			NumericDataError = -120,
@@ -121,6 +122,11 @@ namespace PrivoVan
 			SYSTEMSTATUSQUESTIONABLEENABLE = 0xC9,	// 201
 			SYSTEMSTATUSOPERATIONENABLE = 0xCA  // 202
 		};
+
+        public enum UnitTypes
+        {
+            UnitAmp
+        };
 
         public enum IOModes
         {
@@ -254,6 +260,14 @@ namespace PrivoVan
 		#endregion
 
 		public static bool DiagnosticMode = false;
+
+		/// <summary>
+		/// Wire counts of the multi-channel boards.
+		/// </summary>
+		public static class ChannelCounts
+		{
+			public const int ChannelCount32 = 32;
+		}
 
 		public const int PSI_SERIAL_NUMBER_LENGTH = 10;
 		public const uint DATA_NOT_AVAILABLE = 0xFFFFFFFF;

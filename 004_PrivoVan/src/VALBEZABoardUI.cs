@@ -272,7 +272,7 @@ namespace PrivoVan
         /// </summary>
         void board_SetPasswordIn(VALBEZABoard.ErrorCodes errorCode)
         {
-            if (errorCode == VALBEZABoard.ErrorCodes.NoError && ProtectedCommand != null
+            if (errorCode == VALBEZABoard.ErrorCodes.None && ProtectedCommand != null
                 && ProtectedCommand.OutMessage != null)
             {
                 board.Loop.ExplicitMessageEnqueue(ProtectedCommand.OutMessage);
@@ -280,6 +280,9 @@ namespace PrivoVan
             else
             {
                 board.GetConfigurationSystem(true, PSIMessagePriority.MEDIUM);
+                // A refused password is asked of the user, for the command still waiting.
+                if (errorCode != VALBEZABoard.ErrorCodes.None && ProtectedCommand != null)
+                    PasswordPrompt();
             }
         }
 
@@ -803,7 +806,6 @@ namespace PrivoVan
         {
             this.Invoke((MethodInvoker)(() => {
                 CheckPassword frm = new CheckPassword(this);
-                frm.MdiParent = MdiParent;
                 frm.ShowDialog(this);
             }));
         }

@@ -61,6 +61,7 @@ namespace PrivoVan
         public enum ResponseMessageError : int
         {
             SUCCESS = 0,
+            NO_ERROR = 0,
             TIMEOUT_ERROR = 1,
             ECHO_ERROR = 2,
             CHECKSUM_ERROR = 3,
@@ -272,10 +273,9 @@ namespace PrivoVan
 		{
             addNewBoardUI = new AddNewBoard(this);
 
-            // Three queues, one per PSIMessagePriority value cast to byte; HIGH must map to an
-            // index below 3.
-            ExplicitMessages = new Queue<VALBEZALoopOutMessage>[3];
-            QueueLimits = new uint[3];
+            // One queue per PSIMessagePriority value cast to byte, UTMOST first.
+            ExplicitMessages = new Queue<VALBEZALoopOutMessage>[4];
+            QueueLimits = new uint[4];
 
             for (int i=0; i < ExplicitMessages.Length; i++)		
             {
@@ -545,7 +545,7 @@ namespace PrivoVan
 
         public void SetQueueSizeLimit(PSIMessagePriority priority, uint limit)
         {
-            // The priority indexes QueueLimits directly, so a value of 3 or more throws
+            // The priority indexes QueueLimits directly, so a value of 4 or more throws
             // IndexOutOfRangeException.
             QueueLimits[(byte)priority] = limit;
         }
@@ -580,7 +580,7 @@ namespace PrivoVan
             {
                 
                 // The upper bound uses <= Length, so the index check alone does not keep the
-                // priority inside the three queues; the queue access after it is what rejects a
+                // priority inside the queues; the queue access after it is what rejects a
                 // priority equal to Length.
                 if (message.Priority >= 0 && (byte)message.Priority <= ExplicitMessages.Length &&
                     ExplicitMessages[(byte)message.Priority].Count < QueueLimits[(byte)message.Priority])

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using VALBEZA_BackPlaneElements;
 using NationalInstruments.UI.WindowsForms;
 using System.Resources;
 using System.Threading;
@@ -93,7 +92,7 @@ namespace PrivoVan
 
             WriteOut_Status = new VALBEZALoopOutMessage9Bit(
                 tag,
-                SOLRENEXMessagePriority.HIGH,
+                PSIMessagePriority.HIGH,
                 VALBEZALoopOutMessage.MessageType.SYSTEMBROADCASTLEVEL,
                 0xC1,
                 new byte[2],
@@ -103,7 +102,7 @@ namespace PrivoVan
 
             WriteOut_Identity = new VALBEZALoopOutMessage9Bit(
                 tag,
-                SOLRENEXMessagePriority.HIGH,
+                PSIMessagePriority.HIGH,
                 VALBEZALoopOutMessage.MessageType.SYSTEMBROADCASTLEVEL,
                 0xC2,
                 new byte[2],
@@ -292,7 +291,7 @@ namespace PrivoVan
         // one must cast the return to the 
         // proper loop type.
         //-------------------------------------
-        public override VALBEZALoopOutMessage Connect(byte address, SOLRENEXMessagePriority priority)
+        public override VALBEZALoopOutMessage Connect(byte address, PSIMessagePriority priority)
         {
             // Connect works on true addresses and does not care about
             // faking automatic addressing for the station below the master.
@@ -372,7 +371,7 @@ namespace PrivoVan
                                 //--------------------------------
                                 // Send the connect string to loop
                                 //--------------------------------
-                                OutToLoop = Connect(board.Address, SOLRENEXMessagePriority.MEDIUM);
+                                OutToLoop = Connect(board.Address, PSIMessagePriority.MEDIUM);
                                 if (OutToLoop != null)
                                 {
                                     board.Connected = false;

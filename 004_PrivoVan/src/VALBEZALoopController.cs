@@ -591,7 +591,7 @@ namespace PrivoVan
         protected override VALBEZALoop.ResponseMessageError ProcessInBuffer(byte[] echo, VALBEZALoopInMessage response)
         {
             System.Collections.ArrayList inBytes = new System.Collections.ArrayList();
-            long start = GrayIris.Utilities.HighResClock.TicksToMs(GrayIris.Utilities.HighResClock.NowTicks);
+            long start = HighResClock.TicksToMs(HighResClock.NowTicks);
             byte[] data;
             while (true)
             {
@@ -601,7 +601,7 @@ namespace PrivoVan
                     inBytes.AddRange(data);
                     break;
                 }
-                else if ((GrayIris.Utilities.HighResClock.TicksToMs(GrayIris.Utilities.HighResClock.NowTicks) - start) > this.Timeout_ms)
+                else if ((HighResClock.TicksToMs(HighResClock.NowTicks) - start) > this.Timeout_ms)
                 {
                     return VALBEZALoop.ResponseMessageError.TIMEOUT_ERROR;
                 }

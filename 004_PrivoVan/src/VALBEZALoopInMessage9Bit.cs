@@ -16,7 +16,7 @@ namespace PrivoVan
                 #region Properties
                 public VALBEZA_A500LoopController.A500States LoopState { get { return _LoopState; } }
 
-                public byte LoopNumber
+                public override byte LoopNumber
                 {
                         get { return _LoopNumber; }
                         set { _LoopNumber = value; }

@@ -17,7 +17,7 @@ namespace PrivoVan
                 private UInt32 _Tag;
                 #endregion
                 #region Properties
-                public byte LoopNumber
+                public override byte LoopNumber
                 {
                         get { return _LoopNumber; }
                         set { _LoopNumber = value; }

@@ -26,6 +26,8 @@ namespace PrivoVan
         private Label UploadMessage;
         private Label FileUploadMessage;
         private Label UtilityLabel;
+        private Button BootButton;
+        private Button ResetErrorsButton;
         private Thread RunThread;
         private VALBEZA_A300LoopController A300;
         private Thread UpdateThread;
@@ -247,6 +249,10 @@ namespace PrivoVan
             UtilitiesPanel.Controls.Add(UploadMessage);
             UtilitiesPanel.Controls.Add(groupBox6);
             UtilitiesPanel.Controls.Add(UtilityLabel);
+            BootButton = Add(UtilitiesPanel, new Button(), 24, 210, 144, 24, "Boot Application");
+            BootButton.Click += new EventHandler(BootButton_Click);
+            ResetErrorsButton = Add(UtilitiesPanel, new Button(), 24, 240, 144, 24, "Reset Errors");
+            ResetErrorsButton.Click += new EventHandler(ResetErrors_Click);
             UtilitiesPanel.Location = new Point(647, 8);
             UtilitiesPanel.Name = "UtilitiesPanel";
             UtilitiesPanel.Size = new Size(192, 320);

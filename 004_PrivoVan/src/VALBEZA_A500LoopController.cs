@@ -1,3 +1,5 @@
+global using valbezaForm = GrayIris.Utilities.General.ExceptionForm;
+global using ptcForm = GrayIris.Utilities.General.ExceptionForm;
 using System;
 using System.Collections.Generic;
 using System.Xml;
@@ -5,7 +7,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Threading;
 
-using valbezaForm = GrayIris.Utilities.General.ExceptionForm;
 
 namespace PrivoVan
 {
@@ -317,6 +318,14 @@ namespace PrivoVan
 			message.LoopNumber = 0;
 			message.BackgroundMessage = background;
 			ExplicitMessageEnqueue(message);
+		}
+		/// <summary>
+		/// The sample rate of the scope with its time base at maximum (0). The time base carries the
+		/// rate as a short, so the maximum is the largest rate it can hold.
+		/// </summary>
+		public double GetMaxScopeSampleRateSps(bool background, PrivoVan.PSIMessagePriority priority)
+		{
+			return short.MaxValue;
 		}
 		public void ScopeOutput(bool background, PrivoVan.PSIMessagePriority priority)
 		{

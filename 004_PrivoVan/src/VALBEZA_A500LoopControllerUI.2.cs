@@ -14,7 +14,6 @@ namespace PrivoVan
 {
 	public partial class VALBEZA_A500LoopControllerUI : VALBEZALoopUI
 	{
-		private IContainer components = null;
 
 		private bool run = false;
 
@@ -59,7 +58,7 @@ namespace PrivoVan
 			this.PagesTabControl.SelectedIndex = 0;
 			// The LED order must follow the device state numbers, since UpdateState lights the LED
 			// whose index equals the state.
-			this.StateLEDs = new Led[] { this.ResetStateLED, this.BootStateLED, this.ConnectStateLED, this.IdleStateLED, this.RunStateLED, this.ErrorStateLED, this.FatalStateLED };
+			this.StateLEDs = new Led[] { this.ResetStateLED, this.BootStateLED, this.IdleStateLED, this.RunStateLED, this.ErrorStateLED, this.FatalStateLED };
 			this.A500 = (VALBEZA_A500LoopController)loop;
 			this.waveFormEdit = new WaveformEditor(this.A500);
 			this.A500.DeviceScopeOutputIn += new VALBEZA_A500LoopController.DeviceScopeOutputInDelegate(this.A500_DeviceOutputIn);
@@ -95,7 +94,7 @@ namespace PrivoVan
 
 		private void ResetErrors_Click(object sender, EventArgs e)
 		{
-			this.Invoke(delegate
+			this.Invoke((MethodInvoker)delegate
 			{
 				this.A500.ResetProgramErrors();
 			});
@@ -105,37 +104,23 @@ namespace PrivoVan
 		{
 			if (error == VALBEZABoard.ErrorCodes.None)
 			{
-				this.Invoke(delegate
+				this.Invoke((MethodInvoker)delegate
 				{
 					if (!(this._setupPage && this.RunCounters.Checked))
 					{
 						this.RunCounters.Checked = false;
 					}
-					// The first branch fills the counters whenever either count is zero; the
-					// second does so only when no test is running.
-					if (data.numLoops == 0 || data.numInstructions == 0)
+					NumericEdit[] messages = { Loop1Messages, Loop2Messages, Loop3Messages, Loop4Messages, Loop5Messages, Loop6Messages, Loop7Messages, Loop8Messages, Loop9Messages, Loop10Messages };
+					NumericEdit[] errors = { Loop1Errors, Loop2Errors, Loop3Errors, Loop4Errors, Loop5Errors, Loop6Errors, Loop7Errors, Loop8Errors, Loop9Errors, Loop10Errors };
+					NumericEdit[] lastErrors = { ErrorLoop0, ErrorLoop1, ErrorLoop2, ErrorLoop3, ErrorLoop4, ErrorLoop5, ErrorLoop6, ErrorLoop7, ErrorLoop8, ErrorLoop9 };
+					this.EthernetMessages.Value = data.ethernetMessages;
+					this.EthernetSyncErrors.Value = data.ethernetSyncErrors;
+					this.EthernetTagErrors.Value = data.ethernetTagErrors;
+					for (int i = 0; i < 10; i++)
 					{
-						int num2 = 0;
-						while (num2 < this.programCounterControls.Length)
-						{
-							int num3 = data.loopCounts[num2];
-							int num4 = data.instructionCounts[num2];
-							this.programCounterControls[num2].loopCount = num3;
-							this.programCounterControls[num2].instructionCount = num4;
-							num2++;
-						}
-					}
-					else if (!base.TestRunning)
-					{
-						int num = 0;
-						while (num < this.programCounterControls.Length)
-						{
-							int loopCount = (int)data.loopCounts[num];
-							int instructionCount = (int)data.instructionCounts[num];
-							this.programCounterControls[num].loopCount = loopCount;
-							this.programCounterControls[num].instructionCount = instructionCount;
-							num++;
-						}
+						messages[i].Value = data.loopPollMessages[i];
+						errors[i].Value = data.loopPollErrors[i];
+						lastErrors[i].Value = data.lastError[i];
 					}
 				});
 			}
@@ -145,42 +130,27 @@ namespace PrivoVan
 		{
 			MethodInvoker method = delegate
 			{
-				VALBEZA_A500LoopController.ScalerData[] scalerData = scalerDataArray.scalerData;
-				for (int i = 0; i < scalerData.Length; i++)
+				this.MeasuringLED.Value = scalerDataArray.digitals.measuring;
+				this.TriggeringLED.Value = scalerDataArray.digitals.triggering;
+				this.Gate1TriggerLED.Value = scalerDataArray.digitals.gate1Triggering;
+				this.Gate2TriggerLED.Value = scalerDataArray.digitals.gate2Triggering;
+				this.Gate3TriggerLED.Value = scalerDataArray.digitals.gate3Triggering;
+				this.Gate4TriggerLED.Value = scalerDataArray.digitals.gate4Triggering;
+				// Only the samples of this reply are shown; a reply without samples keeps the
+				// previous values.
+				float divisor = (this.GCRateCheck.Checked && this.A500.gcOutput.period > 0) ? this.A500.gcOutput.period : 1;
+				for (int i = 0; i < scalerDataArray.dataCount && scalerDataArray.scalers != null && i < scalerDataArray.scalers.Length; i++)
 				{
-					VALBEZA_A500LoopController.ScalerData scalerData2 = scalerData[i];
-					if (scalerData2.status == 2 || scalerData2.status == 3)
+					VALBEZA_A500LoopController.ScalerData scalerData = scalerDataArray.scalers[i];
+					float[] counts = new float[10];
+					for (int j = 0; j < 10; j++)
 					{
-						// For status 2 or 3 the gate value goes three places up, after the three
-						// end fields in edits 0 to 2.
-						this.ScalerEdits[3 + scalerData2.gateIndex].Value = scalerData2.counterRaw;
-						this.ScalerEdits[3 + scalerData2.gateIndex].Visible = true;
-						this.ScalerEdits[0].Value = scalerData2.endTicks;
-						this.ScalerEdits[0].Visible = true;
-						this.ScalerEdits[1].Value = scalerData2.endRollOvers;
-						this.ScalerEdits[1].Visible = true;
-						this.ScalerEdits[2].Value = scalerData2.endTime;
-						this.ScalerEdits[2].Visible = true;
-						this.gcStopReading = true;
+						this.ScalerEdits[j].Value = scalerData.data[j];
+						counts[j] = scalerData.data[j];
 					}
-					else if (scalerData2.status == 1)
-					{
-						this.ScalerEdits[scalerData2.gateIndex].Value = scalerData2.counterRaw;
-						this.ScalerEdits[scalerData2.gateIndex].Visible = true;
-					}
-					else if (scalerData2.status == 0)
-					{
-						this.ScalerEdits[scalerData2.gateIndex].Visible = false;
-						// In fast reading mode the end values stay visible when a gate reports
-						// status 0.
-						if (!this.fastGCRead)
-						{
-							this.ScalerEdits[3 + scalerData2.gateIndex].Visible = false;
-							this.ScalerEdits[0].Visible = false;
-							this.ScalerEdits[1].Visible = false;
-							this.ScalerEdits[2].Visible = false;
-						}
-					}
+					this.ScalerTriggerNumberEdit.Value = scalerData.integrationNumber;
+					this.ScalerTimeSinceStartEdit.Value = scalerData.timeSinceStart;
+					this.GateCounterPlot.Add(scalerData.timeSinceStart, divisor, counts);
 				}
 			};
 			// Each scaler reply moves the counter on and asks the update loop to send the next
@@ -209,20 +179,27 @@ namespace PrivoVan
 				// SettingValues is held while controls are loaded from the device so that their
 				// change handlers can tell device updates from user edits.
 				this.SettingValues = true;
-				this.GCMode.Value = output.mode;
-				this.GCSourceSelect.Value = A500.GetGCSource(output.source);
-				this.GCEdgeSelect.Value = output.gateEdge;
-				this.GCGateSize.Value = (int)output.gateSize;
-				this.GCRestTime.Value = (int)output.restTime;
-				for (byte i = 0; i < A500.GCCommand.GCConfigLength; i++)
+				for (int i = 0; i < 4; i++)
 				{
-					// Column 0 is the counter option and is checked when the setting is 0; columns
-					// 1 to 5 are checked when the setting equals column minus 1.
-					this.GCConfigControls[i][0].Checked = (output.configuration[i] == 0);
-					for (int j = 1; j < 6; j++)
+					// Column 0 is the counter and columns 1 to 5 the fibers of each gate.
+					this.GCConfigControls[i][0].Checked = output.gateConfiguration[i].counter;
+					for (int j = 0; j < 5; j++)
 					{
-						this.GCConfigControls[i][j].Checked = (output.configuration[i] == j - 1);
+						this.GCConfigControls[i][j + 1].Checked = output.gateConfiguration[i].fiber[j];
 					}
+				}
+				this.RisingEdgeRadioButton.Checked = !output.triggerPolarity;
+				this.FallingEdgeRadioButton.Checked = output.triggerPolarity;
+				this.IntegrationPeriodCombo.Text = string.Format("{0:E3}", output.period);
+				// The combo lists the sources that SetGCConfiguration sends as 1, 3 and 5.
+				this.TriggerSourceCombo.SelectedIndex = Array.IndexOf(new VALBEZA_A500LoopController.TriggerSources[] { VALBEZA_A500LoopController.TriggerSources.TRIGGER_SOURCE_INTERNAL, VALBEZA_A500LoopController.TriggerSources.TRIGGER_SOURCE_EXTERNAL_GATED, VALBEZA_A500LoopController.TriggerSources.TRIGGER_SOURCE_EXTERNAL_START_STOP }, output.triggerSource);
+				if (output.points == uint.MaxValue)
+				{
+					this.TriggerPointsInput.SetInfinite();
+				}
+				else
+				{
+					this.TriggerPointsInput.Value = output.points;
 				}
 				this.SettingValues = false;
 				if (base.TestRunning && this.testOption == PSITestOption.ON)
@@ -255,12 +232,11 @@ namespace PrivoVan
 		{
 			MethodInvoker method = delegate
 			{
-				this.GCResetSwitch.Visible = enable;
-				this.GCEnByteDetailsTab.Visible = enable;
-				this.GCEdgeSelectTab.Visible = enable;
-				this.gcRunningIndicator.Visible = enable;
-				this.gcStopped.Visible = enable;
-				this.recovering.Visible = enable;
+				// The gate-counter page is shown only for the GC board type.
+				if (!enable)
+				{
+					this.PagesTabControl.Controls.Remove(this.GCTab);
+				}
 			};
 			if (this.InvokeRequired)
 			{
@@ -280,7 +256,7 @@ namespace PrivoVan
 		{
 			for (int i = 0; i < this.scopeChannels.Length; i++)
 			{
-				this.Invoke(delegate
+				this.Invoke((MethodInvoker)delegate
 				{
 					this.switchLabels[i].Text = "UNASSIGNED";
 					this.scopeSwitches[i].Value = false;
@@ -294,14 +270,14 @@ namespace PrivoVan
 		{
 			if (errorCode == VALBEZABoard.ErrorCodes.None)
 			{
-				this.Invoke(delegate
+				this.Invoke((MethodInvoker)delegate
 				{
 					WaveformEditor.SetWaveformSize((short)this.ScopeNumberSamplesEdit.Value);
 				});
 			}
 			else
 			{
-				this.Invoke(delegate
+				this.Invoke((MethodInvoker)delegate
 				{
 					this.ScopeNumberSamplesEdit.Value = WaveformEditor.NumSamples;
 				});
@@ -320,7 +296,7 @@ namespace PrivoVan
 			{
 				// A rejected time base makes the screen read the device output again so the
 				// controls show the settings in force.
-				this.Invoke(delegate
+				this.Invoke((MethodInvoker)delegate
 				{
 					this.A500.GetOutput(true, PSIMessagePriority.MEDIUM);
 				});
@@ -336,16 +312,16 @@ namespace PrivoVan
 			// Set on the calling thread around the invoked update, so change handlers running
 			// inside Invoke see it as true.
 			this.SettingValues = true;
-			this.Invoke(delegate
+			this.Invoke((MethodInvoker)delegate
 			{
-				ScopeModeSelect.Value = (int)output.triggerConfig.mode;
-				ScopeTriggerEdgeSelect.Value = (int)output.triggerConfig.edge;
-				ScopeRearmTime.Value = output.rearmTime;
 				ScopeNumberSamplesEdit.Value = output.sampleCount;
-				ScopeSampleTimeEdit.Value = output.sampleTime;
-				// The device reports the threshold in thousandths, so a raw 2500 is shown as 2.5.
-				ScopeTriggerThresholdEdit.Value = (double)output.triggerConfig.threshold / 1000.0;
-				ScopeSource.Value = A500.GetScopeSource(output.triggerConfig.source);	
+				// A time base of 0 is the maximum sample rate.
+				ScopeSampleRateMaxCheck.Checked = (output.sampleTime == 0);
+				ScopeSamplingRateEditCheck.Checked = (output.sampleTime != 0);
+				if (output.sampleTime != 0)
+				{
+					ScopeSampleRateEdit.Value = output.sampleTime;
+				}
 			});
 			this.waveFormEdit.SetTimeBase(output.sampleCount, output.sampleTime);
 			this.valbezaScope1.SetPlotXCount(output.sampleCount);
@@ -601,7 +577,7 @@ namespace PrivoVan
 							// After a cancelled read the loop waits once more, up to the master
 							// timeout, in case a late reply still arrives, and then counts the
 							// attempt as a failure.
-							if (this._errorCode == VALBEZABoard.ErrorCodes.OperationCancelled)
+							if (this._errorCode == (VALBEZABoard.ErrorCodes)SystemError.Error.Timeout)
 							{
 								ticks = HighResClock.TicksToMs(HighResClock.NowTicks);
 								while (!this.scopeReadIn && HighResClock.TicksToMs(HighResClock.NowTicks) - ticks < (long)num)
@@ -662,7 +638,7 @@ namespace PrivoVan
 								}
 								else
 								{
-									if (this._errorCode == VALBEZABoard.ErrorCodes.OperationCancelled)
+									if (this._errorCode == (VALBEZABoard.ErrorCodes)SystemError.Error.Timeout)
 									{
 										ticks = HighResClock.TicksToMs(HighResClock.NowTicks);
 										while (!this.scopeReadIn && HighResClock.TicksToMs(HighResClock.NowTicks) - ticks < (long)num)
@@ -784,7 +760,7 @@ namespace PrivoVan
 			{
 				this._tcStarted = false;
 			}
-			this.Invoke(delegate
+			this.Invoke((MethodInvoker)delegate
 			{
 				this.AcquisitionStatusVisible(false);
 				this.EnableScopeChannels(true);
@@ -815,7 +791,7 @@ namespace PrivoVan
 			}
 			if (!this.scopeAssignOutputSuccess)
 			{
-				this.Invoke(delegate
+				this.Invoke((MethodInvoker)delegate
 				{
 					MessageBox.Show(this, "Could not assign output.", "Error");
 				});
@@ -896,14 +872,14 @@ namespace PrivoVan
 		{
 			if (success)
             {
-				this.Invoke(delegate
+				this.Invoke((MethodInvoker)delegate
 				{
 					this.scopeChannels[(int)index].LoadSuccess();
 				});
 			}
 			else
 			{
-				this.Invoke(delegate
+				this.Invoke((MethodInvoker)delegate
 				{
 					MessageBox.Show(this, "Could not upload waveform.", "Error");
 				});
@@ -918,14 +894,14 @@ namespace PrivoVan
 			{
 				if (assign)
 				{
-					this.Invoke(delegate
+					this.Invoke((MethodInvoker)delegate
 					{
 						this.scopeChannels[(int)index].LoadSuccess();
 					});
 				}
 				else
 				{
-					this.Invoke(delegate
+					this.Invoke((MethodInvoker)delegate
 					{
 						this.scopeChannels[(int)index].UnloadSuccess();
 					});
@@ -933,7 +909,7 @@ namespace PrivoVan
 			}
 			else
 			{
-				this.Invoke(delegate
+				this.Invoke((MethodInvoker)delegate
 				{
 					this.scopeChannels[(int)index].UnassignWaveform();
 				});
@@ -1012,7 +988,7 @@ namespace PrivoVan
 
 		public override void UpdateState(byte state)
 		{
-			this.Invoke(delegate
+			this.Invoke((MethodInvoker)delegate
 			{
 				base.UpdateState(state);
 				for (int i = 0; i < this.StateLEDs.Length; i++)
@@ -1033,7 +1009,7 @@ namespace PrivoVan
 
 		public void ErrorDialog(string message)
 		{
-			this.Invoke(delegate
+			this.Invoke((MethodInvoker)delegate
 			{
 				MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			});
@@ -1044,14 +1020,9 @@ namespace PrivoVan
 			MethodInvoker method = delegate
 			{
 				Console.WriteLine(" Get File UploadActive ");
-				if (active)
-				{
-					this.UploadingStateLED.Value = true;
-				}
-				else
-				{
-					this.UploadingStateLED.Value = false;
-				}
+				this.FileUploadProgressBar.Visible = active;
+				this.FileUploadProgressLabel.Visible = active;
+				this.UploadCodeButton.Visible = !active;
 			};
 			this.Invoke(method);
 		}

@@ -15,7 +15,7 @@ namespace PrivoVan
         {
             // Invoke blocks the calling worker thread until the UI thread has set the value.
             // Percent must lie inside the bar's Minimum..Maximum or the assignment throws.
-            this.Invoke(new MethodInvoker(delegate() { UploadBar.Value = percent; }));
+            this.Invoke(new MethodInvoker(delegate() { FileUploadProgressBar.Value = percent; FileUploadProgressLabel.Text = percent.ToString() + "% complete"; }));
         }
         /// <summary>
         /// A null text leaves the status label unchanged rather than clearing it.
@@ -26,7 +26,7 @@ namespace PrivoVan
                 delegate() 
                 { 
                     if (text != null)
-                        AcquisitionStatusLabel.Text = text; 
+                        FileUploadProgressLabel.Text = text; 
                 }));
         }
 
@@ -63,7 +63,7 @@ namespace PrivoVan
 
         private void BootButton_Click(object sender, EventArgs e)
         {
-            A500.BootApplication(0, false, SOLRENEXMessagePriority.HIGH);
+            A500.BootApplication(0, false, PSIMessagePriority.HIGH);
         }
 
         void ScopeSwitch0_StateChanged(object sender, NationalInstruments.UI.ActionEventArgs e)
@@ -100,19 +100,19 @@ namespace PrivoVan
 
         private void AcquisitionStatusVisible(bool visible)
         {
-            this.Invoke(new MethodInvoker(delegate() { AcquisitionStatusGroupBox.Visible = visible; }));
+            this.Invoke(new MethodInvoker(delegate() { AcquistionStatusPanel.Visible = AcquistionStatusPanel_TC.Visible = visible; }));
         }
         private void AcquistionStatusWaveformNumber(int number)
         {
-            this.Invoke(new MethodInvoker(delegate() { WaveformNumberLabel.Text = number.ToString(); }));
+            this.Invoke(new MethodInvoker(delegate() { WaveformAcquisitionLabel.Text = (number == 255) ? "Time" : number.ToString(); }));
         }
         private void AcquistionStatusState(bool acquiring)
         {
-            this.Invoke(new MethodInvoker(delegate() { StatusLEDAcquiring.Value = acquiring; }));
+            this.Invoke(new MethodInvoker(delegate() { AcquistionStatusLabel.Text = AcquistionStatusLabel_TC.Text = acquiring ? "Acquiring Data..." : "Retrieving Waveform #"; WaveformAcquisitionLabel.Visible = !acquiring; }));
         }
         private void AcquistionStatusProgressBar(int progress)
         {
-            this.Invoke(new MethodInvoker(delegate() { AcquisitionProgress.Value = progress; }));
+            this.Invoke(new MethodInvoker(delegate() { AcquistionStatusProgress.Value = AcquistionStatusProgress_TC.Value = progress; }));
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace PrivoVan
                     // attached the rate stays 0.
                     if (A500 != null)
                     {
-                        rate = A500.GetMaxScopeSampleRateSps(false, SOLRENEXMessagePriority.HIGH);
+                        rate = A500.GetMaxScopeSampleRateSps(false, PSIMessagePriority.HIGH);
                     }
                 }
                 else
@@ -241,10 +241,10 @@ namespace PrivoVan
             // those writes from being echoed back to the device.
             if (SettingValues)
                 return;
-            SetA500ScopeTimeBase(false, SOLRENEXMessagePriority.HIGH);
+            SetA500ScopeTimeBase(false, PSIMessagePriority.HIGH);
         }
 
-        private void SetA500ScopeTimeBase(bool background, SOLRENEXMessagePriority priority)
+        private void SetA500ScopeTimeBase(bool background, PSIMessagePriority priority)
         {
             if (A500 != null)
             {
@@ -267,7 +267,7 @@ namespace PrivoVan
                 return;
             if (A500 != null)
             {
-                A500.ScopeSetWaveformSize((uint)ScopeNumberSamplesEdit.Value, false, SOLRENEXMessagePriority.HIGH);
+                A500.ScopeSetWaveformSize((uint)ScopeNumberSamplesEdit.Value, false, PSIMessagePriority.HIGH);
             }
         }
 
@@ -275,7 +275,7 @@ namespace PrivoVan
         {
             if (SettingValues)
                 return;
-            SetA500ScopeTimeBase(false, SOLRENEXMessagePriority.HIGH);
+            SetA500ScopeTimeBase(false, PSIMessagePriority.HIGH);
         }
 
         private void ScopeSamplingRateEditCheck_CheckedChanged(object sender, EventArgs e)
@@ -397,18 +397,25 @@ namespace PrivoVan
         private void GCCounter_ConfigChanged(object sender, EventArgs e)
         {
             if (SettingValues) return;
-            A500.SetGateConfiguration(PackageGCCOnfiguration(), false, SOLRENEXMessagePriority.HIGH);
+            A500.SetGateConfiguration(PackageGCCOnfiguration(), false, PSIMessagePriority.HIGH);
         }
 
         /// <summary>
-        /// Returns four entries at their default values; the delegate reads nothing. Invoke is used
-        /// only when called off the UI thread.
+        /// Reads the counter and fiber check boxes of the four gates. Invoke is used only when
+        /// called off the UI thread.
         /// </summary>
         private VALBEZA_A500LoopController.GateConfiguration[] PackageGCCOnfiguration()
         {
             VALBEZA_A500LoopController.GateConfiguration[] config = new VALBEZA_A500LoopController.GateConfiguration[4];
             MethodInvoker readdata = new MethodInvoker(delegate()
             {
+                for (int i = 0; i < 4; i++)
+                {
+                    config[i].counter = GCConfigControls[i][0].Checked;
+                    config[i].fiber = new bool[5];
+                    for (int j = 0; j < 5; j++)
+                        config[i].fiber[j] = GCConfigControls[i][j + 1].Checked;
+                }
             });
             if (this.InvokeRequired)
                 this.Invoke(readdata);
@@ -429,7 +436,7 @@ namespace PrivoVan
                     case "Gate-Counter":
                         // Entering the Gate-Counter page requests the current gate-counter output
                         // in the background.
-                        A500.GetGCOutput(true, SOLRENEXMessagePriority.MEDIUM);
+                        A500.GetGCOutput(true, PSIMessagePriority.MEDIUM);
                         break;
                     case "Setup":
                         _setupPage = true;
@@ -441,12 +448,12 @@ namespace PrivoVan
 
         private void GCInitiateButton_Click(object sender, EventArgs e)
         {
-            A500.InitiateScaler((uint)CycleNumberEdit.Value, false, SOLRENEXMessagePriority.HIGH);
+            A500.InitiateScaler((uint)CycleNumberEdit.Value, false, PSIMessagePriority.HIGH);
         }
 
         private void GCAbortButton_Click(object sender, EventArgs e)
         {
-            A500.AbortScaler(false, SOLRENEXMessagePriority.HIGH);
+            A500.AbortScaler(false, PSIMessagePriority.HIGH);
             // Tells the reading code to stop after the scaler is aborted.
             gcStopReading = true;
         }
@@ -495,7 +502,7 @@ namespace PrivoVan
             // True means falling edge.
             bool triggerEdge = !RisingEdgeRadioButton.Checked;
 
-            A500.SetScalerConfiguration(int32, integrationPeriod, triggerSource, triggerEdge, false, SOLRENEXMessagePriority.HIGH);
+            A500.SetScalerConfiguration(int32, integrationPeriod, triggerSource, triggerEdge, false, PSIMessagePriority.HIGH);
         }
 
         private void TriggerPointsInput_UserChangeEvent(bool valid)
@@ -687,39 +694,10 @@ namespace PrivoVan
 
             MethodInvoker m = new MethodInvoker(delegate()
             {
-                YDaVCXC30SB4_Edit.Value = f3200Sum[0];
-                YDaVCXC30SB5_Edit.Value = f3200Sum[1];
-                YDaVCXC30SB6_Edit.Value = f3200Sum[2];
-                YDaVCXC30SB8_Edit.Value = f3200Sum[3];
-                YDaVCXC30SB9_Edit.Value = f3200Sum[4];
-                YDaVCXC30SB10_Edit.Value = f3200Sum[5];
-                YDaVCXC30SB12_Edit.Value = f3200Sum[6];
-                YDaVCXC30SB13_Edit.Value = f3200Sum[7];
-                YDaVCXC30SB14_Edit.Value = f3200Sum[8];
-                YDaVCXC30SB16_Edit.Value = f3200Sum[9];
-                YDaVCXC30SB17_Edit.Value = f3200Sum[10];
-                YDaVCXC30SB18_Edit.Value = f3200Sum[11];
-                YDaVCXC30SB20_Edit.Value = f3200Sum[12];
-                YDaVCXC30SB21_Edit.Value = f3200Sum[13];
-                YDaVCXC30SB22_Edit.Value = f3200Sum[14];
-                YDaVCXC30SB24_Edit.Value = f3200Sum[15];
-                YDaVCXC30SB25_Edit.Value = f3200Sum[16];
-                YDaVCXC30SB26_Edit.Value = f3200Sum[17];
-                YDaVCXC30SB28_Edit.Value = f3200Sum[18];
-                YDaVCXC30SB29_Edit.Value = f3200Sum[19];
-                YDaVCXC30SB30_Edit.Value = f3200Sum[20];
-                YDaVCXC30SB32_Edit.Value = f3200Sum[21];
-                YDaVCXC30SB33_Edit.Value = f3200Sum[22];
-                YDaVCXC30SB34_Edit.Value = f3200Sum[23];
-                YDaVCXC30SB36_Edit.Value = f3200Sum[24];
-                YDaVCXC30SB37_Edit.Value = f3200Sum[25];
-                YDaVCXC30SB38_Edit.Value = f3200Sum[26];
-                YDaVCXC30SB40_Edit.Value = f3200Sum[27];
-                YDaVCXC30SB41_Edit.Value = f3200Sum[28];
-                YDaVCXC30SB42_Edit.Value = f3200Sum[29];
-                YDaVCXC30SB44_Edit.Value = f3200Sum[30];
-                YDaVCXC30SB45_Edit.Value = f3200Sum[31];
-                YE17Edit.Value = f3200SumAll;
+                // The Y profile is the total of each of the 32 F3200 strips.
+                waveformPlot1.PlotY(f3200Sum);
+                TotalF3200.Value = f3200SumAll;
+                TotalF100.Value = f100Sum;
             });
             if (this.InvokeRequired)
                 this.Invoke(m);
@@ -733,45 +711,11 @@ namespace PrivoVan
                 {
                     f3200Data[j] = data[f3200index + i][j];
                 }
-                // The switch reads i when the delegate runs. Invoke is synchronous, so that is
-                // still this pass's value.
+                // Each X profile is the strip's waveform against the B10 position. Invoke is
+                // synchronous, so the delegate still sees this pass's i.
                 MethodInvoker f3200 = new MethodInvoker(delegate()
                 {
-                    switch (i)
-                    {
-                        case 0: ChartYC30SB4X.YPoints = f3200Data; break;
-                        case 1: ChartYC30SB5X.YPoints = f3200Data; break;
-                        case 2: ChartYC30SB6X.YPoints = f3200Data; break;
-                        case 3: ChartYC30SB8X.YPoints = f3200Data; break;
-                        case 4: ChartYC30SB9X.YPoints = f3200Data; break;
-                        case 5: ChartYC30SB10X.YPoints = f3200Data; break;
-                        case 6: ChartYC30SB12X.YPoints = f3200Data; break;
-                        case 7: ChartYC30SB13X.YPoints = f3200Data; break;
-                        case 8: ChartYC30SB14X.YPoints = f3200Data; break;
-                        case 9: ChartYC30SB16X.YPoints = f3200Data; break;
-                        case 10: ChartYC30SB17X.YPoints = f3200Data; break;
-                        case 11: ChartYC30SB18X.YPoints = f3200Data; break;
-                        case 12: ChartYC30SB20X.YPoints = f3200Data; break;
-                        case 13: ChartYC30SB21X.YPoints = f3200Data; break;
-                        case 14: ChartYC30SB22X.YPoints = f3200Data; break;
-                        case 15: ChartYC30SB24X.YPoints = f3200Data; break;
-                        case 16: ChartYC30SB25X.YPoints = f3200Data; break;
-                        case 17: ChartYC30SB26X.YPoints = f3200Data; break;
-                        case 18: ChartYC30SB28X.YPoints = f3200Data; break;
-                        case 19: ChartYC30SB29X.YPoints = f3200Data; break;
-                        case 20: ChartYC30SB30X.YPoints = f3200Data; break;
-                        case 21: ChartYC30SB32X.YPoints = f3200Data; break;
-                        case 22: ChartYC30SB33X.YPoints = f3200Data; break;
-                        case 23: ChartYC30SB34X.YPoints = f3200Data; break;
-                        case 24: ChartYC30SB36X.YPoints = f3200Data; break;
-                        case 25: ChartYC30SB37X.YPoints = f3200Data; break;
-                        case 26: ChartYC30SB38X.YPoints = f3200Data; break;
-                        case 27: ChartYC30SB40X.YPoints = f3200Data; break;
-                        case 28: ChartYC30SB41X.YPoints = f3200Data; break;
-                        case 29: ChartYC30SB42X.YPoints = f3200Data; break;
-                        case 30: ChartYC30SB44X.YPoints = f3200Data; break;
-                        case 31: ChartYC30SB45X.YPoints = f3200Data; break;
-                    }
+                    XProfileF3200Plot.Plots[i].PlotXY(b10Data, f3200Data);
                 });
                 if (this.InvokeRequired)
                     this.Invoke(f3200);
@@ -787,7 +731,7 @@ namespace PrivoVan
 
             MethodInvoker f100 = new MethodInvoker(delegate()
             {
-                ChartXC15.YPoints = f100Data;
+                scatterPlot1.PlotXY(b10Data, f100Data);
             });
             if (this.InvokeRequired)
                 this.Invoke(f100);
@@ -847,10 +791,10 @@ namespace PrivoVan
             {
                 // Each enable adds the handler again; disabling never removes it, so repeated
                 // toggles stack subscriptions.
-                VALBEZA_B10Board[] boards = (VALBEZA_B10Board[])VALBEZASystem.GetAllBoards(VALBEZABoard.SOLRENEXDeviceTypes.DEVICE_TYPE_B10);
+                VALBEZABoard[] boards = VALBEZASystem.GetAllBoards(VALBEZABoard.PSIDeviceTypes.DEVICE_TYPE_B10);
                 if (boards.Length > 0)
                 {
-                    boards[0].DeviceIOIn += new VALBEZA_B10Board.DeviceIOInDelegate(B10Trigger);
+                    ((VALBEZA_B10Board)boards[0]).DeviceIOIn += new VALBEZA_B10Board.DeviceIOInDelegate(B10Trigger);
                 }
                 _tcAutoStartEnabled = false;
                 _tcAutoStartLow = false;

@@ -138,7 +138,7 @@ namespace PrivoVan
 			B10.DeviceConfigurationIn += new VALBEZA_B10Board.GetConfigurationDelegate(B10_DeviceConfigurationIn);
 			B10.DeviceOutputIn += new VALBEZA_B10Board.GetOutputDelegate(B10_DeviceOutputIn);
 			B10.DeviceValueIn += new VALBEZA_B10Board.GetValueDelegate(B10_DeviceValueIn);
-			B10.GetTemperatureIn += new SOLRENEXElement.DataIn(B10_GetTemperatureIn);
+			B10.GetTemperatureIn += new PSIElement.DataIn(B10_GetTemperatureIn);
 			// A value of 0 means no measurement has been initiated from this window.
 			_LastTriggerCount = 0;
 		}
@@ -152,8 +152,8 @@ namespace PrivoVan
 			update = true;
 			UpdateThread.Start();
 
-			B10.GetValue(true, SOLRENEXMessagePriority.MEDIUM);
-			B10.GetConfiguration(true, SOLRENEXMessagePriority.MEDIUM);
+			B10.GetValue(true, PSIMessagePriority.MEDIUM);
+			B10.GetConfiguration(true, PSIMessagePriority.MEDIUM);
 		}
 
 		/// <summary>
@@ -322,7 +322,7 @@ namespace PrivoVan
 			{
 				if (B10.sendIO && B10.Connected && !B10.Pending)
 				{
-					B10.GetTemperature(true, SOLRENEXMessagePriority.LOW);
+					B10.GetTemperature(true, PSIMessagePriority.LOW);
 				}
 				System.Threading.Thread.Sleep (1000);
 			}
@@ -1935,7 +1935,7 @@ namespace PrivoVan
 			{
 				NationalInstruments.UI.WindowsForms.Switch cb = (NationalInstruments.UI.WindowsForms.Switch) sender;
 				byte ch = Convert.ToByte(cb.AccessibleDescription);
-				B10.SetDigital(ch, cb.Value, false, SOLRENEXMessagePriority.HIGH);
+				B10.SetDigital(ch, cb.Value, false, PSIMessagePriority.HIGH);
 			}
 		}
 
@@ -1948,20 +1948,20 @@ namespace PrivoVan
 			if (!SettingValues)
 			{
 				byte ch = Convert.ToByte(((System.Windows.Forms.CheckBox)sender).AccessibleDescription);
-				B10.SetInputPolarity(ch, ((System.Windows.Forms.CheckBox)sender).Checked, false, SOLRENEXMessagePriority.HIGH);
+				B10.SetInputPolarity(ch, ((System.Windows.Forms.CheckBox)sender).Checked, false, PSIMessagePriority.HIGH);
 			}
 		}
 
 		private void Zero1_Click(object sender, System.EventArgs e)
 		{
 			if (!SettingValues)
-				B10.EncoderReset(0, false, SOLRENEXMessagePriority.HIGH);
+				B10.EncoderReset(0, false, PSIMessagePriority.HIGH);
 		}
 
 		private void Zero2_Click(object sender, System.EventArgs e)
 		{
 			if (!SettingValues)
-				B10.EncoderReset(1, false, SOLRENEXMessagePriority.HIGH);
+				B10.EncoderReset(1, false, PSIMessagePriority.HIGH);
 		}
 
 		/// <summary>
@@ -1972,25 +1972,25 @@ namespace PrivoVan
 		private void EnableIndexA_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (!SettingValues)
-				B10.SetEncoderConfiguration(0, EnableIndexA.Checked, InvertIndexA.Checked, (int) FullScaleA.Value, false, SOLRENEXMessagePriority.HIGH);
+				B10.SetEncoderConfiguration(0, EnableIndexA.Checked, InvertIndexA.Checked, (int) FullScaleA.Value, false, PSIMessagePriority.HIGH);
 		}
 
 		private void EnableIndexB_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (!SettingValues)
-				B10.SetEncoderConfiguration(1, EnableIndexB.Checked, InvertIndexB.Checked, (int) FullScaleB.Value, false, SOLRENEXMessagePriority.HIGH);
+				B10.SetEncoderConfiguration(1, EnableIndexB.Checked, InvertIndexB.Checked, (int) FullScaleB.Value, false, PSIMessagePriority.HIGH);
 		}
 
 		private void InvertIndexA_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (!SettingValues)
-				B10.SetEncoderConfiguration(0, EnableIndexA.Checked, InvertIndexA.Checked, (int) FullScaleA.Value, false, SOLRENEXMessagePriority.HIGH);
+				B10.SetEncoderConfiguration(0, EnableIndexA.Checked, InvertIndexA.Checked, (int) FullScaleA.Value, false, PSIMessagePriority.HIGH);
 		}
 
 		private void InvertIndexB_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (!SettingValues)
-				B10.SetEncoderConfiguration(1, EnableIndexB.Checked, InvertIndexB.Checked, (int) FullScaleB.Value, false, SOLRENEXMessagePriority.HIGH);
+				B10.SetEncoderConfiguration(1, EnableIndexB.Checked, InvertIndexB.Checked, (int) FullScaleB.Value, false, PSIMessagePriority.HIGH);
 		}
 
 		/// <summary>
@@ -2000,13 +2000,13 @@ namespace PrivoVan
 		private void FullScaleA_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
 		{
 			if (!SettingValues)
-				B10.SetEncoderConfiguration(0, EnableIndexA.Checked, InvertIndexA.Checked, (int) FullScaleA.Value, false, SOLRENEXMessagePriority.HIGH);
+				B10.SetEncoderConfiguration(0, EnableIndexA.Checked, InvertIndexA.Checked, (int) FullScaleA.Value, false, PSIMessagePriority.HIGH);
 		}
 
 		private void FullScaleB_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
 		{
 			if (!SettingValues)
-				B10.SetEncoderConfiguration(1, EnableIndexB.Checked, InvertIndexB.Checked, (int) FullScaleB.Value, false, SOLRENEXMessagePriority.HIGH);
+				B10.SetEncoderConfiguration(1, EnableIndexB.Checked, InvertIndexB.Checked, (int) FullScaleB.Value, false, PSIMessagePriority.HIGH);
 		}
 
 		private void TriggerPointsInfiniteButton_Click(object sender, System.EventArgs e)
@@ -2024,7 +2024,7 @@ namespace PrivoVan
 			{
 				if (valid)
 				{
-					B10.SetTriggerPoints(TriggerPointsInput.Value,	false, SOLRENEXMessagePriority.HIGH);
+					B10.SetTriggerPoints(TriggerPointsInput.Value,	false, PSIMessagePriority.HIGH);
 				}
 				else
 				{
@@ -2039,12 +2039,12 @@ namespace PrivoVan
 			// The marker is set to uint.MaxValue before Initiate so any later count differs from
 			// it.
 			_LastTriggerCount = uint.MaxValue;
-			B10.Initiate(SOLRENEXMessagePriority.HIGH);
+			B10.Initiate(PSIMessagePriority.HIGH);
 		}
 
 		private void AbortButton_Click(object sender, System.EventArgs e)
 		{
-			B10.Abort(SOLRENEXMessagePriority.HIGH);
+			B10.Abort(PSIMessagePriority.HIGH);
 		}
 
 		/// <summary>
@@ -2056,7 +2056,7 @@ namespace PrivoVan
 			if (!SettingValues)
 			{
 				byte ch = Convert.ToByte(((System.Windows.Forms.CheckBox)sender).AccessibleDescription);
-				B10.SetCounterChannel(ch, ((CheckBox)sender).Checked, false, SOLRENEXMessagePriority.HIGH);
+				B10.SetCounterChannel(ch, ((CheckBox)sender).Checked, false, PSIMessagePriority.HIGH);
 			}
 		}
 	}

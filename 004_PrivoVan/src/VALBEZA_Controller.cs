@@ -92,6 +92,7 @@ namespace PrivoVan
 
     public enum PSIMessagePriority
     {
+        UTMOST,
         HIGH,
         MEDIUM,
         LOW

@@ -427,8 +427,8 @@ namespace PrivoVan
                     ( 
                     this,
                     PSIMessagePriority.MEDIUM,
-                    VALBEZALoopOutMessage.MessageType.IO_TYPE,
-                    (byte)VALBEZALoopOutMessage.IOCommands.IO_COMMAND_READDATA,
+                    VALBEZALoopOutMessage.MessageType.IO,
+                    (byte)StandardBSMessageCodes.READDATA,
                     new byte[] { SpectrumIndex, 0 },
                     StandardBSMessageCodes.READDATA.ToString()
                     );

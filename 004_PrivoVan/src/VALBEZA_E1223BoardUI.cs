@@ -2377,7 +2377,7 @@ namespace PrivoVan
 			// range".
 			if(ChannelData.Count==0)
 			{
-				this.valbezaForm.processException(new BririMexException("Data Buffers Empty"), false);
+				valbezaForm.processException(new BririMexException("Data Buffers Empty"), false);
 			}
 			else if(System.Windows.Forms.DialogResult.OK == saveFileDialog1.ShowDialog())
 			{
@@ -2403,7 +2403,7 @@ namespace PrivoVan
 				}
 				catch (System.Exception)
 				{
-					this.valbezaForm.processException(new BririMexException("Could not save to file"), false);
+					valbezaForm.processException(new BririMexException("Could not save to file"), false);
 				}
 			}
 		}
@@ -2552,7 +2552,7 @@ namespace PrivoVan
 			}
 			else
 			{
-				this.valbezaForm.processException(new BririMexException("Error formatting number"), false);
+				valbezaForm.processException(new BririMexException("Error formatting number"), false);
 			}
 
 		}
@@ -2677,7 +2677,7 @@ namespace PrivoVan
 			}
 			catch(System.Exception)
 			{
-				this.valbezaForm.processException(new BririMexException("Error formatting number"), false);
+				valbezaForm.processException(new BririMexException("Error formatting number"), false);
 				// The device's last known period is restored under om so that rewriting the text
 				// does not send the bad value again.
 				om = true;

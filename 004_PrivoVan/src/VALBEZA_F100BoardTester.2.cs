@@ -210,7 +210,7 @@ namespace PrivoVan
             // within the timeout and no error code.
             ResponseIn = false;
             ResponseError = VALBEZABoard.ErrorCodes.None;
-            m10.SetRange(channel, range, true, SOLRENEXMessagePriority.MEDIUM);
+            m10.SetRange(channel, range, true, PSIMessagePriority.MEDIUM);
             long t0 = HighResClock.TicksToMs(HighResClock.NowTicks);
             while (!ResponseIn && (HighResClock.TicksToMs(HighResClock.NowTicks) - t0) < VALBEZALoop.MasterTimeout * 10)
                 Thread.Sleep(10);
@@ -221,7 +221,7 @@ namespace PrivoVan
         {
             ResponseIn = false;
             ResponseError = VALBEZABoard.ErrorCodes.None;
-            m10.SetDigital(channel, value, true, SOLRENEXMessagePriority.MEDIUM);
+            m10.SetDigital(channel, value, true, PSIMessagePriority.MEDIUM);
             long t0 = HighResClock.TicksToMs(HighResClock.NowTicks);
             while (!ResponseIn && (HighResClock.TicksToMs(HighResClock.NowTicks) - t0) < VALBEZALoop.MasterTimeout * 10)
                 Thread.Sleep(10);
@@ -232,7 +232,7 @@ namespace PrivoVan
         {
             ResponseIn = false;
             ResponseError = VALBEZABoard.ErrorCodes.None;
-            m10.SetAnalog(channel, value, true, SOLRENEXMessagePriority.MEDIUM);
+            m10.SetAnalog(channel, value, true, PSIMessagePriority.MEDIUM);
             long t0 = HighResClock.TicksToMs(HighResClock.NowTicks);
             while (!ResponseIn && (HighResClock.TicksToMs(HighResClock.NowTicks) - t0) < VALBEZALoop.MasterTimeout * 10)
                 Thread.Sleep(10);
@@ -245,7 +245,7 @@ namespace PrivoVan
             ResponseError = VALBEZABoard.ErrorCodes.None;
             // This uses the same send, wait and check pattern as the other M10 commands. A timeout
             // and an error reply both return false.
-            m10.Calibrate(m10Calibration, true, SOLRENEXMessagePriority.MEDIUM);
+            m10.Calibrate(m10Calibration, true, PSIMessagePriority.MEDIUM);
             long t0 = HighResClock.TicksToMs(HighResClock.NowTicks);
             while (!ResponseIn && (HighResClock.TicksToMs(HighResClock.NowTicks) - t0) < VALBEZALoop.MasterTimeout * 10)
                 Thread.Sleep(10);
@@ -256,7 +256,7 @@ namespace PrivoVan
         {
             ResponseIn = false;
             ResponseError = VALBEZABoard.ErrorCodes.None;
-            m10.CalibrateClear(true, SOLRENEXMessagePriority.MEDIUM);
+            m10.CalibrateClear(true, PSIMessagePriority.MEDIUM);
             long t0 = HighResClock.TicksToMs(HighResClock.NowTicks);
             while (!ResponseIn && (HighResClock.TicksToMs(HighResClock.NowTicks) - t0) < VALBEZALoop.MasterTimeout * 10)
                 Thread.Sleep(10);
@@ -661,6 +661,75 @@ namespace PrivoVan
                 {
                     ZeroNoiseLED.OnColor = success ? Color.Lime : Color.Red;
                 }));
+            return success ? TestErrors.None : TestErrors.TestFail;
+        }
+    
+
+        private enum TestErrors { None, CommsError, TestFail, KeithleyError, Cancelled };
+
+        // Files and limits, read from the [F100] section of testparameters.ini by UpdateParameters.
+        private string dataFilePath;
+        private string reportFileFolder;
+        private bool includeDataHeaders;
+        private double InternalCalibration_GainLow, InternalCalibration_GainHigh, InternalCalibration_OffsetPct;
+        private double ExternalCalibration_PctFullScale, ExternalCalibration_KeithleyOutputPercentageFullScale;
+        private double ZeroNoise_MeanPctFullScale, ZeroNoise_RMSPctFullScale;
+        private double HV_Internal_FullScaleTolerance, HV_Internal_CommandTolerance, HV_External_FullScaleTolerance, HV_External_CommandTolerance;
+
+        /// <summary>
+        /// Steps the external bias from 10 % to 100 % of the board's maximum. Each step is read
+        /// back by the F100 itself (internal) and by the M10 jig's analog input 0 through the
+        /// jig's 1:500 divider (external); both must lie within a percentage of full scale plus a
+        /// percentage of the command. The bias goes back to 0 V at the end.
+        /// </summary>
+        private TestErrors RunHighVoltageTest()
+        {
+            bool success = true;
+            InitializeHighVoltage();
+            Invoke(new MethodInvoker(delegate
+            {
+                HighVoltageLED.OnColor = Color.Yellow;
+                HighVoltageLED.Value = true;
+            }));
+            HighVoltageHeaderString = "";
+            HighVoltageDataString = "";
+            if (!SetF100Voltage(false, 0) || !GetF100Value() || !SetF100Voltage(true, F100.value.maxExternalHV))
+                return TestErrors.CommsError;
+            for (int i = 0; i < 10; i++)
+            {
+                if (_Cancel) return TestErrors.Cancelled;
+                double volts = (i + 1) / 10.0 * F100.value.maxExternalHV;
+                if (!SetF100Voltage(false, (short)volts)) return TestErrors.CommsError;
+                Thread.Sleep(i == 0 ? 5000 : 2000);
+                if (!GetF100Voltage() || !InitiateM10() || !CollectM10IOSample()) return TestErrors.CommsError;
+                double external = m10IOState.volts[0] * 500.0;
+                bool internalPass = Math.Abs(volts - F100BiasReadback) < (HV_Internal_FullScaleTolerance * F100.value.maxExternalHV + HV_Internal_CommandTolerance * volts) / 100.0;
+                bool externalPass = Math.Abs(volts - external) < (HV_External_FullScaleTolerance * F100.value.maxExternalHV + HV_External_CommandTolerance * volts) / 100.0;
+                success &= internalPass && externalPass;
+                string step = "HV_" + ((i + 1) * 10).ToString() + "%_";
+                HighVoltageHeaderString += step + "Output," + step + "Internal_Readback," + step + "Internal_Result," + step + "External_Readback," + step + "External_Result,";
+                HighVoltageDataString += ((short)volts).ToString() + "," + F100BiasReadback.ToString("F3") + "," + (internalPass ? "PASS," : "FAIL,") + external.ToString("F3") + "," + (externalPass ? "PASS," : "FAIL,");
+                int row = i;
+                Invoke(new MethodInvoker(delegate
+                {
+                    DataGridViewCellCollection cells = HighVoltageDataGrid.Rows[row].Cells;
+                    cells[0].Value = ((short)volts).ToString();
+                    cells[1].Value = F100BiasReadback.ToString("F3");
+                    cells[2].Value = (100.0 * (F100BiasReadback - volts) / volts).ToString("F3");
+                    cells[3].Value = external.ToString("F3");
+                    cells[4].Value = (100.0 * (external - volts) / volts).ToString("F3");
+                    cells[2].Style.BackColor = internalPass ? Color.Lime : Color.Red;
+                    cells[4].Style.BackColor = externalPass ? Color.Lime : Color.Red;
+                }));
+            }
+            if (!SetF100Voltage(false, 0)) return TestErrors.CommsError;
+            HighVoltageHeaderString += "HighVoltage_Result,";
+            HighVoltageDataString += success ? "PASS," : "FAIL,";
+            HighVoltagePass = success;
+            Invoke(new MethodInvoker(delegate
+            {
+                HighVoltageLED.OnColor = success ? Color.Lime : Color.Red;
+            }));
             return success ? TestErrors.None : TestErrors.TestFail;
         }
     }

@@ -81,7 +81,7 @@ namespace PrivoVan
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn15;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn16;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn17;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox HighVoltageSet;
         private System.Windows.Forms.Label HighVoltageDetectLabel;
         private System.Windows.Forms.Label HighVoltageMaxDetect;
         private VALBEZA_M10Board.DeviceDataOut m10IOState;
@@ -98,6 +98,75 @@ namespace PrivoVan
         private string HighVoltageHeaderString;
         private string setupHeaderString;
         private string setupDataString;
+
+        /// <summary>
+        /// Builds the tabs in test order (1 IO, 2 internal calibration, 3 external calibration,
+        /// 4 zero noise, 5 high voltage) and the Keithley manual tab.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+            AddTestTab(IOTab = new System.Windows.Forms.TabPage(), "IO", label10 = new System.Windows.Forms.Label(), IOLED = new valbezaLED(), RunIOButton = new System.Windows.Forms.Button(), RunIOButton_Click);
+            AddGrid(IOTab, IODataGrid = new System.Windows.Forms.DataGridView(), 169, 8, 300, 130,
+                Column(IOSourceColumn = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Source"),
+                Column(IOResultColumn = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Result"));
+            AddTestTab(InternalCalibrationTab = new System.Windows.Forms.TabPage(), "Internal Calibration", label11 = new System.Windows.Forms.Label(), InternalCalibrationLED = new valbezaLED(), RunInternalCalibrationButton = new System.Windows.Forms.Button(), RunInternalCalibration_Click);
+            AddGrid(InternalCalibrationTab, InternalCalibrationGainDataGrid = new System.Windows.Forms.DataGridView(), 169, 8, 190, 50,
+                Column(dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Constant"),
+                Column(dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Result"));
+            AddGrid(InternalCalibrationTab, InternalCalibrationOffset1DataGrid = new System.Windows.Forms.DataGridView(), 169, 64, 190, 230,
+                Column(dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Constant"),
+                Column(dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Result"));
+            AddGrid(InternalCalibrationTab, InternalCalibrationOffset2DataGrid = new System.Windows.Forms.DataGridView(), 365, 64, 190, 230,
+                Column(dataGridViewTextBoxColumn5 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Constant"),
+                Column(dataGridViewTextBoxColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Result"));
+            AddTestTab(ExternalCalibrationTab = new System.Windows.Forms.TabPage(), "External Calibration", label12 = new System.Windows.Forms.Label(), ExternalCalibrationLED = new valbezaLED(), RunExternalCalibrationButton = new System.Windows.Forms.Button(), RunHighVoltageButton_Click);
+            AddGrid(ExternalCalibrationTab, ExternalCalibrationDataGrid1 = new System.Windows.Forms.DataGridView(), 169, 8, 270, 230,
+                Column(dataGridViewTextBoxColumn7 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Range"),
+                Column(dataGridViewTextBoxColumn8 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Result"),
+                Column(dataGridViewTextBoxColumn9 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Readback"));
+            AddGrid(ExternalCalibrationTab, ExternalCalibrationDataGrid2 = new System.Windows.Forms.DataGridView(), 445, 8, 270, 230,
+                Column(dataGridViewTextBoxColumn10 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Range"),
+                Column(dataGridViewTextBoxColumn11 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Result"),
+                Column(dataGridViewTextBoxColumn12 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Readback"));
+            AddTestTab(ZeroNoiseTab = new System.Windows.Forms.TabPage(), "Zero Noise", label13 = new System.Windows.Forms.Label(), ZeroNoiseLED = new valbezaLED(), RunZeroNoiseButton = new System.Windows.Forms.Button(), RunZeroNoiseButton_Click);
+            AddGrid(ZeroNoiseTab, ZeroNoiseDataGrid1 = new System.Windows.Forms.DataGridView(), 169, 8, 190, 230,
+                Column(Range = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Range"),
+                Column(dataGridViewTextBoxColumn13 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Result"));
+            AddGrid(ZeroNoiseTab, ZeroNoiseDataGrid2 = new System.Windows.Forms.DataGridView(), 365, 8, 190, 230,
+                Column(dataGridViewTextBoxColumn14 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Range"),
+                Column(dataGridViewTextBoxColumn15 = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Result"));
+            AddTestTab(HighVoltageTab = new System.Windows.Forms.TabPage(), "High Voltage", label15 = new System.Windows.Forms.Label(), HighVoltageLED = new valbezaLED(), RunHighVoltageButton = new System.Windows.Forms.Button(), CalibrationCheckButton_Click);
+            AddGrid(HighVoltageTab, HighVoltageDataGrid = new System.Windows.Forms.DataGridView(), 169, 8, 590, 260,
+                Column(ExternalCalibrationOutputVoltageColumn = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Output Voltage"),
+                Column(ExternalCalibrationInternalReadbackColumn = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Internal Readback"),
+                Column(ExternalCalibrationInternalPctErrorColumn = new System.Windows.Forms.DataGridViewTextBoxColumn(), "Internal % Error"),
+                Column(ExternalCalibrationExternalReadbackColumn = new System.Windows.Forms.DataGridViewTextBoxColumn(), "External Readback"),
+                Column(ExternalCalibrationExternalPctErrorColumn = new System.Windows.Forms.DataGridViewTextBoxColumn(), "External % Error"));
+            KeithleyManualTab = new System.Windows.Forms.TabPage();
+            KeithleyManualTab.Text = "Keithley";
+            TesterTabControl.Controls.Add(KeithleyManualTab);
+            Add(KeithleyManualTab, label7 = new System.Windows.Forms.Label(), 6, 8, 160, 16, "Keithley 238");
+            Add(KeithleyManualTab, KeithleyRunButton = new System.Windows.Forms.Button(), 9, 30, 75, 23, "Run").Click += KeithleyRunButton_Click;
+            Add(KeithleyManualTab, KeithleyStopButton = new System.Windows.Forms.Button(), 90, 30, 75, 23, "Stop").Click += KeithleyStopButton_Click;
+            Add(KeithleyManualTab, label8 = new System.Windows.Forms.Label(), 9, 64, 200, 16, "Source current / source voltage");
+            Add(KeithleyManualTab, KeithleyModeSwitch = new NationalInstruments.UI.WindowsForms.Switch(), 9, 84, 60, 60, null).StateChanged += KeithleyModeSwitch_StateChanged;
+            Add(KeithleyManualTab, label9 = new System.Windows.Forms.Label(), 9, 150, 100, 16, "Output level");
+            Add(KeithleyManualTab, KeithleyOutputLevel = new NationalInstruments.UI.WindowsForms.NumericEdit(), 9, 170, 120, 22, null).AfterChangeValue += KeithleyOutputLevel_AfterChangeValue;
+            Add(SetupTabPage, HighVoltageSet = new System.Windows.Forms.GroupBox(), 320, 27, 260, 110, "High Voltage");
+            Add(HighVoltageSet, HighVoltageDetectLabel = new System.Windows.Forms.Label(), 10, 20, 150, 16, "Max. external HV:");
+            Add(HighVoltageSet, HighVoltageMaxDetect = new System.Windows.Forms.Label(), 160, 20, 90, 16, "");
+            Add(HighVoltageSet, label16 = new System.Windows.Forms.Label(), 10, 45, 150, 16, "Run high voltage test");
+            Add(HighVoltageSet, EnableHVCheck = new System.Windows.Forms.CheckBox(), 160, 45, 30, 20, null).CheckedChanged += EnableHVCheck_CheckedChanged;
+            ReportSave = new System.Windows.Forms.SaveFileDialog();
+            Name = "VALBEZA_F100BoardTester";
+            ResumeLayout(false);
+        }
+
+        private void EnableHVCheck_CheckedChanged(object sender, System.EventArgs e)
+        {
+            runHV = EnableHVCheck.Checked;
+        }
 
         /// <summary> 
         /// Required designer variable.

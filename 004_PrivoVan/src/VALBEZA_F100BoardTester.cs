@@ -12,7 +12,6 @@ namespace PrivoVan
 
     public partial class VALBEZA_F100BoardTester : VALBEZABoardTester
     {
-        private IContainer components = null;
         /// <summary>
         /// The first value reply decides whether the high-voltage controls are shown. After that
         /// the check is skipped until the flag is set again.
@@ -177,18 +176,6 @@ namespace PrivoVan
             F100.DeviceCalibrationIn += new VALBEZA_F100Board.GetCalibrationDelegate(F100_DeviceCalibrationIn);
             F100.DeviceValueIn += new VALBEZA_F100Board.GetValueDelegate(F100_DeviceValueIn);
             F100.ExternalBiasIn += new VALBEZA_F100Board.DataIn(F100_ExternalBiasIn);
-            F100.ConfigurationSystemIn += new PSIElement.ConfigurationSystemDelegate(F100_ConfigurationSystemIn);
-        }
-
-        private void F100_ConfigurationSystemIn(VALBEZABoard.PSI_CONFIGURE configuration)
-        {
-            Invoke((MethodInvoker)delegate
-            {
-                // Invoke blocks until the UI thread has written both names, so the configuration
-                // is filled in by the time this handler returns to the caller.
-                configuration.EngineerConfigurationName = new StringBuilder(configuration.Name.ToString() + "_E");
-                configuration.ServiceConfigurationName = new StringBuilder(configuration.Name.ToString() + "_S");
-            });
         }
 
         private void F100_DeviceValueIn(VALBEZA_F100Board.DeviceValue value)
@@ -347,7 +334,7 @@ namespace PrivoVan
             // The password must be accepted before SaveCalibration is sent. Each step returns
             // false as soon as its reply is missing or carries an error, so a failed password
             // never reaches the save.
-            F100.SetPassword((short)12345, true, PSIMessagePriority.MEDIUM);
+            F100.SetPassword(12345, true, PSIMessagePriority.MEDIUM);
             long time = HighResClock.TicksToMs(HighResClock.NowTicks);
             while (!ResponseIn && (HighResClock.TicksToMs(HighResClock.NowTicks) - time < (VALBEZALoop.MasterTimeout * 10)))
             {
@@ -423,7 +410,7 @@ namespace PrivoVan
         {
             ResponseIn = false;
             ResponseError = VALBEZABoard.ErrorCodes.None;
-            F100.SetPassword((short)12345, true, PSIMessagePriority.MEDIUM);
+            F100.SetPassword(12345, true, PSIMessagePriority.MEDIUM);
             long time = HighResClock.TicksToMs(HighResClock.NowTicks);
             while (!ResponseIn && (HighResClock.TicksToMs(HighResClock.NowTicks) - time < (VALBEZALoop.MasterTimeout * 10)))
             {

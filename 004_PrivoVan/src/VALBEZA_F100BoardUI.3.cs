@@ -431,18 +431,22 @@ namespace PrivoVan
         private void BeamDetectLevel_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
             // The board takes level and both times in one message, so each of the three controls
-            // sends the full set. The times are cast to uint and lose any fraction.
-            F100.SetBeamDetect((float)BeamDetectLevel.Value, (uint)BeamDetectTimeUp.Value, (uint)BeamDetectTimeDown.Value, false, PSIMessagePriority.HIGH);
+            // sends the full set. The times are cast to uint and lose any fraction. Like every
+            // sending handler, none sends while om marks the controls being filled from the board.
+            if (!om)
+                F100.SetBeamDetect((float)BeamDetectLevel.Value, (uint)BeamDetectTimeUp.Value, (uint)BeamDetectTimeDown.Value, false, PSIMessagePriority.HIGH);
         }
 
         private void BeamDetectTimeUp_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            F100.SetBeamDetect((float)BeamDetectLevel.Value, (uint)BeamDetectTimeUp.Value, (uint)BeamDetectTimeDown.Value, false, PSIMessagePriority.HIGH);
+            if (!om)
+                F100.SetBeamDetect((float)BeamDetectLevel.Value, (uint)BeamDetectTimeUp.Value, (uint)BeamDetectTimeDown.Value, false, PSIMessagePriority.HIGH);
         }
 
         private void BeamDetectTimeDown_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            F100.SetBeamDetect((float)BeamDetectLevel.Value, (uint)BeamDetectTimeUp.Value, (uint)BeamDetectTimeDown.Value, false, PSIMessagePriority.HIGH);
+            if (!om)
+                F100.SetBeamDetect((float)BeamDetectLevel.Value, (uint)BeamDetectTimeUp.Value, (uint)BeamDetectTimeDown.Value, false, PSIMessagePriority.HIGH);
         }
 
         private void UpdateCalibrationDisplay()

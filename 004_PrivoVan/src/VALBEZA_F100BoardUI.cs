@@ -309,7 +309,7 @@ namespace PrivoVan
 		{
 			// This uses Invoke, so it blocks the calling device thread until the UI thread has run
 			// it.
-			this.Invoke(new MethodInvoker(to));
+			this.Invoke(new MethodInvoker(UpdateCalibrationDisplay));
 		}
 		/// <summary>
 		/// Index 255 means auto-ranging. Indices 0 to 15 combine a feedback resistor (index / 4)
@@ -349,65 +349,60 @@ namespace PrivoVan
 		}
 		private void F100_DeviceOutputIn(VALBEZA_F100Board.DeviceOutput output)
 		{
+			// om keeps the change handlers from sending the reported settings back to the device.
+			om = true;
 			this.Invoke(new MethodInvoker(delegate(){
 
-				// The device reports the period in milliseconds, while the combo values are in
-				// seconds. The 0.0001 tolerance lets 16.67 ms match the 60 Hz entry.
-				PeriodCombo.SelectByValue((double)output.period/1000f,0.0001f);
-				ScalingSelectCombo.SelectedIndex = output.scaling;
+				// The device reports the period in seconds, like the combo values. The 0.0001
+				// tolerance lets 0.01667 s match the 60 Hz entry.
+				PeriodCombo.SelectByValue(output.period,0.0001f);
+				// Index 0 of RangeCombo is the "Auto" entry, so a fixed range index n is shown at
+				// position n + 1.
+				if(output.rangeIndex + 1 < RangeCombo.Items.Count)
+					RangeCombo.SelectedIndex = output.rangeAuto ? 0 : output.rangeIndex + 1;
 
-				RelayActuatedLED.Value = output.relayactuated;
+				RelayActuatedLED.Value = RelayActuatedSwitch.Value = output.actuateRelay != 0;
+				CombineLED.Value = Combine.Value = output.combineRelay != 0;
 
-				DisplayRangeInfo((byte)output.range);
+				DisplayRangeInfo(output.rangeAuto ? (byte)255 : output.rangeIndex);
 
-				RegisterCalibration(output.calibration);
-				
-				if(output.rangeedited != null)
-					RangeCombo.ItemsAddNumber(output.rangeedited,VALBEZABoard.UnitTypes.UnitAmp,3);
-
+				TriggerSourceCombo.SelectedIndex = output.triggerSource - 1;
+				RisingEdgeRadioButton.Checked = output.triggerPolarity;
+				FallingEdgeRadioButton.Checked = !output.triggerPolarity;
+				TriggerPointsInput.Text = output.triggerPoints == uint.MaxValue ? "INFINITE" : output.triggerPoints.ToString();
+				CalCurrentSwitch.Value = CalCurrentLED.Value = output.calibrationSource > 0;
+				ExternalBias.Value = output.externalBias;
+				TrimOffset.Value = output.trimOffset;
+				ChargeRateMonitor.Value = output.chargeMonitor;
+				BeamDetectLevel.Value = output.beamDetectLevel;
+				BeamDetectTimeUp.Value = output.beamDetectTimeUp;
+				BeamDetectTimeDown.Value = output.beamDetectTimeDown;
 			}));
+			om = false;
 		}
 
 		private void F100_DeviceConfigurationIn(VALBEZA_F100Board.DeviceConfiguration configuration)
 		{
+			om = true;
 			this.Invoke(new MethodInvoker(delegate(){
-
-				// For the off mode only the LED is cleared and the switch keeps its last position.
-				switch(configuration.CombineMode.mode)
-				{
-					case VALBEZA_F100Board.CombineMode.modes.combine:
-						Combine.Value = true;
-						CombineLED.Value = true;
-						break;
-					case VALBEZA_F100Board.CombineMode.modes.disable:
-						Combine.Value = false;
-						CombineLED.Value = true;
-						break;
-					case VALBEZA_F100Board.CombineMode.modes.off:
-						CombineLED.Value = false;
-						break;
-				}
-
-				// The device reports bias voltages in thousandths of the displayed unit. For
-				// example, 1500 shows as 1.5.
-				ExternalBiasReadback.Value = configuration.externalbiasreading/1000f;
-				ExternalBiasMax.Value = configuration.externalbiasreference/1000f;
-				ExternalBias.Value = configuration.externalbiasvoltage/1000f;
-				BeamDetectLevel.Value = configuration.beamdetectlevel;
+				ExternalBiasMax.Value = configuration.externalBiasMax;
 			}));
+			om = false;
 		}
 
 		private void F100_DeviceValueIn(VALBEZA_F100Board.DeviceValue value)
 		{
+			om = true;
 			this.Invoke(new MethodInvoker(delegate(){
 
-				DisplayValues(value);
-
-				RelayActuatedLED.Value = value.relayindicator;
-
-				DisplayRangeInfo(value.range);
+				// The list is rebuilt from the device's range table, after the "Auto" entry that
+				// RangeCombo_SelectedIndexChanged sends as 255.
+				RangeCombo.Items.Clear();
+				RangeCombo.Items.Add(new AddValue("Auto", 255.0));
+				RangeCombo.ItemsAddNumber(value.range,VALBEZABoard.UnitTypes.UnitAmp,3);
 
 			}));
+			om = false;
 		}
 
 		private void F100_SetExternalBiasMaxIn(VALBEZABoard.ErrorCodes errorCode)
@@ -475,7 +470,7 @@ namespace PrivoVan
 			this.status = status;
 			this.Invoke(new MethodInvoker(delegate(){
 
-				RelayActuatedLED.Value = status.relayactuated;
+				RelayActuatedLED.Value = status.actuatorA;
 
 			}));
 		}
@@ -529,33 +524,21 @@ namespace PrivoVan
 		{
 			this.Invoke(new MethodInvoker(delegate()
 			{
-
-				UnderFlowLED.ResizeLine = true;
-				// The LED is reset to transparent on every call, so red shows only while the
-				// latest sample is out of range.
-				UnderFlowLED.FillColor = Color.Transparent;
-
-				UnderFlowLED.Value = outofranges[0];
-
-
-				if(outofranges[0])
-				{
-					UnderFlowLED.FillColor = Color.Red;
-				}
-
-
+				// Red shows only while the latest sample is out of range.
+				for(int i=0; i<Current.Length; i++)
+					Current[i].ForeColor = overranges[i] ? Color.Red : Color.Lime;
 			}));
-
-
 		}
 
 		public void F100_StatusIn(uint triggerCount, VALBEZA_F100Board.DeviceDigital digital)
 		{
 			this.Invoke(new MethodInvoker(delegate()
 			{
-
-				// Bit 0 of masterstatus drives the triggering LED.
-				TriggeringLED.Value = (digital.masterstatus & 0x01) != 0;
+				TriggeringLED.Value = digital.triggering;
+				MeasuringLED.Value = digital.measuring;
+				GatedLED.Value = digital.gate;
+				ActuatorALED.Value = digital.actuatorA;
+				ActuatorBLED.Value = digital.actuatorB;
 
 				TriggerCount.Value = triggerCount;
 
@@ -570,151 +553,51 @@ namespace PrivoVan
 			if(data.triggerCount == 0)return;
 
 			// ClearAverage only raises userCalibration. The next valid readback turns it into a
-			// one-shot ResetAverage that zeroes that sample's values.
+			// one-shot ResetAverage that reseeds the average with that sample.
 			if(userCalibration)
 			{
 				ResetAverage = true;
+				userCalibration = false;
 			}
 
 			this.Invoke(new MethodInvoker(delegate()
 			{
-				// userCalibration is cleared only on a readback where no reset is pending. A
-				// request therefore stays live until one unreset sample has passed.
+				// Exponential moving average with weight PCTVal, which the averaging selection
+				// sets: 1x (PCTVal 0) shows every reading unsmoothed.
 				if(ResetAverage)
-				{
-					data.current = 0;
-					data.chargebin = 0;
-					data.charge = 0;
-					data.arrayspeed = 0;
-				}
+					AvgVal[0] = data.data[0];
 				else
-					userCalibration = false;
+					AvgVal[0] = (1-PCTVal.Value)*data.data[0] + PCTVal.Value*AvgVal[0];
+				outofranges[0] = data.overRange[0];
 			}));
 
-			// The reset is cleared before display, so only one sample is zeroed per request.
-			if(ResetAverage)
-			{
-				ResetAverage = false;
-			}
+			// The reset is cleared after use, so only one sample reseeds per request.
+			ResetAverage = false;
 
 			DisplayValues(data);
-			this.Invoke(new MethodInvoker(delegate()
-			{
-			}));
-
-
 		}
 
 		public void DisplayValues(VALBEZA_F100Board.DeviceDataOut data)
 		{
 			long c = HighResClock.TicksToMs(HighResClock.NowTicks);
-			// Display updates are throttled to at most one every 200 ms. Samples arriving sooner
-			// are dropped, not queued, and never reach the averaging stream.
+			// Display updates are throttled to at most one every 200 ms; the average still takes
+			// every sample.
 			if(c - updateTime < 200)return;
 
-			// The throttle time is recorded before the UI work, so a slow repaint does not let the
-			// next sample through early.
 			updateTime = c;
 
 			this.Invoke(new MethodInvoker(delegate(){
-			this.TimeStamp.Value = ((double)data.timestamp/F100.FCLK)/3000000;
-			
-			
-			// The four entries match the ScalingSelectCombo positions. Each one divides the raw
-			// charge rate by a further 1000: 1, 1000, 1e6, 1e9. For example, with a ChargePerCount
-			// of 2 and a current of 4000, position 1 shows 2.
-			Single[] scalecurrent = new Single[]{data.current/this.ChargePerCount,data.current/this.ChargePerCount/1000f,data.current/this.ChargePerCount/1000000f,data.current/this.ChargePerCount/1000000000f};
+				if(F100.value.range != null && data.range < F100.value.range.Length)
+					RangeReadback.Value = F100.value.range[data.range];
 
-		
-			// The combo index is used directly as an array index, so the combo must never hold
-			// more than four items.
-			ChargeRateMonitor.Value = (double)scalecurrent[(int)ScalingSelectCombo.SelectedIndex];
+				// The scale factor follows the ScalingSelectCombo unit.
+				Current[0].Value = AvgVal[0]*scaleFactor;
 
-			// Only samples that pass the throttle feed the averaging stream, so its window spans
-			// time rather than a fixed number of device samples.
-			ds.DataIn((float)data.current);
-		
-		
+				Overrange(outofranges);
 
-			double[] avgData = ds.GetData();
-		
-
-			ArrayBiasMax.Value = 0;
-			ArrayBiasMin.Value = F100.value.biaslower/1000f;;
-
-			switch(AveragingSelectCombo.SelectedIndex)
-			{
-
-				case 0://Moving
-					// Position 0 (moving) and any unknown position both take the first element of
-					// the stream output. Position 1 shows the peak instead.
-					AvgVal[0] =avgData[0] ;
-					break;
-				case 1://Peak
-					AvgVal[0] = ds.GetPeak() ;
-					break;
-				default:
-					AvgVal[0] = avgData[0] ;
-					break;
-			}
-
-			MethodInvoker s = delegate()
-			{
-			InfC.Value = data.charge;
-
-			for(int i = 0; i < 1; i++)
-			{
-				outofranges[i] = false;
-				// Readings outside the control's RangeMin to RangeMax band are flagged and shown
-				// unscaled. Only in-range values get the display scaling.
-				if(Math.Abs(AvgVal[i])> Current[i].RangeMax)
-				{
-					outofranges[i] = true;
-					Current[i].Value = AvgVal[i];
-
-				}else if(Math.Abs(AvgVal[i]) < Current[i].RangeMin)
-				{
-					outofranges[i] = true;
-					Current[i].Value = AvgVal[i];
-				}
-				else Current[i].Value = AvgVal[i] * (double)When.TerminalByValue(1/ScalingSelectCombo.SelectedIndex,1,1,1,1000,1000,1000,1000000,1000000,1000000,1000000000,1000000000,1000000000,1000000000);
-			
-				// The loop covers one channel; the arrays are all sized 1 in the constructor.
-				ChargeBin[i].Value = data.chargebin;
-				Charge[i].Value = data.charge;
-			}
-
-
-			// Overrange reads the outofranges field that was just filled, so it must run after the
-			// loop.
-			Overrange(outofranges);
-
-			if(Scope.Initialized)
-			{
-				DoubleWaveform2D[] DopWf2D;
-				DoubleWaveform DopWfPlot;
-				DoubleWaveform DopWf = new DoubleWaveform();
-				// Each update appends one point to the strip chart, with an x step of 0.3.
-				DopWf = new DoubleWaveform(.3,Current[0].Value);
-				DopWf2D = new DoubleWaveform2D[]{new DoubleWaveform2D(DopWf)};
-				DopWfPlot = Scope.Conditioning(ref DopWf,DopWf2D,"Current");
-				Scope.Plot(ref DopWfPlot);
-			}
-
-
-			System.Threading.Thread.Sleep((int)(IntegrationTime * 10));
-
-			this.Refresh();
-			}
-			;//end of delegate
-			if(this.InvokeRequired)
-			{
-				this.Invoke(s);
-			}
-			else
-			{
-				s.Invoke();
-			}
+				// Each update appends one point to the strip chart.
+				if(Scope.Initialized)
+					Scope.Add(F100.GetTime(data.triggerCount), 1, new float[]{(float)Current[0].Value});
 			}));
 		}
 
@@ -769,7 +652,7 @@ namespace PrivoVan
 		{
 			this.Invoke(new MethodInvoker(delegate()
 			{
-				this.ExternalBiasMonitor.Value = bias;
+				this.ExternalBiasReadback.Value = bias;
 			}));
 		}
 		
@@ -791,7 +674,7 @@ namespace PrivoVan
 
 		private void ExternalBias_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
 		{
-			if(!onManualChange)
+			if(!om)
 				F100.SetBias(VALBEZA_F100Board.StandardBSMessageCodes.CONFIGUREHIVOLTAGEEXTERNALVOLTS,(Int16)ExternalBias.Value,false,PSIMessagePriority.HIGH);
 		}
 

@@ -1,4 +1,3 @@
-using ColorProgressBar;
 using GrayIris.Utilities;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;

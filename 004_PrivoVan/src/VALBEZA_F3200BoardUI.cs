@@ -8,7 +8,6 @@ using NationalInstruments;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using GrayIris.Utilities;
-using PrivoVan.ExtensionMethods;
 using PrivoVan.Screen_Controls;
 
 namespace PrivoVan

@@ -997,7 +997,7 @@ namespace PrivoVan
             return result;
         }
         #endregion
-        public override bool setValue(int wire, VALBEZABoard.DataType data)
+        public override bool setValue(int wire, DataType data)
         {
             return true;
         }

@@ -353,7 +353,7 @@ namespace PrivoVan
 			this.CommunicationBar.BackColor = System.Drawing.Color.White;
 			this.CommunicationBar.BarColor = System.Drawing.Color.LightBlue;
 			this.CommunicationBar.BorderColor = System.Drawing.Color.White;
-			this.CommunicationBar.FillStyle = GrayIris.Utilities.ColorProgressBar.FillStyles.Dashed;
+			this.CommunicationBar.FillStyle = PrivoVan.ColorProgressBar.FillStyles.Dashed;
 			this.CommunicationBar.ForeColor = System.Drawing.Color.White;
 			this.CommunicationBar.Location = new System.Drawing.Point(464, 12);
 			this.CommunicationBar.Maximum = 500;

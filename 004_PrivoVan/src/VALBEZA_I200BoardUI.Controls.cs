@@ -100,7 +100,7 @@ namespace PrivoVan
                 }
                 else
                 {
-                    this.valbezaForm.processException(new BririMexException("Error formatting number"), false);
+                    valbezaForm.processException(new BririMexException("Error formatting number"), false);
                 }
             }
         }

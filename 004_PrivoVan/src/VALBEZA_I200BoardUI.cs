@@ -367,11 +367,15 @@ namespace PrivoVan
 		{
 			Invoke((MethodInvoker) delegate
 				                       		{
-				                       			SerialNumber.Text = value.serialNumber;
-				                       			FirmwareRev.Text = value.firmwareVersion;
+				                       			// The capacitor list holds the board's two capacitors,
+				                       			// so the output's capacitor index selects one of them.
+				                       			om = true;
+				                       			CapacitorCombo.Items.Clear();
+				                       			CapacitorCombo.Items.Add(value.capacitor[0].ToString());
+				                       			CapacitorCombo.Items.Add(value.capacitor[1].ToString());
+				                       			om = false;
 				                       		});
-			// Cleared only after the serial and firmware reply, so output replies received earlier
-			// do not overwrite the mode controls.
+			// Cleared only after the value reply.
 			InitialSetup = false;
 		}
 
@@ -383,45 +387,27 @@ namespace PrivoVan
 		{
 			Invoke((MethodInvoker) delegate
 				                       		{
-												// Do not set the following values on initial run through
-				                       			if (!InitialSetup)
-				                       			{
-													IOModeDataStreamRadioButton.Checked = output.mode == VALBEZA_I200.DataOutMode.Burst;
-													IOModeSingleRadioButton.Checked = output.mode == VALBEZA_I200.DataOutMode.Single;
-													
-													// Any unit other than Coulombs is shown as Current.
-													ModeSelectCombo.SelectedItem = (output.calUnits == VALBEZA_I200.CalUnits.Coulombs) ? "Charge": "Current";
-
-													// Channel count 0 hides both readbacks and 1 hides
-													// only the second one. DisplayValues skips hidden
-													// readbacks.
-													CurrentReadbacks[0].Visible = output.channels > 0;
-													CurrentReadbacks[1].Visible = output.channels > 1;
-													DisplayChecks[0].Visible = output.channels > 0;
-													DisplayChecks[1].Visible = output.channels > 1;
-				                       			}
-				                       			// Any connector other than opto is shown as BNC.
-				                       			ConnectorBNC.Checked = output.connector != VALBEZA_I200.Connector.opto;
-				                       			ConnectorOptical.Checked = output.connector == VALBEZA_I200.Connector.opto;
-												// A true trigger flag means falling edge.
-												FallingEdgeRadioButton.Checked = output.trigger;
-				                       			RisingEdgeRadioButton.Checked = !output.trigger;
-												TriggerSourceCombo.SelectedItem = output.trsource;
+												// om marks these as device updates, so the change
+												// handlers send nothing back.
+												om = true;
+				                       			// Any connector other than optical is shown as BNC.
+				                       			ConnectorBNC.Checked = output.triggerConnector != (byte)VALBEZA_I200Board.TriggerConnector.Optical;
+				                       			ConnectorOptical.Checked = output.triggerConnector == (byte)VALBEZA_I200Board.TriggerConnector.Optical;
+												// A true trigger polarity means falling edge.
+												FallingEdgeRadioButton.Checked = output.triggerPolarity;
+				                       			RisingEdgeRadioButton.Checked = !output.triggerPolarity;
+												// Trigger sources are numbered from 1, the combo from 0.
+												TriggerSourceCombo.SelectedIndex = output.triggerSource - 1;
 												TriggerPointsInput.Value = output.triggerPoints;
 				                       			SubsamplesInput.Value = output.subSamples;
 				                       			IntegrationPeriodCombo.Text = string.Format("{0:E3}", output.period);
 				                       			RangeCombo.Text = string.Format("{0:E3}", output.range);
-				                       			AccumulateCombo.SelectedIndex = output.accumulate ? 1 : 0;
-				                       			CapacitorCombo.SelectedItem = output.currCap;
-				                       			ExternalBias.Value = output.dacValue;
-
-                                                // A nonzero gain level means the board applies an
-                                                // extra factor of 10 to kp and ki, and the labels
-                                                // show this.
-                                                PIDKpLabel.Text = "kp" + ((output.gainLevel == 0) ? "" : "*10");
-                                                PIDKiLabel.Text = "ki*1024" + ((output.gainLevel == 0) ? "" : "*10");
-
-                                                DisplayGainLabels();
+				                       			AccumulateCombo.SelectedIndex = output.accumulation;
+				                       			// The capacitor list is filled by the value reply.
+				                       			if (output.capacitor < CapacitorCombo.Items.Count)
+				                       				CapacitorCombo.SelectedIndex = output.capacitor;
+				                       			ExternalBias.Value = output.externalBias;
+				                       			om = false;
 				                       		});
 			// Set after every output reply, even before the UI delegate above has finished.
 			_pidSetupFlag = true;
@@ -440,7 +426,7 @@ namespace PrivoVan
 				                       			// otherwise. For example, 2500 shows as 2.5 kV. The
 				                       			// bias input is limited to plus and minus the
 				                       			// displayed maximum.
-				                       			double range = configuration.extBiasMax;
+				                       			double range = configuration.externalBiasMax;
 				                       			if (range >= 1000 && range < 1000000)
 				                       			{
 				                       				Invoke((MethodInvoker) (
@@ -569,11 +555,12 @@ namespace PrivoVan
 												{
                                                     PIDTargetCurrent.Value = pidData.currentTarget;
                                                     PIDActualCurrent.Value = pidData.currentActual;
-                                                    PIDErrorSum.Value = pidData.currentErrorSum;
-                                                    PIDDacValue.Value = pidData.dacActual;
+                                                    PIDErrorSum.Value = pidData.errorSum;
+                                                    PIDFollowError.Value = pidData.followingError;
 
-                                                    PIDI1I2Limit.Value = pidData.currentLimit == 1;
-		                                            PIDDacLimitHit.Value = pidData.dacLimitHit == 1;
+                                                    // Bit 0 of limitHit is the I1/I2 limit, bit 1 the DAC limit.
+                                                    PIDI1I2Limit.Value = (pidData.limitHit & 0x01) != 0;
+		                                            PIDDacLimitHit.Value = (pidData.limitHit & 0x02) != 0;
                
 		                                        });
 			ProfilePlot.Plots[0].PlotXY(time, error);
@@ -585,19 +572,20 @@ namespace PrivoVan
 		{
 			Invoke((MethodInvoker) delegate
 				                       		{
-				                       			PIDMode.Text = pidSetup.mode;
-				                       			PIDStartDAC.Value = pidSetup.startDAC;
-				                       			PIDStopDAC.Value = pidSetup.stopDAC;
+				                       			// om keeps PIDSetup_ValueChanged from sending the
+				                       			// setup back while it is shown.
+				                       			om = true;
+				                       			PIDMode.SelectedIndex = pidSetup.dataMode;
+				                       			PIDStartDAC.Value = pidSetup.profileDacLowLimit;
+				                       			PIDStopDAC.Value = pidSetup.profileDacHighLimit;
 				                       			PIDPoints.Value = pidSetup.profilePoints;
-												PIDkProp.Value = pidSetup.kp;
-				                       			PIDkIntegral.Value = pidSetup.ki;
-				                       			PIDHighDacLimit.Value = pidSetup.highDac;
-				                       			PIDLowDacLimit.Value = pidSetup.lowDac;
-                                                PIDI1I2LowLimit.Value = pidSetup.currentMin;
-                                              	// Stored for normalising later PID error samples.
-                                              	_pidScale = pidSetup.currentScale.scale;
-				                       			PIDRate.Value = pidSetup.profileTime;
-				                       			DisplayPIDGain();
+												PIDkProp.Value = pidSetup.kP;
+				                       			PIDkIntegral.Value = pidSetup.kI;
+				                       			PIDHighDacLimit.Value = pidSetup.dacHighLimit;
+				                       			PIDLowDacLimit.Value = pidSetup.dacLowLimit;
+                                                PIDI1I2LowLimit.Value = pidSetup.I1I2LowLimit;
+				                       			PIDRate.Value = pidSetup.rate;
+				                       			om = false;
 				                       		});
 			
 		}
@@ -630,14 +618,12 @@ namespace PrivoVan
 		{
 			Invoke((MethodInvoker) delegate
 				                       		{
-				                       			GatedLED.Value = digital.gate==1;
-				                       			MeasuringLED.Value = digital.measuring==1;
-				                       			TriggeringLED.Value = digital.triggered==1;
-				                       			OptoA.Value = digital.opto==1;
-				                       			// opto value 1 lights A and 2 lights B. Any other
-				                       			// value lights neither.
-				                       			OptoB.Value = digital.opto==2;
-				                       			FastModeLED.Value = digital.fastMode==1;
+				                       			GatedLED.Value = digital.gate;
+				                       			MeasuringLED.Value = digital.measuring;
+				                       			TriggeringLED.Value = digital.triggering;
+				                       			OptoA.Value = digital.actuatorA;
+				                       			OptoB.Value = digital.actuatorB;
+				                       			FastModeLED.Value = digital.fastmode;
 				                       		});
 		}
 
@@ -735,8 +721,7 @@ namespace PrivoVan
 					}
 					divisor = I200.output.period / I200.output.subSamples;
 				}
-				MethodInvoker methodInvokerDelegate = PlotValues;
-				Invoke(methodInvokerDelegate);
+				Invoke((MethodInvoker)(() => Scope.Add(I200.GetTime(data.triggerCount, data.time), (float)divisor, data.data, data.triggerCount, data.overrangeMask)));
 				_LastTriggerCount = data.triggerCount;
 			}
 		}		
@@ -766,19 +751,15 @@ namespace PrivoVan
                                                     // the pico label.
                                                     CurrentReadbacks[0].UnitLabel = (mode == "Current") ? ((scale == "A/Q") ? "A" : "pA") : ((scale == "C/Q") ? "C" : "pC");
                                                     CurrentReadbacks[0].Value = (AvgVal[0] - Zeroes[0])*scaleFactor;
-                                                    outofranges[0] = data.adcOverflow[0] != 0 || data.adcUnderflow[0] != 0;
+                                                    outofranges[0] = data.overrange[0];
                                                 }
                                                 if (CurrentReadbacks[1].Visible)
                                                 {
                                                     CurrentReadbacks[1].UnitLabel = (mode == "Current") ? ((scale == "A/Q") ? "A" : "pA") : ((scale == "C/Q") ? "C" : "pC");
                                                     CurrentReadbacks[1].Value = (AvgVal[1] - Zeroes[1])*scaleFactor;
-                                                    outofranges[1] = data.adcOverflow[1] != 0 || data.adcUnderflow[1] != 0;
+                                                    outofranges[1] = data.overrange[1];
                                                 }
 
-                                                AdcOverflow.Value = (data.adcOverflow[0] != 0) || (data.adcOverflow[1] != 0);
-                                                AdcUnderflow.Value = (data.adcUnderflow[0] != 0) || (data.adcUnderflow[1] != 0);
-
-                                                Overrange.Value = (outofranges[0] || outofranges[1]);
                                                 PCTVal.Value = (double)AveragingSelectCombo.SelectedIndex;
                                                 Time1.Value = data.time;
 
@@ -910,14 +891,13 @@ namespace PrivoVan
 		{
 			Invoke((MethodInvoker) delegate
 				                       		{
-				                       			Calibrated0LED.Value = calibration.cap0 != 0;
-				                       			Calibrated1LED.Value = calibration.cap1 != 0;
-				                       			// Capacitor values are multiplied by 1e9 for
-				                       			// display. For example, 1e-11 shows as 0.01.
-				                       			CalGain0_0.Value = calibration.cap0*1000000000;
-				                       			CalGain0_1.Value = calibration.cap1*1000000000;
-				                       			CalGain1_0.Value = calibration.cap2*1000000000; 
-				                       			CalGain1_1.Value = calibration.cap3*1000000000; 
+				                       			Calibrated0LED.Value = calibration.valid[0];
+				                       			Calibrated1LED.Value = calibration.valid[1];
+				                       			// The gains are indexed [capacitor, channel].
+				                       			CalGain0_0.Value = calibration.gain[0, 0];
+				                       			CalGain0_1.Value = calibration.gain[0, 1];
+				                       			CalGain1_0.Value = calibration.gain[1, 0];
+				                       			CalGain1_1.Value = calibration.gain[1, 1];
 			                           		});
 		}
 

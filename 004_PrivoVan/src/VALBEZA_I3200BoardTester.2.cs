@@ -62,7 +62,7 @@ namespace PrivoVan
                 FormPrint.Save((Control)ExternalCalibrationBigCapGraph, System.Drawing.Imaging.ImageFormat.Gif, imagesFileDirectory + "\\ExternalCalibrationBigCapGraph.gif");
 
                 //Copy VALBEZA logo from report templates directory to the report file directory
-                File.Copy(Application.StartupPath + "\\ReportTemplates\\ptclogo.gif", imagesFileDirectory + "\\ptclogo.gif", true);
+                System.IO.File.Copy(Application.StartupPath + "\\ReportTemplates\\ptclogo.gif", imagesFileDirectory + "\\ptclogo.gif", true);
 
                 //Open a copy of the report template file and read it into a string
                 StreamReader sr;
@@ -942,10 +942,9 @@ namespace PrivoVan
                 // its writes to continuitySuccess and the data string finish before the next pass.
                 Invoke(new MethodInvoker(delegate
                     {
-                        // The loop index picks one of the three M10 analog inputs: 0 gives
-                        // Analog0, 1 gives Analog1 and 2 gives Analog2. These match grid rows J1,
-                        // J2 and J3 in that order.
-                        double reading = x == 0 ? m10IOState.Analog0 : (x == 1 ? m10IOState.Analog1 : m10IOState.Analog2);
+                        // The loop index picks M10 analog input x for grid rows J1, J2 and J3.
+                        // The M10 reports two inputs (volts[0] and volts[1]), so J3 reads NaN.
+                        double reading = x < m10IOState.volts.Length ? m10IOState.volts[x] : double.NaN;
                         continuitySuccess[x] = reading > 2.0;     //Continuity pins will be driven high and should read more than 2 V
                         ContinuityDataString += String.Format("{0:0.000},", reading);
                     }));
@@ -982,7 +981,7 @@ namespace PrivoVan
             {
                 Invoke(new MethodInvoker(delegate
                     {
-                        double reading = x == 0 ? m10IOState.Analog0 : (x == 1 ? m10IOState.Analog1 : m10IOState.Analog2);
+                        double reading = x < m10IOState.volts.Length ? m10IOState.volts[x] : double.NaN;
                         // A line passes only if it read above 2 V in the high phase and below 1 V
                         // here, so a line stuck high or stuck low fails. For example, 4.8 V then
                         // 0.2 V passes, but 4.8 V then 4.7 V fails.

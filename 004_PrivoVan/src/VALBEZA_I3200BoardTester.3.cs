@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
+using NationalInstruments.UI;
+using NationalInstruments.UI.WindowsForms;
 
 namespace PrivoVan {
     public partial class VALBEZA_I3200BoardTester : VALBEZABoardTester {
@@ -300,7 +302,7 @@ namespace PrivoVan {
                 Invoke(new MethodInvoker(delegate()
                 {//write to interface
                     HighVoltageDataGrid.Rows[j].Cells[1].Style.BackColor = Color.Lime;
-                    HighVoltageDataGrid.Rows[j].Cells[1].Value = i3200IOState.analog.bias_readback.ToString();
+                    HighVoltageDataGrid.Rows[j].Cells[1].Value = i3200BiasReadback.ToString();
                     HighVoltageDataGrid.Rows[j].Cells[2].Style.BackColor = (internalPass ? Color.Lime : Color.Red);
                     HighVoltageDataGrid.Rows[j].Cells[2].Value = String.Format("{0:F3}", internalPctError * 100.0);
                     HighVoltageDataGrid.Rows[j].Cells[3].Style.BackColor = Color.Lime;
@@ -720,6 +722,126 @@ namespace PrivoVan {
                     ZeroCurrentNoiseLED.OnColor = Color.Red;
                 }));
                 return TestErrors.TestFail;
+            }
+        }
+
+        //====================//====================//====================//====================
+        /// <summary>
+        /// The Keithley sources the calibration current (83.3 nA on rev. 3 boards, else 500 nA)
+        /// through the B10 test mux into each channel in turn. For each capacitor every channel's
+        /// mean reading (charge over time, as in the zero current test) must lie within that
+        /// capacitor's tolerance of the source current.
+        /// </summary>
+        TestErrors RunExternalCalibration() {
+            bool Pass = true;
+
+            InitializeExternalCalibration();
+
+            if (_Cancel)
+                return TestErrors.Cancelled;
+
+            Invoke(new MethodInvoker(delegate()
+            {
+                ExternalCalibrationLED.OnColor = Color.Yellow;
+                ExternalCalibrationLED.Value = true;
+            }));
+
+            ExternalCalibrationHeaderString = "";
+            ExternalCalibrationDataString = "";
+            double source = rev3 ? 83.3e-9 : 500e-9;
+            keithley.Mode = Keithley238.SourceModes.SourceCurrent_MeasureVoltage;
+            keithley.SourceLevel = source;
+            if (!keithley.Run())
+                return TestErrors.KeithleyError;
+
+            ExternalCalibrationAvgSmallCap = new double[32];
+            ExternalCalibrationAvgBigCap = new double[32];
+            double[][] averages = { ExternalCalibrationAvgSmallCap, ExternalCalibrationAvgBigCap };
+            double[] tolerances = { ExternalCalibration_SmallCap_Tolerance, ExternalCalibration_BigCap_Tolerance };
+            ScatterGraph[] graphs = { ExternalCalibrationSmallCapGraph, ExternalCalibrationBigCapGraph };
+            ScatterPlot[] dataPlots = { ExternalCalibrationSmallCapDataPlot, ExternalCalibrationBigCapDataPlot };
+            ScatterPlot[] highPlots = { ExternalCalibrationSmallCapLimitHighPlot, ExternalCalibrationBigCapLimitHighPlot };
+            ScatterPlot[] lowPlots = { ExternalCalibrationSmallCapLimitLowPlot, ExternalCalibrationBigCapLimitLowPlot };
+            string[] names = { "SmallCap", "BigCap" };
+            for (byte c = 0; c < 2; c++)
+            {
+                bool capacitorPass = true;
+                Invoke(new MethodInvoker(delegate() { graphs[c].CaptionBackColor = Color.Yellow; }));
+                if (!SetI3200Capacitor(c) || !SetI3200Period(0.1f))
+                    return TestErrors.CommsError;
+                for (int j = 0; j < 32; j++)
+                {
+                    if (_Cancel)
+                        return TestErrors.Cancelled;
+                    if (SetTestMux(j) != TestErrors.None)
+                        return TestErrors.CommsError;
+                    System.Threading.Thread.Sleep(100);
+                    double[] d = new double[10];
+                    for (int i = 0; i < d.Length; i++)
+                    {
+                        if (!CollectI3200IOSample())
+                            return TestErrors.CommsError;
+                        d[i] = i3200IOState.data[j] / i3200IOState.time;
+                    }
+                    averages[c][j] = new statistics(d).mean();
+                    ExternalCalibrationHeaderString += "ExternalCalibration_" + names[c] + "_Channel" + (j + 1).ToString() + ",";
+                    ExternalCalibrationDataString += String.Format("{0:E5}", averages[c][j]) + ",";
+                    if (Math.Abs(averages[c][j] - source) >= tolerances[c])
+                    {
+                        capacitorPass = false;
+                        Pass = false;
+                    }
+                }
+                ExternalCalibrationHeaderString += "ExternalCalibration_" + names[c] + "_Result,";
+                ExternalCalibrationDataString += (capacitorPass ? "PASS," : "FAIL,");
+                Invoke(new MethodInvoker(delegate()
+                {
+                    double[] high = new double[32], low = new double[32];
+                    for (int i = 0; i < 32; i++)
+                    {
+                        high[i] = source + tolerances[c];
+                        low[i] = source - tolerances[c];
+                    }
+                    dataPlots[c].PlotXY(PlotXVals, averages[c]);
+                    highPlots[c].PlotXY(PlotXVals, high);
+                    lowPlots[c].PlotXY(PlotXVals, low);
+                    graphs[c].CaptionBackColor = capacitorPass ? Color.Lime : Color.Red;
+                }));
+            }
+            if (!keithley.Stop())
+                return TestErrors.KeithleyError;
+            if (SetTestMux(-1) != TestErrors.None)
+                return TestErrors.CommsError;
+
+            ExternalCalibrationPass = Pass;
+            Invoke(new MethodInvoker(delegate()
+            {
+                ExternalCalibrationLED.OnColor = Pass ? Color.Lime : Color.Red;
+            }));
+            return Pass ? TestErrors.None : TestErrors.TestFail;
+        }
+
+        /// <summary>
+        /// Test 8: the reset/settle sweep over ResetSettleTimePattern is not in the sources (only
+        /// its pattern and result fields are), and neither the sequence nor a button runs it.
+        /// </summary>
+        TestErrors RunResetSettle() {
+            return TestErrors.BadArgument;
+        }
+
+        string GetMessage(TestErrors error) {
+            switch (error)
+            {
+                case TestErrors.KeithleyError:
+                    return "Keithley driver returned an error.";
+                case TestErrors.CommsError:
+                    return "Communication error with device occurred.";
+                case TestErrors.TestFail:
+                    return "Test failed.";
+                case TestErrors.BadArgument:
+                    return "Test not available.";
+                default:
+                    return "Unknown error occurred.";
             }
         }
     }

@@ -390,18 +390,6 @@ namespace PrivoVan
 			b10.SetDigitalIn += new PSIElement.CommandReceived(b10_ResponselIn);
 		}
 		
-		enum TestErrors {
-			None,
-			NotResponding,
-			DataFailure,
-			OutOfRange,
-			BadRange,
-			CommsError,
-			NoData,
-			CalError,
-			BadArgument
-		}
-		
     	/// <summary>
     	/// Selects one of 32 test mux channels. A negative channel drives B10 line 5 high and
     	/// leaves the address lines untouched. Channels 0..31 drive line 5 low and then write the

@@ -11,22 +11,7 @@ namespace PrivoVan
     {
         public void UpdateCalibration(VALBEZA_I3200Board.DeviceCalibrationPacked calibration)
         {
-            //* The rest of the form will be accessed by user events, and will not need the invoke call.
-            //* This method will set an array of controls directly from the daq callback, so it is a candidate for the Invoke call
-            this.Invoke(new MethodInvoker(delegate
-            {
-                int k;
-                for (int i = 0; i < CurrentReadbacks.Length; ++i)
-                {
-                    // k is the calibration index for readback i; when usedFirstBank is set it is
-                    // shifted down by half of CHANNEL_COUNT.
-                    k = i - (usedFirstBank ? VALBEZA_I3200Board.CHANNEL_COUNT / 2 : 0);
-                    // Calibration offsets are in base units, so multiplying by scaleFactor shows
-                    // them in the chosen unit, e.g. 2.5E-9 A times 1E9 gives 2.5 nA.
-                    CurrentReadbacks[i].Value = scaleFactor * calibration.dcOffset.Value[k];
-                    GainLabels[k].Text = calibration.gain.Value[k].ToString();
-                }
-            }));
+            ProcessDeviceCalibration(calibration);
         }
 
         #region Control Events
@@ -51,7 +36,7 @@ namespace PrivoVan
 
         private void SetIntegrationPeriod()
         {
-            if (userInactive)
+            if (om)
                 return;
 
             float value = 0f;
@@ -63,22 +48,22 @@ namespace PrivoVan
                     value = Convert.ToSingle(IntegrationPeriodCombo.Text);
                 else value = (float)((AddValue)IntegrationPeriodCombo.SelectedItem).Value;
 
-                // userInactive is raised while the text is rewritten so the change event this
+                // om is raised while the text is rewritten so the change event this
                 // causes returns early instead of sending the period again.
-                userInactive = true;
+                om = true;
                 // This normalises the text to three-decimal scientific form, e.g. 0.001 is shown
                 // as 1.000E-003.
                 IntegrationPeriodCombo.Text = string.Format("{0:E3}", value);
-                userInactive = false;
+                om = false;
             }
             catch (Exception ex)
             {
                 valbezaForm.processException(new BririMexException("Error formatting number"), false);
-                userInactive = true;
+                om = true;
                 // If the text cannot be parsed, the combo is reset to the period the device last
                 // reported and nothing is sent.
                 IntegrationPeriodCombo.Text = string.Format("{0:E3}", I3200.output.period);
-                userInactive = false;
+                om = false;
                 return;
             }
             // The subsample count is sent with the period because both travel in the same setting
@@ -93,7 +78,7 @@ namespace PrivoVan
 
         private void SetRange()
         {
-            if (userInactive)
+            if (om)
                 return;
 
             float value = 0f;
@@ -107,18 +92,18 @@ namespace PrivoVan
 
                 // This is guarded the same way as the period combo, so reformatting does not send
                 // the range twice.
-                userInactive = true;
+                om = true;
                 RangeCombo.Text = string.Format("{0:E3}", value);
-                userInactive = false;
+                om = false;
             }
             catch (Exception ex)
             {
                 valbezaForm.processException(new BririMexException("Error formatting number"), false);
 
-                userInactive = true;
+                om = true;
                 // On a parse failure the combo is restored to the last range the device reported.
                 RangeCombo.Text = string.Format("{0:E3}", I3200.output.range);
-                userInactive = false;
+                om = false;
                 return;
             }
             I3200.SetRange(value, (byte)SubsamplesInput.Value, false, PSIMessagePriority.HIGH);
@@ -136,7 +121,7 @@ namespace PrivoVan
 
         private void SubsamplesInput_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            if (userInactive)
+            if (om)
                 return;
 
             // The current period is resent unchanged because subsamples are only set together with
@@ -146,7 +131,7 @@ namespace PrivoVan
 
         private void AccumulateCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (userInactive)
+            if (om)
                 return;
 
             I3200.SetDeviceMode((byte)AccumulateCombo.SelectedIndex, false, PSIMessagePriority.HIGH);
@@ -154,7 +139,7 @@ namespace PrivoVan
 
         private void CapacitorCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (userInactive)
+            if (om)
                 return;
 
             I3200.SetCapacitor((byte)CapacitorCombo.SelectedIndex, false, PSIMessagePriority.HIGH);
@@ -165,7 +150,7 @@ namespace PrivoVan
 
         private void ExternalBiasMax_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            if (userInactive)
+            if (om)
                 return;
 
             I3200.SetBias(VALBEZA_I3200Board.StandardBSMessageCodes.CONFIGUREHIVOLTAGEEXTERNALMAXVALUE,
@@ -174,7 +159,7 @@ namespace PrivoVan
 
         private void ExternalBias_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            if (userInactive)
+            if (om)
                 return;
             I3200.SetBias(VALBEZA_I3200Board.StandardBSMessageCodes.CONFIGUREHIVOLTAGEEXTERNALVOLTS,
                 (short)ExternalBias.Value, false, PSIMessagePriority.HIGH);
@@ -182,7 +167,7 @@ namespace PrivoVan
 
         private void TriggerSourceCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (userInactive)
+            if (om)
                 return;
 
             // Trigger source codes start at 1, so combo index 0 maps to source 1.
@@ -193,7 +178,7 @@ namespace PrivoVan
         {
             // CheckedChanged fires on both radio buttons when the selection moves, so only the
             // button becoming checked sends the polarity.
-            if (userInactive || !RisingEdgeRadioButton.Checked)
+            if (om || !RisingEdgeRadioButton.Checked)
                 return;
 
             I3200.SetGatePolarity(true, false, PSIMessagePriority.HIGH);
@@ -203,7 +188,7 @@ namespace PrivoVan
         private void FallingEdgeRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             // This only acts when this button becomes checked, so the polarity is not sent twice.
-            if (userInactive || !FallingEdgeRadioButton.Checked)
+            if (om || !FallingEdgeRadioButton.Checked)
                 return;
 
             I3200.SetGatePolarity(false, false, PSIMessagePriority.HIGH);
@@ -217,7 +202,7 @@ namespace PrivoVan
 
         private void TriggerPointsInput_UserChangeEvent(bool valid)
         {
-            if (userInactive)
+            if (om)
                 return;
 
             if (valid)
@@ -232,7 +217,7 @@ namespace PrivoVan
 
         private void CalibrateButton_Click_1(object sender, EventArgs e)
         {
-            if (userInactive)
+            if (om)
                 return;
 
             I3200.Calibrate(false, false, PSIMessagePriority.HIGH);
@@ -256,7 +241,7 @@ namespace PrivoVan
 
         private void CalCurrentSwitch_StateChanged(object sender, ActionEventArgs e)
         {
-            if (userInactive)
+            if (om)
                 return;
 
             if (CalCurrentSwitch.Value)
@@ -273,7 +258,7 @@ namespace PrivoVan
 
         private void CalCurrentChannel_AfterChangeValue(object sender, AfterChangeNumericValueEventArgs e)
         {
-            if (userInactive)
+            if (om)
                 return;
 
             // A channel change is only sent while the calibration current is on; otherwise it is
@@ -318,7 +303,7 @@ namespace PrivoVan
 
         private void CapGainCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (userInactive)
+            if (om)
                 return;
 
             // This requests the calibration for the chosen capacitor and gain pair; the reply
@@ -402,7 +387,7 @@ namespace PrivoVan
 
         private void RelayActuatedSwitch_StateChanged(object sender, ActionEventArgs e)
         {
-            if (userInactive)
+            if (om)
                 return;
 
             // The switch is cast to the Measurement Studio Boolean control to read its on/off
@@ -413,7 +398,7 @@ namespace PrivoVan
 
         private void ContinuitySwitch_StateChanged(object sender, ActionEventArgs e)
         {
-            if (userInactive)
+            if (om)
                 return;
 
             I3200.SetContinuity(((NationalInstruments.UI.WindowsForms.Boolean)ContinuitySwitch).Value, false, PSIMessagePriority.HIGH);
@@ -422,7 +407,7 @@ namespace PrivoVan
 
         private void ProgGainCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (userInactive)
+            if (om)
                 return;
 
             I3200.SetProgrammableGain((byte)ProgGainCombo.SelectedIndex, false, PSIMessagePriority.HIGH);

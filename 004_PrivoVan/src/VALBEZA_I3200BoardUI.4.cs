@@ -398,7 +398,7 @@ namespace PrivoVan
 			// The first plot call adds a zero-valued point at time zero so the scope has a trace
 			// for every channel before real data arrives.
 			if (Scope.ChartGraphics.PlotCount == 0)
-				Scope.Add(I3200.GetTime(0, 0.0), 1.0f, new float[VALBEZA_I3200Board.CHANNEL_COUNT]);
+				Scope.Add(I3200.GetTime(0, 0f), 1.0f, new float[VALBEZA_I3200Board.CHANNEL_COUNT]);
 
 			this.Invoke(new MethodInvoker(delegate
 				{

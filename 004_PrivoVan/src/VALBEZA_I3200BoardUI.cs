@@ -496,26 +496,7 @@ namespace PrivoVan
         {
             {
             
-                this.Invoke((MethodInvoker)(() =>
-                {
-
-                 
-                    // Update value field boxes
-                    if (value.DeviceTimer < 300)  // 30.0 ns LSB
-                    {
-                        Time1.Text = String.Format("{0:0.00}", value.DeviceTimer * 0.1) + " us";
-                    }
-                    else
-                    {
-                        Time1.Text = String.Format("{0:0.00}", value.DeviceTimer * 0.0001) + " ms";
-                    }
-                    // PercentComplete 75 is stored as 0.25. This is the weight ChannelReadback
-                    // gives the previous average.
-                    PCTVal.Value = ((100.0 - value.PercentComplete) / 100.0);
-      
-                    ExternalBiasMax.Value = value.ExternalBias;
-
-                }));
+                ProcessDeviceValue(value);
 
             }
             
@@ -528,148 +509,15 @@ namespace PrivoVan
 
         private void I3200_DeviceOutputIn(VALBEZA_I3200Board.DeviceOutput output)
         {
-
-            this.Invoke((MethodInvoker)(() =>
-            {
-                // The Sw1 timing fields are shown only when the mode is not "Current".
-                string clear = (string)ModeSelectCombo.SelectedItem == "Current" ? " us" : " ms";
-                if (clear == " us")
-                {
-                    Sw1TimeFrontInput.Visible = Sw1TimeBackInput.Visible = false;
-                    Sw1TimeFrontReadback.Visible = Sw1TimeBackReadback.Visible = false;
-                    label23.Visible = false;
-                    label22.Visible = false;
-                }
-                else
-                {
-                    Sw1TimeFrontInput.Visible = Sw1TimeBackInput.Visible = true;
-                    Sw1TimeFrontReadback.Visible = Sw1TimeBackReadback.Visible = true;
-                    label23.Visible = true;
-                    label22.Visible = true;
-                }
-                // Announce
-                InitialSetup = false;
-
-                // Update global variables
-                om = true;
-
-                // Set value field boxes
-                ResetAverage = output.varResetThreshold;
-                // When the output packet requests an average reset, percent complete is shown
-                // instead of the timer.
-                Time1.Visible = !ResetAverage;
-                PCTVal.Visible = ResetAverage;
-
-                ExternalBiasMax.Value = (float)output.maxExtAnalogBiasVolt;
-
-                TriggerPointsInput.Value = output.triggerPoints;
-
-                SubsamplesInput.Value = (int)output.subSamples;
-
-                // admin stuffies
-                om = false;
-                int info = (int)output.info;
-
-                // Bits of info: 0x02 selects mode 1, 0x04 scaling 1, 0x08 the BNC connector
-                // (otherwise optical), 0x10 the falling edge (otherwise rising).
-                if ((info & 0x02) != 0)
-                {
-                    ModeSelectCombo.SelectedIndex = 1;
-                }
-                else
-                {
-                    ModeSelectCombo.SelectedIndex = 0;
-                }
-
-                if ((info & 0x04) != 0)
-                {
-                    ScalingSelectCombo.SelectedIndex = 1;
-                }
-                else
-                {
-                    ScalingSelectCombo.SelectedIndex = 0;
-                }
-
-                if ((info & 0x08) != 0)
-                {
-                    ConnectorBNC.Checked = true;
-                    ConnectorOptical.Checked = false;
-                }
-                else
-                {
-                    ConnectorOptical.Checked = true;
-                    ConnectorBNC.Checked = false;
-                }
-
-                if ((info & 0x10) != 0)
-                {
-                    FallingEdgeRadioButton.Checked = true;
-                    RisingEdgeRadioButton.Checked = false;
-                }
-                else
-                {
-                    FallingEdgeRadioButton.Checked = false;
-                    RisingEdgeRadioButton.Checked = true;
-                }
-
-                IOModeSingleRadioButton.Checked = !output.dataStream;
-                IOModeDataStreamRadioButton.Checked = output.dataStream;
-        
-
-                // Receiving the output packet turns polling on.
-                update = true;
-                PollingCheckBox.Checked = update;
-
-                PollPeriodInput.Value = output.pollPeriod_s;
-                PollPeriodInput.BackColor = Color.White;
-
-
-                FastModeLED.Value = output.fastMode == 1;
-
-                return;
-
-            }));
+            ProcessDeviceOutput(output);
         }
 
         private void I3200_DeviceConfigurationIn(VALBEZA_I3200Board.DeviceConfiguration configuration)
         {
 
+            ProcessDeviceConfiguration(configuration);
             this.Invoke((MethodInvoker)(() =>
             {
-                ResetTimeReadback0.Value = configuration.minResetMarginUsec_01;
-                ResetTimeReadback1.Value = configuration.minResetMarginUsec_02;
-
-                SettleTimeReadback0.Value = configuration.minSettleMarginUsec_01;
-                SettleTimeReadback1.Value = configuration.minSettleMarginUsec_02;
-
-                SetupTimeReadback.Value = configuration.minSetupMarginUsec;
-
-                Sw1TimeFrontReadback.Value = configuration.minSw1FrontMarginUsec;
-                Sw1TimeBackReadback.Value = configuration.minSw1BackMarginUsec;
-
-                // Inputs are seeded from the board only before the first packet. Each takes the
-                // larger of the two channel margins, and the Sw1 inputs are floored at 25 and 35.
-                if (InitialSetup)
-                {
-                    ResetTimeInput.BackColor = Color.White;
-                    ResetTimeInput.Value = Math.Max(configuration.minResetMarginUsec_01, configuration.minResetMarginUsec_02);
-
-                    SettleTimeInput.BackColor = Color.White;
-                    SettleTimeInput.Value = Math.Max(configuration.minSettleMarginUsec_01, configuration.minSettleMarginUsec_02);
-
-                    SetupTimeInput.BackColor = Color.White;
-                    SetupTimeInput.Value = configuration.minSetupMarginUsec;
-
-                    Sw1TimeFrontInput.Value = Math.Max(25, configuration.minSw1FrontMarginUsec);
-                    Sw1TimeFrontInput.BackColor = Color.White;
-
-                    Sw1TimeBackInput.Value = Math.Max(35, configuration.minSw1BackMarginUsec);
-                    Sw1TimeBackInput.BackColor = Color.White;
-                }
-
-                update = true;
-                PollingCheckBox.Checked = update;
-
                 // With user calibration on, every configuration packet also requests the
                 // calibration for the selected capacitor gain.
                 if (userCalibration)
@@ -678,9 +526,6 @@ namespace PrivoVan
                     I3200.GetCalibration((byte)CapGainCombo.SelectedIndex, true, PSIMessagePriority.MEDIUM);
 
                 }
-
-                PollPeriodInput.Value = (float)configuration.pollPeriod_s;
-
             }));
             return;
         }
@@ -715,7 +560,7 @@ namespace PrivoVan
         {
             if (errorCode == VALBEZABoard.ErrorCodes.None)
             {
-                UpdateExternalBias(data);
+                ProcessBias(data);
             }
         }
 
@@ -742,34 +587,10 @@ namespace PrivoVan
             // Attempt to find compatible M10? and B10?
             if (PSILib.FactoryMode)
             {
-                UInt32[] M10BoardIDs = VALBEZASystem.GetAllBoards(VALBEZABoard.PSIDeviceTypes.DEVICE_TYPE_M10);
-                UInt32[] B10BoardIDs = VALBEZASystem.GetAllBoards(VALBEZABoard.PSIDeviceTypes.DEVICE_TYPE_B10);
-
-                // This runs from Initialize and uses Invoke, so the control handle must already
-                // exist.
-                this.Invoke((MethodInvoker)(() =>
-                {
-                    int channelIndex;
-
-                    // Update Status Fields
-                    AvailableM10Combo.Items.Clear();
-                    foreach (UInt32 boardID in M10BoardIDs)
-                    {
-                        // Each M10 board is listed twice, as channels 2 and 3.
-                        channelIndex = 2;
-                        while (channelIndex <= 3)
-                        {
-                            AvailableM10Combo.Items.Add("Board: " + PSIMessage.GetBoardIDLocation(boardID) + " Channel " + String.Format("{0:0}", channelIndex));
-                            channelIndex++;
-                        }
-                    }
-                    AvailableM10Combo.Items.Add("Board: OI4 (" + String.Format("{0:X8}", 0xFFFFFFF0) + ")");
-
-                    // Update Status Fields
-                    AvailableB10Combo.Items.Clear();
-                    AvailableB10Combo.Items.Add("Board: None");
-
-                }));
+                VALBEZABoard[] M10s = VALBEZASystem.GetAllBoards(VALBEZABoard.PSIDeviceTypes.DEVICE_TYPE_M10);
+                VALBEZABoard[] B10s = VALBEZASystem.GetAllBoards(VALBEZABoard.PSIDeviceTypes.DEVICE_TYPE_B10);
+                // UpdateMonitors offers "None Available" for a null list.
+                UpdateMonitors(M10s.Length > 0 ? M10s : null, B10s.Length > 0 ? B10s : null);
             }
             return;
         }
@@ -809,24 +630,7 @@ namespace PrivoVan
 
         public void I3200_StatusIn(uint triggerCount, VALBEZA_I3200Board.DeviceDigital digital)
         {
-            this.Invoke((MethodInvoker)(() =>
-            {
-                // Got digital update
-                GatedLED.Value = (digital.status & (byte)VALBEZA_I3200Board.ConstsAndFlags.DIGITAL_STATUS_BIT_GATED) != 0;
-                TriggeringLED.Value = (digital.status & (byte)VALBEZA_I3200Board.ConstsAndFlags.DIGITAL_STATUS_BIT_TRIGGERING) != 0;
-                MeasuringLED.Value = (digital.status & (byte)VALBEZA_I3200Board.ConstsAndFlags.DIGITAL_STATUS_BIT_MEASURING) != 0;
-
-                RelayActuatedLED.Value = (digital.status & (byte)VALBEZA_I3200Board.ConstsAndFlags.DIGITAL_STATUS_BIT_ACTUATED) != 0;
-                RelayActuatedSwitch.Value = (digital.status & (byte)VALBEZA_I3200Board.ConstsAndFlags.DIGITAL_STATUS_BIT_ACTUATED) != 0;
-
-                ContinuityLED.Value = (digital.status & (byte)VALBEZA_I3200Board.ConstsAndFlags.DIGITAL_STATUS_BIT_CONTINUITY_TEST) != 0;
-                ContinuitySwitch.Value = (digital.status & (byte)VALBEZA_I3200Board.ConstsAndFlags.DIGITAL_STATUS_BIT_CONTINUITY_TEST) != 0;
-
-                ActuatorALED.Value = (digital.status & (byte)VALBEZA_I3200Board.ConstsAndFlags.DIGITAL_STATUS_BIT_ACTUATE_A) != 0;
-                ActuatorBLED.Value = (digital.status & (byte)VALBEZA_I3200Board.ConstsAndFlags.DIGITAL_STATUS_BIT_ACTUATE_B) != 0;
-
-                return;
-            }));
+            ProcessDeviceDigital(digital);
         }
 
         // this stuff does the averages and sets the channel values
@@ -946,8 +750,7 @@ namespace PrivoVan
                     divisor = I3200.output.period / I3200.output.subSamples;
                 }
 
-                mi = () => StoreValues(data, divisor);
-                this.Invoke(mi);
+                ProcessDeviceDataOut(data);
                 _LastTriggerCount = data.triggerCount;
             }
         }

@@ -802,8 +802,15 @@ namespace PrivoVan
                     {
                         data.data[i] = BitConverter.ToSingle(IOmessage.Data, index); index += 4;
                     }
-                    // Decoded readings go only to the diagnostic UI. No public event carries them
-                    // from here.
+                    // Decoded readings go into the stream GetDataStream hands out and to the
+                    // DataStreamIn subscribers; the last trigger point ends the sequence.
+                    bool[] feed = new bool[4];
+                    for (int i = 0; i < 4; i++)
+                        feed[i] = (_output.dataFeed & (1 << i)) != 0;
+                    DataStreamPacket[] packets = { new DataStreamPacket(data.time, data.data, data.triggerCount, (byte)data.overrangeMask, feed) };
+                    _ds.AddRange(packets);
+                    if (__DataStreamIn != null)
+                        __DataStreamIn(packets, _output.triggerPoints != 0 && data.triggerCount >= _output.triggerPoints);
                     if (DiagnosticMode)
                         ((VALBEZA_I400BoardUI)UI).ChannelReadback(data);
                 }

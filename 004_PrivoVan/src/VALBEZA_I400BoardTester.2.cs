@@ -181,7 +181,7 @@ namespace PrivoVan
                         text.Text += "\nSetting capacitor value...\n";
                     }));
                 // Capacitor index 0 is reported as 30 pF and index 1 as 100 pF in the messages.
-                if (!I400SetCapacitor(capacitor, PSIMessagePriority.HIGH, 1000))
+                if (!I400SetCapacitor((byte)capacitor, PSIMessagePriority.HIGH, 1000))
                 {
                     if (pfails == null) pfails = delegate
                     {
@@ -330,7 +330,7 @@ namespace PrivoVan
             for (int capacitor = 0; capacitor < 2; capacitor++)
             {
                 int start = capacitor * 4;
-                if (!I400SetCapacitor(capacitor, PSIMessagePriority.HIGH, 1000))
+                if (!I400SetCapacitor((byte)capacitor, PSIMessagePriority.HIGH, 1000))
                 {
                     if (pfails == null) pfails = delegate
                     {

@@ -150,6 +150,7 @@ namespace PrivoVan
         public VALBEZA_I400BoardTester()
         {
             InitializeComponent();
+            InitializeResultColumns();
             InitializeTabs();
             parameters = new VALBEZA_I400BoardTestParameters();
 

@@ -8,7 +8,6 @@ using System.Collections;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
-using VALBEZABoard;
 
 namespace PrivoVan
 {
@@ -141,6 +140,20 @@ namespace PrivoVan
 			return Ranges;
 		}
 
+		/// <summary>
+		/// The selectable ranges and periods are the items of the range and period combos. om is
+		/// raised while they are refilled, so no command goes out.
+		/// </summary>
+		private AddValue[] Ranges
+		{
+			set { om = true; RangeCombo.Items.Clear(); RangeCombo.Items.AddRange(value); om = false; }
+		}
+
+		private AddValue[] Periods
+		{
+			set { om = true; IntegrationPeriodCombo.Items.Clear(); IntegrationPeriodCombo.Items.AddRange(value); om = false; }
+		}
+
 		// Generate the ranges that can be selected using the GUI
 		/// <summary>
 		/// Generates the ranges and times that are selectable in this UI control.
@@ -213,10 +226,7 @@ namespace PrivoVan
 			// Send temperature update to GUI controls
 			this.Invoke((System.Windows.Forms.MethodInvoker) delegate
 			{
-				TemperatureLabel.Text = String.Format("{0:F} deg.C", temperature);
-				// Setting a gauge value outside the gauge's own range may throw. The label is
-				// written first so it still shows the reading.
-				TemperatureGauge.Value = temperature;
+				Temperature.Value = temperature;
 			});
 		}
 		
@@ -230,8 +240,7 @@ namespace PrivoVan
 			// Send pressure update to GUI controls
 			this.Invoke((System.Windows.Forms.MethodInvoker) delegate
 			{
-				PressureLabel.Text = String.Format("{0:F} Hpa", pressure);
-				PressureGauge.Value = pressure;
+				Pressure.Value = pressure;
 			});
 		}
 
@@ -245,8 +254,7 @@ namespace PrivoVan
 			// Send voltage update to GUI controls
 			this.Invoke((System.Windows.Forms.MethodInvoker) delegate
 			{
-				MonitorVoltageLabel.Text = String.Format("{0:F} V", voltage);
-				MonitorVoltageGauge.Value = voltage;
+				MonitorVoltage.Value = voltage;
 			});
 		}
 
@@ -259,7 +267,7 @@ namespace PrivoVan
 		{
 			this.Invoke((System.Windows.Forms.MethodInvoker) delegate
 			{
-				BiasLabel.Text = String.Format("VALBEZA Signal Bias ({0:F} V):", bias);
+				SignalBiasReadback.Value = SignalBiasReadbackFront.Value = bias;
 				// Set om before assigning Value, because the assignment raises AfterChangeValue
 				// synchronously and the handler checks om to skip sending the bias back to the
 				// board.
@@ -278,7 +286,7 @@ namespace PrivoVan
 		{
 			this.Invoke((System.Windows.Forms.MethodInvoker) delegate
 			{
-				ExternalBiasLabel.Text = String.Format("VALBEZA External Bias ({0:F} V):", bias);
+				ExternalBiasReadback.Value = ExternalBiasReadbackFront.Value = bias;
 				om = true;
 				ExternalBias.Value = bias;
 				om = false;

@@ -19,7 +19,6 @@ using NationalInstruments.Analysis.SpectralMeasurements;
 using System.Linq;
 using System.Runtime.InteropServices;
 using GrayIris.Utilities;
-using PSI3000;
 using PrivoVan.Screen_Controls;
 
 namespace PrivoVan
@@ -419,18 +418,23 @@ namespace PrivoVan
 					{
 						ScalingSelectCombo.SelectedIndex = 0;
 					}
-					// Relies on the averaging combo listing its items in the same order as the
-					// device's averaging codes.
-					this.AveragingSelectCombo.SelectedIndex = (int)output.averaging;
-					this.SubsampleRatioIndex = output.subsampleRatioIndex;
-					this.SubsamplesInput.Value = output.subsamples;
-					for (int i = 0; i < DataFeeds.Length; i++)
+					// om marks these as device updates, so the change handlers send nothing back.
+					om = true;
+					// Relies on the accumulate combo listing its items in the same order as the
+					// device's accumulation codes.
+					this.AccumulateCombo.SelectedIndex = output.accumulation;
+					this.SubsamplesInput.Value = output.subSamples;
+					CheckBox[] dataFeeds = { DataFeed1Check, DataFeed2Check, DataFeed3Check, DataFeed4Check };
+					for (int i = 0; i < dataFeeds.Length; i++)
 					{
-						this.DataFeeds[i] = output.dataChannelEnable[i]; 
+						// Bit i of the data feed byte enables channel i, as SetDataFeed packs it.
+						dataFeeds[i].Checked = (output.dataFeed & (1 << i)) != 0;
 					}
-					this.ADCClock = (VALBEZA_I400Board.AdcClocks)output.adcClock; // All I400 supported ADC Clocks are VALBEZA_I400Board.AdcClocks
-					this.TriggerPoints = (uint)output.triggerPoints;
-					this.DataPoints = (uint)output.dataPoints;
+					this.TriggerPointsInput.Text = output.triggerPoints == uint.MaxValue ? "INFINITE" : output.triggerPoints.ToString();
+					this.DataPointsInput.Value = output.dataPoints;
+					this.ExternalBias.Value = output.externalBias;
+					this.SignalBias.Value = output.signalBias;
+					om = false;
 				}
 			)
 			);
@@ -452,18 +456,18 @@ namespace PrivoVan
 		{
 			this.Invoke(new MethodInvoker(delegate
 				{
-					UpdateCalibrationDisplay(calibration.calValues, calibration.externalCalValues, calibration.factoryCalValues);
-
-					// Mode 0 means user calibration, and any other value means factory
-					// calibration.
-					userCalibration = (calibration.calibrationMode == 0) ? true : false;
-					UserCalRadio.Checked = userCalibration;
-					FactoryCalRadio.Checked = !userCalibration;
-
-					// The range table and the time table are updated separately, and the flag
-					// tells them apart.
-					UpdateCurrentRangeCalibration(calibration.currentScalingCal, false);
-					UpdateCurrentRangeCalibration(calibration.currentTimeCal, true);
+					// The gains shown are the factory set while the factory radio is checked, the
+					// user set otherwise; each is indexed [capacitor, channel].
+					float[,] gain = FactoryCalRadio.Checked ? calibration.gainFactory : calibration.gain;
+					bool[] valid = FactoryCalRadio.Checked ? calibration.validFactory : calibration.valid;
+					NumericEdit[,] gains = { { CalGainCap0_0, CalGainCap0_1, CalGainCap0_2, CalGainCap0_3 }, { CalGainCap1_0, CalGainCap1_1, CalGainCap1_2, CalGainCap1_3 } };
+					Led[] calibrated = { Calibrated0LED, Calibrated1LED, Calibrated2LED, Calibrated3LED };
+					for (int channel = 0; channel < calibrated.Length; channel++)
+					{
+						gains[0, channel].Value = gain[0, channel];
+						gains[1, channel].Value = gain[1, channel];
+						calibrated[channel].Value = valid[channel];
+					}
 				}
 				)
 				);
@@ -741,7 +745,7 @@ namespace PrivoVan
 			this.Invoke(new MethodInvoker(delegate 
 				{
 					this.TriggerCount.Value = triggerCount;
-					this.GatedLED.Value = digital.gated;
+					this.GatedLED.Value = digital.gate;
 					this.TriggeringLED.Value = digital.triggering;
 					this.MeasuringLED.Value = digital.measuring;
 				}

@@ -201,7 +201,7 @@ namespace PrivoVan
         /// </summary>
         public VALBEZA_I404Board() : base(9)
         {
-            DeviceType = SOLRENEXDeviceTypes.DEVICE_TYPE_I404;
+            DeviceType = PSIDeviceTypes.DEVICE_TYPE_I404;
 
             if (DiagnosticMode)
             {
@@ -600,7 +600,7 @@ namespace PrivoVan
             }
         }
 
-        public void SetGatePolarity(bool rising, bool background, SOLRENEXMessagePriority priority)
+        public void SetGatePolarity(bool rising, bool background, PSIMessagePriority priority)
         {
             // The device expects 0 for a rising edge and 1 for a falling edge. The second byte is
             // padding.
@@ -610,12 +610,12 @@ namespace PrivoVan
             Byte[] data = new Byte[2] { polarity, 0x0 };
             SendExplicitMessageBS(INSTCONFIGUREGATEEXTERNALPOLARITY, data, background, StandardBSMessageCodes.CONFIGUREGATEEXTERNALPOLARITY.ToString(), priority);
         }
-        public void SetCapacitor(byte capacitor, bool background, SOLRENEXMessagePriority priority)
+        public void SetCapacitor(byte capacitor, bool background, PSIMessagePriority priority)
         {
             Byte[] data = new Byte[2] { capacitor, 0x0 };
             SendExplicitMessageBS(INSTCONFIGURECAPACITOR, data, background, StandardBSMessageCodes.CONFIGURECAPACITOR.ToString(), priority);
         }
-        public void SetMonitor(byte monitor, bool background, SOLRENEXMessagePriority priority)
+        public void SetMonitor(byte monitor, bool background, PSIMessagePriority priority)
         {
             Byte[] data = new Byte[2] { monitor, 0x0 };
             SendExplicitMessageBS(INSTCONFIGUREMONITOR, data, background, StandardBSMessageCodes.CONFIGUREMONITOR.ToString(), priority);
@@ -624,20 +624,20 @@ namespace PrivoVan
         /// The payload is 3 bytes: the minimum as 2 bytes in BitConverter order, then the polarity
         /// byte.
         /// </summary>
-        public void SetPosition(UInt16 minimum, byte polarity, bool background, SOLRENEXMessagePriority priority)
+        public void SetPosition(UInt16 minimum, byte polarity, bool background, PSIMessagePriority priority)
         {
             Byte[] data = new Byte[3];
             BitConverter.GetBytes(minimum).CopyTo(data, 0);
             data[2] = polarity;
             SendExplicitMessageBS(INSTCONFIGUREPOSITION, data, background, StandardBSMessageCodes.CONFIGUREPOSITION.ToString(), priority);
         }
-        public void SetIntegrationPeriod(float integrationTime, bool background, SOLRENEXMessagePriority priority)
+        public void SetIntegrationPeriod(float integrationTime, bool background, PSIMessagePriority priority)
         {
             Byte[] data = new Byte[4];
             BitConverter.GetBytes(integrationTime).CopyTo(data, 0);
             SendExplicitMessageBS(INSTCONFIGUREGATEINTERNALPERIOD, data, background, StandardBSMessageCodes.CONFIGUREGATEINTERNALPERIOD.ToString(), priority);
         }
-        public void SetRange(float amps, bool background, SOLRENEXMessagePriority priority)
+        public void SetRange(float amps, bool background, PSIMessagePriority priority)
         {
             Byte[] data = new Byte[4];
             BitConverter.GetBytes(amps).CopyTo(data, 0);
@@ -647,7 +647,7 @@ namespace PrivoVan
         /// Shares its instruction with SetCalibrationCurrentChannel. Only the first byte differs: 0
         /// or 1 here, a channel number there.
         /// </summary>
-        public void SetCalibrationCurrent(bool on, bool background, SOLRENEXMessagePriority priority)
+        public void SetCalibrationCurrent(bool on, bool background, PSIMessagePriority priority)
         {
             Byte[] data = new Byte[2];
             Byte mode=0;
@@ -659,7 +659,7 @@ namespace PrivoVan
         /// <summary>
         /// The channel byte goes in the same slot that SetCalibrationCurrent uses for on/off.
         /// </summary>
-        public void SetCalibrationCurrentChannel(byte channel, bool background, SOLRENEXMessagePriority priority)
+        public void SetCalibrationCurrentChannel(byte channel, bool background, PSIMessagePriority priority)
         {
             Byte[] data = new Byte[2];
             data[0] = channel;
@@ -668,7 +668,7 @@ namespace PrivoVan
         /// <summary>
         /// The payload is 6 bytes: reset (2), settle (2), then the front and back sw1 bytes.
         /// </summary>
-        public void SetResetTime(UInt16 resetTime, UInt16 settleTime, byte sw1TimeFront, byte sw1TimeBack, bool background, SOLRENEXMessagePriority priority)
+        public void SetResetTime(UInt16 resetTime, UInt16 settleTime, byte sw1TimeFront, byte sw1TimeBack, bool background, PSIMessagePriority priority)
         {
             Byte[] reset = BitConverter.GetBytes(resetTime);
             Byte[] settle = BitConverter.GetBytes(settleTime);
@@ -686,7 +686,7 @@ namespace PrivoVan
         /// The enum's numeric value is sent as the instruction byte. This relies on it matching the
         /// device instruction numbers, as the INST constants do.
         /// </summary>
-        public void SetBias(StandardBSMessageCodes biasType, Int16 volts, bool background, SOLRENEXMessagePriority priority)
+        public void SetBias(StandardBSMessageCodes biasType, Int16 volts, bool background, PSIMessagePriority priority)
         {
             // The volts go out as 2 bytes in the platform byte order of BitConverter.
             Byte[] data = BitConverter.GetBytes(volts);
@@ -695,7 +695,7 @@ namespace PrivoVan
         /// <summary>
         /// The device flag has the opposite sense: 1 means skip the routine, 0 means run it.
         /// </summary>
-        public void Calibrate(bool runRoutine, bool background, SOLRENEXMessagePriority priority) // true = run calibration routine; false = skip routine
+        public void Calibrate(bool runRoutine, bool background, PSIMessagePriority priority) // true = run calibration routine; false = skip routine
         {
             Byte[] data = new Byte[2];
             data[0] = System.Convert.ToByte(!runRoutine);
@@ -704,17 +704,17 @@ namespace PrivoVan
         /// <summary>
         /// Sends 2 zero bytes. The result arrives through GetExternalBiasIn.
         /// </summary>
-        public void GetExternalBias(bool background, SOLRENEXMessagePriority priority)
+        public void GetExternalBias(bool background, PSIMessagePriority priority)
         {
             Byte[] data = new Byte[2];
             SendExplicitMessageBS(INSTFETCHEXTERNAL, data, background, StandardBSMessageCodes.FETCHEXTERNAL.ToString(), priority);
         }
-        public void SaveCalibration(bool background, SOLRENEXMessagePriority priority)
+        public void SaveCalibration(bool background, PSIMessagePriority priority)
         {
             Byte[] data = new Byte[2];
             SendExplicitMessageBS(INSTCALIBRATIONSAVE, data, background, StandardBSMessageCodes.CALIBRATIONSAVE.ToString(), priority);
         }
-        public void RecallCalibration(bool background, SOLRENEXMessagePriority priority)
+        public void RecallCalibration(bool background, PSIMessagePriority priority)
         {
             Byte[] data = new Byte[2];
             SendExplicitMessageBS(INSTCALIBRATIONRECALL, data, background, StandardBSMessageCodes.CALIBRATIONRCL.ToString(), priority);
@@ -722,7 +722,7 @@ namespace PrivoVan
         /// <summary>
         /// The averaging and resolution bytes are sent in one message in that order.
         /// </summary>
-        public void SetAveraging(byte averaging, byte resolution, bool background, SOLRENEXMessagePriority priority)
+        public void SetAveraging(byte averaging, byte resolution, bool background, PSIMessagePriority priority)
         {
             Byte[] data = new Byte[2];
             data[0] = averaging;

@@ -3,10 +3,6 @@
 using System.Windows.Forms;
 using System.Drawing.Design;
 
-using Abstraction;
-
-using VALBEZA;
-
 
 using NationalInstruments.Analysis;
 using NationalInstruments.Analysis.Dsp;

@@ -18,7 +18,6 @@ namespace PrivoVan
 	using PrivoVan.Screen_Controls;
 	#endregion
 	
-	[System.Runtime.InteropServices.ComVisible(false)]
 	public partial class VALBEZA_I404BoardUI : VALBEZABoardUI 		
 	{ 
 		#region Form controls
@@ -379,73 +378,25 @@ namespace PrivoVan
 
 		private void I404_DeviceValueIn(VALBEZA_I404Board.DeviceValue value)
 		{
-			this.Invoke(new MethodInvoker(delegate 
-				{
-					UpdateExternalBiasReadback(value.ExternalBias);
-					UpdateTriggerCount((uint)value.TriggerCount);
-					UpdateSettleTimeReadback(value.SettleTime);
-					UpdateResetTimeReadback(value.ResetTime);
-					UpdateSw1TimeFrontReadback((short)value.Sw1TimeFront);
-					UpdateSw1TimeBackReadback((short)value.Sw1TimeBack);
-				}
-			));
+			this.Invoke(new MethodInvoker(new DeviceValueUpdater { ui = this, value = value }.UpdateValue));
 		}
 
 		private void I404_DeviceOutputIn(VALBEZA_I404Board.DeviceOutput output)
 		{
-			this.Invoke(new MethodInvoker(delegate
-				{
-					ExternalBias.Value = output.ExternalBias;
-					TriggerSources[output.TriggerSource].Checked = true; 
-					ScalingSelectCombo.SelectedIndex = output.DataFormat;
-					TriggerPointsInput.Text = output.TriggerPoints.ToString();
-					PCTVal.Value = output.PCT;
-					AveragingCount.Value = output.AveragingCount;
-					SettleTimeInput.Value = output.SettleTime;
-					ResetTimeInput.Value = output.ResetTime;
-					Sw1TimeFrontInput.Value = output.Sw1TimeFront;
-					Sw1TimeBackInput.Value = output.Sw1TimeBack;
-					IntegrationPeriodCombo.SelectIndicatedValue(output.period);
-					SetupTime.Value = output.SetupTime;
-					AvailableM10Combo.SelectedItem = I404.GetMonitorDescription(output.availableM10);
-					AvailableB10Combo.SelectedItem = I404.GetPreamplifierDescription(output.availableB10);
-				}
-			));
+			this.Invoke(new MethodInvoker(new DeviceOutputUpdater { ui = this, output = output }.UpdateOutput));
 
 			GenerateSelectableRanges();
 		}
 
 		private void I404_DeviceConfigurationIn(VALBEZA_I404Board.DeviceConfiguration configuration)
 		{
-			this.Invoke(new MethodInvoker(delegate
-				{
-					Resolution.Value = configuration.Resolution;
-					RangeCombo.SelectIndicatedValue(configuration.rangeInt);
-				}
-			));
+			this.Invoke(new MethodInvoker(new DeviceConfigurationUpdater { ui = this, configuration = configuration }.UpdateConfiguration));
 		}
 
 		private void I404_DeviceCalibrationIn(VALBEZA_I404Board.DeviceCalibration calibration)
 		{
-			this.Invoke(new MethodInvoker(delegate
-				{
-					CalGainCap0_0.Value = calibration.CalGainCap0[0];
-					CalGainCap0_1.Value = calibration.CalGainCap0[1];
-					CalGainCap0_2.Value = calibration.CalGainCap0[2];
-					CalGainCap0_3.Value = calibration.CalGainCap0[3];
-					CalGainCap1_0.Value = calibration.CalGainCap1[0];
-					CalGainCap1_1.Value = calibration.CalGainCap1[1];
-					CalGainCap1_2.Value = calibration.CalGainCap1[2];
-					CalGainCap1_3.Value = calibration.CalGainCap1[3];
-
-					Calibrated3LED.Value = calibration.CalGainCap0[3] != 1;
-					Calibrated2LED.Value = calibration.CalGainCap0[2] != 1;
-					Calibrated1LED.Value = calibration.CalGainCap0[1] != 1;
-					Calibrated0LED.Value = calibration.CalGainCap0[0] != 1;
-
-					GenerateSelectableRanges();
-				}
-			));
+			this.Invoke(new MethodInvoker(new DeviceCalibrationUpdater { ui = this, calibration = calibration }.UpdateCalibration));
+			GenerateSelectableRanges();
 		}
 
 		private void I404_CalibrateIn(VALBEZABoard.ErrorCodes errorCode)
@@ -493,61 +444,10 @@ namespace PrivoVan
 			{
 				valbeZa_I404BoardTester1.SetI404(I404);
 
-				object[][] M10s = VALBEZASystem.GetAllBoards(VALBEZABoard.PSIDeviceTypes.DEVICE_TYPE_M10);
-				object[][] B10s = VALBEZASystem.GetAllBoards(VALBEZABoard.PSIDeviceTypes.DEVICE_TYPE_B10);
-				this.Invoke(new MethodInvoker(delegate
-				{
-					DataTable dt = Monitors.DataSource as DataTable;
-					if (dt == null)
-						dt = new DataTable();
-					dt.Columns.Clear();
-					dt.Columns.Add("Description"); //zero index
-					dt.Columns.Add("ID"); //1st index
-					AvailableM10Combo.DataSource = dt;
-					DataTable m10Table = dt;
-
-					dt = AvailableB10Combo.DataSource as DataTable;
-					if (dt == null)
-						dt = new DataTable();
-					dt.Columns.Clear();
-					dt.Columns.Add("Description"); //zero index
-					dt.Columns.Add("ID"); //1st index
-					AvailableB10Combo.DataSource = dt;
-
-					//get all m10 connected
-					if (M10s != null)
-					{
-						foreach (object[] strings in M10s)
-						{
-							DataRow r = m10Table.NewRow();
-							if (strings[0] == null || strings[1] == null)
-								continue;
-							r[0] = strings[0].ToString();
-							r[1] = strings[1].ToString();
-							m10Table.Rows.Add(r);
-						}
-					}
-					AvailableM10Combo.DisplayMember = "Description";
-					AvailableM10Combo.ValueMember = "ID";
-					AvailableM10Combo.SelectedIndex = 0;
-
-					//get all b10 connected
-					if (B10s != null)
-					{
-						foreach (object[] strings in B10s)
-						{
-							DataRow r = dt.NewRow();
-							if (strings[0] == null || strings[1] == null)
-								continue;
-							r[0] = strings[0].ToString();
-							r[1] = strings[1].ToString();
-							dt.Rows.Add(r);
-						}
-					}
-					AvailableB10Combo.DisplayMember = "Description";
-					AvailableB10Combo.ValueMember = "ID";
-					AvailableB10Combo.SelectedIndex = 0;
-				}));
+				VALBEZABoard[] M10s = VALBEZASystem.GetAllBoards(VALBEZABoard.PSIDeviceTypes.DEVICE_TYPE_M10);
+				VALBEZABoard[] B10s = VALBEZASystem.GetAllBoards(VALBEZABoard.PSIDeviceTypes.DEVICE_TYPE_B10);
+				// The list updater offers "None Available" for a null list.
+				this.Invoke(new MethodInvoker(new TestBoardListUpdater { ui = this, M10s = M10s.Length > 0 ? M10s : null, B10s = B10s.Length > 0 ? B10s : null }.UpdateBoardLists));
 			}
 		}
 		//plot
@@ -657,11 +557,7 @@ namespace PrivoVan
 		//read a message
 		public void I404_StatusIn(uint triggerCount, VALBEZA_I404Board.DeviceDigital digital)
 		{
-			this.Invoke(new MethodInvoker(delegate
-				{
-					UpdateStatusIn(triggerCount, digital.TriggerStatus, digital.Gated, digital.CalibrationStatus);
-				}
-			));
+			this.Invoke(new MethodInvoker(new DeviceDigitalUpdater { ui = this, triggerCount = triggerCount, digital = digital }.UpdateDigital));
 		}			
  
 		

@@ -58,27 +58,13 @@ namespace PrivoVan
 				int capacitor = I404.value.capacitor[(int)I404.output.capacitor] / 10;
 				double minRange = capacitor * 1E-12;
 				double maxRange = capacitor * 1E-7;
-				// Controls are set through Invoke because this may run off the UI thread.
-				this.Invoke(new MethodInvoker
-					(
-					delegate()
-						{
-							this.VarRangeSelector.MinimumItemLabel = AddValue.GetString(minRange, 4, "F");
-						}
-					)
-					);
 				double minPeriod = capacitor * 0.00001;
 				double maxPeriod = capacitor;
 				AddValue[] Periods = GetRangeTimeList(CurrentTimes, minPeriod, maxPeriod);
-				this.Invoke(new MethodInvoker
-					(
-					delegate()
-					{
-						this.VarPeriodSelector.MappingRange = new MappingRange(Periods[0].Value, Periods[Periods.Length - 1].Value);
-						this.VarPeriodSelector.SelectorData = Periods;
-					}
-					)
-				);
+				// Controls are set through Invoke because this may run off the UI thread.
+				RangeListUpdater lists = new RangeListUpdater { ui = this, minRange = minRange, maxRange = maxRange, Periods = Periods };
+				this.Invoke(new MethodInvoker(lists.UpdateRanges));
+				this.Invoke(new MethodInvoker(lists.UpdatePeriods));
 			}
 		}
 
@@ -89,15 +75,7 @@ namespace PrivoVan
 
 		public void UpdateExternalBias(VALBEZABoard.ErrorCodes errorCode, float bias)
 		{
-			this.Invoke(new MethodInvoker
-				(
-				delegate()
-				{
-					// The bias is divided by the board's scale factor into control units, and the
-					// cast truncates it.
-					this.ExternalBias.SetValueSchedule((int)(bias / I404.CurrentHVScaleFactor));
-				}
-			));
+			this.Invoke(new MethodInvoker(new BiasUpdater { ui = this, bias = bias }.UpdateBias));
 		}
 		
 		private void IOButton_Click(object sender, System.EventArgs e)
@@ -113,9 +91,9 @@ namespace PrivoVan
 
 		private void ExternalBias_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
 		{
-			// Skips sending while Limitting is set, so changes made by the panel itself are not
-			// sent back to the board.
-			if(!this.Limitting)
+			// Skips sending while om is set, so changes made by the panel itself are not sent back
+			// to the board.
+			if(!om)
 				I404.SetBias(VALBEZA_I404Board.StandardBSMessageCodes.CONFIGUREHIVOLTAGEEXTERNALVOLTS, (short)this.ExternalBias.Value, false, PSIMessagePriority.HIGH);
 		}
 

@@ -191,13 +191,13 @@ namespace PrivoVan
 			M10.DeviceConfigurationIn += new VALBEZA_M10Board.GetConfigurationDelegate(M10_DeviceConfigurationIn);
 			M10.DeviceValueIn += new VALBEZA_M10Board.GetValueDelegate(M10_DeviceValueIn);
 			M10.DeviceCalibrationIn += new VALBEZA_M10Board.GetCalibrationDelegate(M10_DeviceCalibrationIn);
-			M10.SetAnalogIn += new SOLRENEXElement.CommandReceived(M10_SetAnalogIn);
-			M10.GetTemperatureIn += new SOLRENEXElement.DataIn(M10_GetTemperatureIn);
-			M10.SetRangeIn += new SOLRENEXElement.CommandReceived(M10_SetRangeIn);
-			M10.CalibrateIn += new SOLRENEXElement.CommandReceived(M10_CalibrateIn);
-			M10.ConfigurePulseTrainIn += new SOLRENEXElement.CommandReceived(M10_ConfigurePulseTrainIn);
-			M10.SetPeriodIn += new SOLRENEXElement.CommandReceived(M10_SetPeriodIn);
-			M10.SetPulseTrainIn += new SOLRENEXElement.CommandReceived(M10_SetPulseTrainIn);
+			M10.SetAnalogIn += new PSIElement.CommandReceived(M10_SetAnalogIn);
+			M10.GetTemperatureIn += new PSIElement.DataIn(M10_GetTemperatureIn);
+			M10.SetRangeIn += new PSIElement.CommandReceived(M10_SetRangeIn);
+			M10.CalibrateIn += new PSIElement.CommandReceived(M10_CalibrateIn);
+			M10.ConfigurePulseTrainIn += new PSIElement.CommandReceived(M10_ConfigurePulseTrainIn);
+			M10.SetPeriodIn += new PSIElement.CommandReceived(M10_SetPeriodIn);
+			M10.SetPulseTrainIn += new PSIElement.CommandReceived(M10_SetPulseTrainIn);
 			// The array order sets the channel index used with the device arrays. Element i must
 			// match device channel i.
 			RangeCombos = new ComboBox[] { AnaIn1RangeCombo, AnaIn2RangeCombo };
@@ -227,7 +227,7 @@ namespace PrivoVan
 		{
 			if (errorCode == VALBEZABoard.ErrorCodes.None)
 			{
-				M10.GetConfiguration(true, SOLRENEXMessagePriority.MEDIUM);
+				M10.GetConfiguration(true, PSIMessagePriority.MEDIUM);
 			}
 		}
 		/// <summary>
@@ -238,7 +238,7 @@ namespace PrivoVan
 		{
 			if (errorCode != VALBEZABoard.ErrorCodes.None)
 			{
-				M10.GetOutput(true, SOLRENEXMessagePriority.MEDIUM);
+				M10.GetOutput(true, PSIMessagePriority.MEDIUM);
 			}
 		}
 
@@ -259,14 +259,14 @@ namespace PrivoVan
 		/// </summary>
 		private void M10_ConfigurePulseTrainIn(VALBEZABoard.ErrorCodes errorCode)
 		{
-			M10.GetConfiguration(true, SOLRENEXMessagePriority.MEDIUM);
+			M10.GetConfiguration(true, PSIMessagePriority.MEDIUM);
 		}
 
 		private void M10_SetAnalogIn(VALBEZABoard.ErrorCodes errorCode)
 		{
 			if (errorCode != VALBEZABoard.ErrorCodes.None)
 			{
-				M10.GetOutput(true, SOLRENEXMessagePriority.MEDIUM);
+				M10.GetOutput(true, PSIMessagePriority.MEDIUM);
 			}
 		}
 
@@ -274,7 +274,7 @@ namespace PrivoVan
 		{
 			if (errorCode != VALBEZABoard.ErrorCodes.None)
 			{
-				M10.GetOutput(true, SOLRENEXMessagePriority.MEDIUM);
+				M10.GetOutput(true, PSIMessagePriority.MEDIUM);
 			}
 		}
 
@@ -426,7 +426,7 @@ namespace PrivoVan
 		/// </summary>
 		private void M10_CalibrateIn(VALBEZABoard.ErrorCodes errorCode)
 		{
-			M10.GetCalibration(0, true, SOLRENEXMessagePriority.MEDIUM);
+			M10.GetCalibration(0, true, PSIMessagePriority.MEDIUM);
 		}
 
 		/// <summary>
@@ -441,8 +441,8 @@ namespace PrivoVan
 			UpdateThread = new System.Threading.Thread(new System.Threading.ThreadStart(UpdateLoop));
 			UpdateThread.Start();
 
-			M10.GetValue(true, SOLRENEXMessagePriority.MEDIUM);
-			M10.GetConfiguration(true, SOLRENEXMessagePriority.MEDIUM);
+			M10.GetValue(true, PSIMessagePriority.MEDIUM);
+			M10.GetConfiguration(true, PSIMessagePriority.MEDIUM);
 		}
 
 		/// <summary>
@@ -460,9 +460,9 @@ namespace PrivoVan
 		/// </summary>
 		private void UpdateLoop()
 		{
-			M10.GetValue(true, SOLRENEXMessagePriority.MEDIUM);
-			M10.GetConfiguration(true, SOLRENEXMessagePriority.MEDIUM);
-			M10.GetOutput(true, SOLRENEXMessagePriority.MEDIUM);
+			M10.GetValue(true, PSIMessagePriority.MEDIUM);
+			M10.GetConfiguration(true, PSIMessagePriority.MEDIUM);
+			M10.GetOutput(true, PSIMessagePriority.MEDIUM);
 			// Temperature is polled once a second, and only when IO sending is on and the link is
 			// connected with no request pending.
 			while (update)
@@ -471,7 +471,7 @@ namespace PrivoVan
 				{
 					if (M10.Connected && !M10.Pending)
 					{
-						M10.GetTemperature(true, SOLRENEXMessagePriority.LOW);
+						M10.GetTemperature(true, PSIMessagePriority.LOW);
 					}
 				}
 				System.Threading.Thread.Sleep(1000);
@@ -599,7 +599,7 @@ namespace PrivoVan
 			if (SettingValues) return;
 			this.Invoke(new MethodInvoker(delegate()
 				{
-					M10.CalibrateClear(false, SOLRENEXMessagePriority.HIGH);
+					M10.CalibrateClear(false, PSIMessagePriority.HIGH);
 				}));
 		}
 
@@ -611,7 +611,7 @@ namespace PrivoVan
 			if (!_calibrationValid)
 			{
 				MessageBox.Show("Calibration not read in yet", "Error");
-				M10.GetCalibration(0, true, SOLRENEXMessagePriority.MEDIUM);
+				M10.GetCalibration(0, true, PSIMessagePriority.MEDIUM);
 				return;
 			}
 			NationalInstruments.UI.WindowsForms.NumericEdit nv = (NationalInstruments.UI.WindowsForms.NumericEdit)sender;
@@ -658,7 +658,7 @@ namespace PrivoVan
 			this.Invoke(new MethodInvoker(delegate()
 				{
 					// The whole cached table is sent on each edit, not just the one changed value.
-					M10.Calibrate(_calibration, false, SOLRENEXMessagePriority.HIGH);
+					M10.Calibrate(_calibration, false, PSIMessagePriority.HIGH);
 				}));
 		}
 
@@ -668,7 +668,7 @@ namespace PrivoVan
 			if (!_calibrationValid)
 			{
 				MessageBox.Show("Calibration not read in yet", "Error");
-				M10.GetCalibration(0, true, SOLRENEXMessagePriority.MEDIUM);
+				M10.GetCalibration(0, true, PSIMessagePriority.MEDIUM);
 				return;
 			}
 			NationalInstruments.UI.WindowsForms.NumericEdit nv = (NationalInstruments.UI.WindowsForms.NumericEdit)sender;
@@ -711,7 +711,7 @@ namespace PrivoVan
 			}
 			this.Invoke(new MethodInvoker(delegate()
 				{
-					M10.Calibrate(_calibration, false, SOLRENEXMessagePriority.HIGH);
+					M10.Calibrate(_calibration, false, PSIMessagePriority.HIGH);
 				}));
 		}
 
@@ -749,7 +749,7 @@ namespace PrivoVan
 					SettingValues = false;
 					return;
 				}
-				M10.SetPeriod(period, false, SOLRENEXMessagePriority.HIGH);
+				M10.SetPeriod(period, false, PSIMessagePriority.HIGH);
 			}
 		}
 
@@ -775,7 +775,7 @@ namespace PrivoVan
 				(UInt16)PulseHighTime.Value, 
 				points,
 				false,
-				SOLRENEXMessagePriority.HIGH);
+				PSIMessagePriority.HIGH);
 		}
 
 		private void PulseGo_Click(object sender, EventArgs e)
@@ -789,13 +789,13 @@ namespace PrivoVan
 					pulse |= (byte)(0x01 << i);
 				}
 			}
-			M10.SetPulseTrain(pulse, false, SOLRENEXMessagePriority.HIGH);
+			M10.SetPulseTrain(pulse, false, PSIMessagePriority.HIGH);
 		}
 
 		private void PulseStop_Click(object sender, EventArgs e)
 		{
 			// A zero mask stops all pulse channels.
-			M10.SetPulseTrain(0x00, false, SOLRENEXMessagePriority.HIGH);
+			M10.SetPulseTrain(0x00, false, PSIMessagePriority.HIGH);
 		}
 
 		private void PulseConfiguration_ValueChanged(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)
@@ -824,7 +824,7 @@ namespace PrivoVan
 		{
 			if (SettingValues) return;
 			M10.SetAnalog(System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.NumericEdit)sender).AccessibleDescription),
-				(float)((NationalInstruments.UI.WindowsForms.NumericEdit)sender).Value, false, SOLRENEXMessagePriority.HIGH);
+				(float)((NationalInstruments.UI.WindowsForms.NumericEdit)sender).Value, false, PSIMessagePriority.HIGH);
 		}
 
 		#endregion
@@ -835,7 +835,7 @@ namespace PrivoVan
 			this.Invoke(new MethodInvoker(delegate()
 				{
 					M10.SetAnalog(System.Convert.ToByte(((NationalInstruments.UI.WindowsForms.NumericEdit)sender).AccessibleDescription),
-						(float)((NationalInstruments.UI.WindowsForms.NumericEdit)sender).Value, false, SOLRENEXMessagePriority.HIGH);
+						(float)((NationalInstruments.UI.WindowsForms.NumericEdit)sender).Value, false, PSIMessagePriority.HIGH);
 				}));
 		}
 
@@ -846,7 +846,7 @@ namespace PrivoVan
 				{
 					CheckBox cb = (CheckBox)sender;
 					byte index = (System.Convert.ToByte(cb.AccessibleDescription));
-					M10.SetDigital(index, cb.Checked, false, SOLRENEXMessagePriority.HIGH);
+					M10.SetDigital(index, cb.Checked, false, PSIMessagePriority.HIGH);
 				}));
 		}
 
@@ -858,7 +858,7 @@ namespace PrivoVan
 					byte index = (System.Convert.ToByte(((ComboBox)sender).AccessibleDescription));
 					// The combo index is sent as the range number, so the item order must match
 					// the device's range list.
-					M10.SetRange(index, (byte)((ComboBox)sender).SelectedIndex, false, SOLRENEXMessagePriority.HIGH);
+					M10.SetRange(index, (byte)((ComboBox)sender).SelectedIndex, false, PSIMessagePriority.HIGH);
 				}));
 		}
 
@@ -868,7 +868,7 @@ namespace PrivoVan
 			this.Invoke(new MethodInvoker(delegate()
 				{
 					byte index = (System.Convert.ToByte(((CheckBox)sender).AccessibleDescription));
-					M10.SetInputPolarity(index, ((CheckBox)sender).Checked, false, SOLRENEXMessagePriority.HIGH);
+					M10.SetInputPolarity(index, ((CheckBox)sender).Checked, false, PSIMessagePriority.HIGH);
 				}));
 		}
 
@@ -878,12 +878,12 @@ namespace PrivoVan
 			// count as new. The only exception is a readback whose count is itself uint.MaxValue.
 			_LastTriggerCount = uint.MaxValue;
 			Scope.ClearData(true);
-			M10.Initiate(SOLRENEXMessagePriority.HIGH);
+			M10.Initiate(PSIMessagePriority.HIGH);
 		}
 
 		private void AbortButton_Click(object sender, EventArgs e)
 		{
-			M10.Abort(SOLRENEXMessagePriority.HIGH);
+			M10.Abort(PSIMessagePriority.HIGH);
 		}
 
         private void TriggerPointsInfiniteButton_Click(object sender, EventArgs e)
@@ -897,7 +897,7 @@ namespace PrivoVan
             {
                 if (valid)
                 {
-                    M10.SetTriggerPoints(TriggerPointsInput.Value, false, SOLRENEXMessagePriority.HIGH);
+                    M10.SetTriggerPoints(TriggerPointsInput.Value, false, PSIMessagePriority.HIGH);
                     // The setup is read back after a valid trigger point entry so the display
                     // shows the stored value.
                     M10.GetSetup(true);

@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using ColorProgressBar;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
@@ -786,7 +785,7 @@ namespace PrivoVan
       this.CommunicationBar.BackColor = System.Drawing.Color.White;
       this.CommunicationBar.BarColor = System.Drawing.Color.LightBlue;
       this.CommunicationBar.BorderColor = System.Drawing.Color.White;
-      this.CommunicationBar.FillStyle = ColorProgressBar.ColorProgressBar.FillStyles.Dashed;
+      this.CommunicationBar.FillStyle = ColorProgressBar.FillStyles.Dashed;
       this.CommunicationBar.ForeColor = System.Drawing.Color.White;
       this.CommunicationBar.Location = new System.Drawing.Point(464, 12);
       this.CommunicationBar.Maximum = 1000;
@@ -2558,7 +2557,7 @@ namespace PrivoVan
       // together.
       if ( LogData[ 0 ].Count == 0 )
       {
-        this.valbezaForm.processException( new BririMexException( "Data Buffers Empty" ), false );
+        valbezaForm.processException( new BririMexException( "Data Buffers Empty" ), false );
         // The previous buffering state is restored before returning so an empty buffer does not
         // leave plotting switched off.
         Plotting = WasPlotting;
@@ -2595,7 +2594,7 @@ namespace PrivoVan
         }
         catch ( Exception )
         {
-          this.valbezaForm.processException( new BririMexException( "Could not save to file" ), false );
+          valbezaForm.processException( new BririMexException( "Could not save to file" ), false );
         }
       }
 

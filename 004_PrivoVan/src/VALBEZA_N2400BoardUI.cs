@@ -1,7 +1,5 @@
 using System;
-using VALBEZA_Boards;
 using System.Drawing;
-using PSI;
 
 namespace PrivoVan
 {
@@ -237,7 +235,7 @@ namespace PrivoVan
 			this.CommunicationBar.BackColor = System.Drawing.Color.White;
 			this.CommunicationBar.BarColor = System.Drawing.Color.LightBlue;
 			this.CommunicationBar.BorderColor = System.Drawing.Color.White;
-			this.CommunicationBar.FillStyle = PSI.ColorProgressBar.FillStyles.Dashed;
+			this.CommunicationBar.FillStyle = PrivoVan.ColorProgressBar.FillStyles.Dashed;
 			this.CommunicationBar.ForeColor = System.Drawing.Color.White;
 			this.CommunicationBar.Location = new System.Drawing.Point(580, 10);
 			this.CommunicationBar.Maximum = 500;

@@ -153,7 +153,7 @@ namespace PrivoVan
 		{
             // Polls with a low-priority background READ carrying two zero bytes, the same payload
             // Read sends.
-            VALBEZALoopOutMessage loopMessageOut = Loop.GetLoopOutMessage(this, PSIMessagePriority.Low, VALBEZALoopOutMessage.MessageType.BackgroundMessage,
+            VALBEZALoopOutMessage loopMessageOut = Loop.GetLoopOutMessage(this, PSIMessagePriority.LOW, VALBEZALoopOutMessage.MessageType.IO,
 															(byte)StandardBSMessageCodes.READ, new byte[2], StandardBSMessageCodes.READ.ToString());
 
             loopMessageOut.BackgroundMessage = true;

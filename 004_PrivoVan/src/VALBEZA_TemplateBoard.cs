@@ -158,6 +158,11 @@ namespace PrivoVan
             return true;
         }
 
+        public struct DeviceValue { }
+        public struct DeviceOutput { }
+        public struct DeviceConfiguration { }
+        public struct DeviceCalibration { }
+
         #region Asynchronous Delegates
         [ComVisibleAttribute(false)]
         public delegate void GetValueDelegate(DeviceValue value);

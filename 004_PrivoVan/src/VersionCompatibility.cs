@@ -105,7 +105,7 @@ namespace PrivoVan
                 // Every child of the root must have a host attribute, otherwise this throws
                 // because there is no try around it.
                 string data = hostTypes[i].Attributes["host"].Value;
-                if (data == SOLRENEXLib.DiagnosticVersion)
+                if (data == PSILib.DiagnosticVersion)
                 {
                     // If more than one host entry matches, the last match is the one used.
                     ds2000 = hostTypes[i];

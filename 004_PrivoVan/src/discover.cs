@@ -26,6 +26,8 @@ namespace PrivoVan
             detect = new DetectingLoops(system, this);
             
             detect.LoadXML();
+            // With autodetect on, the dialog searches the checked ports as soon as it is shown.
+            detect.Shown += (sender, e) => { if (AutoDetect) detect.BeginInvoke(new MethodInvoker(DetectInternal)); };
         }
         public void SetMdiParent(Form form)
         {

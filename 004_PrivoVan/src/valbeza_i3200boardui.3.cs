@@ -419,7 +419,7 @@ namespace PrivoVan
 			this.CommunicationBar.BackColor = System.Drawing.Color.White;
 			this.CommunicationBar.BarColor = System.Drawing.Color.LightBlue;
 			this.CommunicationBar.BorderColor = System.Drawing.Color.White;
-			this.CommunicationBar.FillStyle = ColorProgressBar.ColorProgressBar.FillStyles.Dashed;
+			this.CommunicationBar.FillStyle = ColorProgressBar.FillStyles.Dashed;
 			this.CommunicationBar.ForeColor = System.Drawing.Color.White;
 			this.CommunicationBar.Location = new System.Drawing.Point(464, 12);
 			this.CommunicationBar.Maximum = 500;

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using Interpreter;
 using System.Windows.Forms;
-using GrayIris.Utilities;
+using HighResClock = PrivoVan.HighResClock;
 
 namespace SolriVia
 {

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Interpreter;
-using GrayIris.Utilities;
+using HighResClock = PrivoVan.HighResClock;
 
 namespace SolriVia
 {

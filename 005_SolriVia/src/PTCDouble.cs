@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using Interpreter;
 using System.Windows.Forms;
-using GrayIris.Utilities;
+using HighResClock = PrivoVan.HighResClock;
 
 namespace SolriVia
 {

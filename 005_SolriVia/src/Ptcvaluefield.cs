@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing;
 using System.ComponentModel;
 using Interpreter;
-using GrayIris.Utilities;
+using HighResClock = PrivoVan.HighResClock;
 
 namespace SolriVia
 {

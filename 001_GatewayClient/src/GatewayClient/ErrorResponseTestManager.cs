@@ -95,6 +95,65 @@ namespace GatewayClient
 			return t;
 		}
 
+		/// <summary>
+		/// Loads a test definition file: lines starting with '#' and blank lines are skipped, every other line is
+		/// one test, "name,testType,iterations,mapPath,mapField,data,submap,terminationCause", with testType
+		/// MapModification or SignalModification; a test is queued iterations times. A relative mapPath is taken
+		/// from the definition file's folder.
+		/// </summary>
+		public ErrorResponseTestErrors LoadTestDefinitionFile(string path)
+		{
+			string[] lines;
+			try
+			{
+				lines = System.IO.File.ReadAllLines(path);
+			}
+			catch (Exception)
+			{
+				return ErrorResponseTestErrors._ErrorResponseTestErrorsCantOpenFile;
+			}
+			List<ErrorTest> tests = new List<ErrorTest>();
+			try
+			{
+				foreach (string line in lines)
+				{
+					if (line.StartsWith("#") || line.Trim().Length == 0)
+					{
+						continue;
+					}
+					string[] fields = line.Split(',');
+					if (fields.Length != 8)
+					{
+						return ErrorResponseTestErrors._ErrorResponseTestErrorsFieldConversionError;
+					}
+					uint iterations = Convert.ToUInt32(fields[2].Trim());
+					for (uint i = 0; i < iterations; i++)
+					{
+						ErrorTest test = new ErrorTest();
+						test.name = fields[0].Trim();
+						test.testType = (ErrorTestTypes)Enum.Parse(typeof(ErrorTestTypes), "_" + fields[1].Trim());
+						test.iterations = iterations;
+						test.mapPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path)), fields[3].Trim());
+						test.mapField = fields[4].Trim();
+						test.data = Convert.ToSingle(fields[5].Trim(), System.Globalization.CultureInfo.InvariantCulture);
+						test.submap = Convert.ToUInt32(fields[6].Trim());
+						test.terminationCause = fields[7].Trim();
+						tests.Add(test);
+					}
+				}
+			}
+			catch (Exception)
+			{
+				return ErrorResponseTestErrors._ErrorResponseTestErrorsFieldConversionError;
+			}
+			if (tests.Count == 0)
+			{
+				return ErrorResponseTestErrors._ErrorResponseTestErrorsEmptyFile;
+			}
+			this.errorTestList.AddRange(tests);
+			return ErrorResponseTestErrors._ErrorResponseTestErrorsNone;
+		}
+
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool RetryTest(ErrorTest test)
 		{

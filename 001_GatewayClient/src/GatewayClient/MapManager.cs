@@ -131,6 +131,86 @@ namespace GatewayClient
             return returnMapPath;
         }
 
+        /// <summary>
+        /// Reads a map's submap rows: lines starting with '#' and blank lines are skipped, the first other line is
+        /// the header, and each later line gives the 79 values of the SubmapElements columns (further columns are
+        /// ignored). A row with fewer columns or a value that is not a number throws.
+        /// </summary>
+        public static List<float[]> ReadSubmaps(string mapPath)
+        {
+            List<float[]> rows = new List<float[]>();
+            bool headerLine = false;
+            foreach (string line in File.ReadAllLines(mapPath))
+            {
+                if (line.StartsWith("#") || line.Trim().Length == 0)
+                {
+                    continue;
+                }
+                if (!headerLine)
+                {
+                    headerLine = true;
+                    continue;
+                }
+                string[] fields = line.Split(',');
+                if (fields.Length < 79)
+                {
+                    throw new FormatException("a submap row has " + fields.Length + " of the 79 columns: " + line);
+                }
+                float[] row = new float[79];
+                for (int i = 0; i < 79; i++)
+                {
+                    row[i] = Convert.ToSingle(fields[i], System.Globalization.CultureInfo.InvariantCulture);
+                }
+                rows.Add(row);
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// The timeslices a submap row takes: SLEW and SPOT rows (types 0 and 1) last MAX_DURATION ms, other rows one
+        /// timeslice. The timeslice duration is in microseconds.
+        /// </summary>
+        public static int TimesliceCount(float[] row, float timesliceDuration)
+        {
+            return row[1] == 0 || row[1] == 1 ? (int)Math.Ceiling(row[8] * 1000 / timesliceDuration) : 1;
+        }
+
+        /// <summary>
+        /// Returns the first timeslice of the submap (where a limit it breaks stops the layer) and sets value to the
+        /// submap's value of the field, with sc_setup.ini's timeslice duration. Returns -1 with error set when the
+        /// map cannot be read, the field is unknown or the map has no such submap.
+        /// </summary>
+        public int GetTimeSliceNumberAndValue(string mapPath, string mapField, uint submap, ref float value, ref string error)
+        {
+            int fieldIndex = MapManager.GetSubmapFieldIndex(mapField);
+            if (fieldIndex < 0)
+            {
+                error = "Unknown map field " + mapField;
+                return -1;
+            }
+            try
+            {
+                PrivoVan.IniFile setup = new PrivoVan.IniFile(System.Windows.Forms.Application.StartupPath + "\\sc_setup.ini");
+                float timesliceDuration = Convert.ToSingle(setup.IniReadValue("GlobalParameters", "timesliceDuration"));
+                int timeslice = 0;
+                foreach (float[] row in ReadSubmaps(mapPath))
+                {
+                    if (row[0] == submap)
+                    {
+                        value = row[fieldIndex];
+                        return timeslice;
+                    }
+                    timeslice += TimesliceCount(row, timesliceDuration);
+                }
+                error = "Submap " + submap + " is not in map " + mapPath;
+            }
+            catch (Exception e)
+            {
+                error = e.Message;
+            }
+            return -1;
+        }
+
         public void DeleteModifiedMap()
         {
             if (File.Exists(this.newMapPath))

@@ -1,3 +1,5 @@
+using System;
+using System.Runtime.InteropServices;
 using System.Threading;
 
 namespace GatewayClient
@@ -82,6 +84,63 @@ namespace GatewayClient
 
         public unsafe static ScanningControllerRpcStatus* Update(UpdateSet *arg)
         {
+            return status;
+        }
+
+        /// <summary>
+        /// Readies the server before StartServer: its reply status, watchdog and lock, and the dispatch functions
+        /// the gateway service calls with each call it receives (kept here so they stay alive while it runs).
+        /// </summary>
+        public unsafe static void Initialize()
+        {
+            status = (ScanningControllerRpcStatus*)Marshal.AllocHGlobal(sizeof(ScanningControllerRpcStatus)).ToPointer();
+            status->rpcSuccess = SC_CTRL_RPC_STATUS.SC_CTRL_RPC_SUCCESS;
+            status->messageSize = 0;
+            status->message = null;
+            updateTimer = Module1.CreateTimer(1000);
+            updateLock = Module1.CreateSynchLock();
+            dispatch = new Module1.Dispatch[] {
+                arg => Module1.notifystate_1((CurrentState*)arg),
+                arg => Module1.update_1((UpdateSet*)arg),
+                arg => Module1.factoryupdate_1((FullUpdateSet*)arg) };
+            Module1.BDS_RegisterDispatch(dispatch[0], dispatch[1], dispatch[2]);
+        }
+
+        static Module1.Dispatch[] dispatch;
+
+        /// <summary>
+        /// Runs on its own thread while the server runs: once updates have stopped for the watchdog's period, the
+        /// gap is written to the log.
+        /// </summary>
+        static unsafe void MonitorThread()
+        {
+            bool updating = false;
+            while (running)
+            {
+                bool expired = Module1.TimerExpired(updateTimer);
+                if (updating && expired)
+                {
+                    IntPtr text = Marshal.StringToHGlobalAnsi(DateTime.Now + " no update for " + updateTimer->periodMs + " ms");
+                    WriteFile((sbyte*)text.ToPointer());
+                    Marshal.FreeHGlobal(text);
+                }
+                updating = !expired;
+                Module1.Sleep(100);
+            }
+        }
+
+        /// <summary>
+        /// A full set of live readbacks: kept as the latest set and handed to BDSUpdateEvent.
+        /// </summary>
+        public unsafe static ScanningControllerRpcStatus* FactoryUpdate(FullUpdateSet *arg)
+        {
+            Module1.ResetTimer(updateTimer);
+            updateSet = (FullUpdateSetManaged)Marshal.PtrToStructure(new IntPtr(arg), typeof(FullUpdateSetManaged));
+            BDSUpdateHandler handler = BDSUpdateEvent;
+            if (handler != null)
+            {
+                handler(updateSet);
+            }
             return status;
         }
     }

@@ -5,6 +5,7 @@ using System.Threading;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Net.NetworkInformation;
+using Module1_Client = Module1;
 
 namespace GatewayClient
 {
@@ -123,6 +124,7 @@ namespace GatewayClient
         private Object lockObject;
         private Object mapProcessingLockObject;
         private bool prepareWithXDR;
+        private bool readXDRFile;
         private unsafe ScanningControllerPbsLayer* xdrMap;
         private unsafe ScanningControllerPbsLayerElement* xdrSubmapArray;
         private SaveFileDialog dialog;
@@ -287,6 +289,200 @@ namespace GatewayClient
                 this.filePath = filePath;
                 thread = new Thread(ReadInputFile);
                 thread.Start();
+            }
+        }
+
+        /// <summary>
+        /// PrepareWithFile works as Prepare, but the controller is given the map's file name and reads the map
+        /// itself; the map is still read here to plot its command points.
+        /// </summary>
+        public void PrepareWithFile(string filePath)
+        {
+            Thread thread = null;
+
+            if (!running)
+            {
+                MessageBox.Show("RPC Communications Error");
+            }
+            else
+            {
+                prepareWithXDR = false;
+                readXDRFile = false;
+                this.filePath = filePath;
+                thread = new Thread(ReadInputFile);
+                thread.Start();
+            }
+        }
+
+        /// <summary>
+        /// PrepareXDRFile prepares a layer stored as XDR (an element count, then each element) and sends it as
+        /// Prepare does.
+        /// </summary>
+        public void PrepareXDRFile(string filePath)
+        {
+            Thread thread = null;
+
+            if (!running)
+            {
+                MessageBox.Show("RPC Communications Error");
+            }
+            else
+            {
+                prepareWithXDR = true;
+                readXDRFile = true;
+                this.filePath = filePath;
+                thread = new Thread(ReadInputFile);
+                thread.Start();
+            }
+        }
+
+        /// <summary>
+        /// Reads the map at filePath into its submap rows (see MapManager.ReadSubmaps, or an XDR layer file), raises
+        /// DataEvent with the command points once the controller has accepted the layer, and sends the layer: as
+        /// XDR elements (Prepare, PrepareXDRFile) or by file name (PrepareWithFile). A map that cannot be read or a
+        /// refused layer raises DataEvent without success and FailureCauseEvent with the reason.
+        /// </summary>
+        private unsafe void ReadInputFile()
+        {
+            OutputSet outputSet = new OutputSet();
+            ScanningControllerRpcStatusMD5* status = null;
+            string error = null;
+
+            lock (mapProcessingLockObject)
+            {
+                outputSet.fileName = filePath;
+                outputSet.timesliceToSubmap = new Dictionary<int, int>();
+                try
+                {
+                    List<float[]> rows = readXDRFile ? ReadXDRLayer(filePath) : MapManager.ReadSubmaps(filePath);
+                    if (rows.Count > 30000)
+                        throw new InvalidDataException("The map has more than 30000 submaps");
+                    outputSet.dataEntries = new CommandEntry[rows.Count];
+                    int slice = 0;
+                    for (int i = 0; i < rows.Count; i++)
+                    {
+                        float[] row = rows[i];
+                        CommandEntry entry = new CommandEntry();
+                        entry.type = (byte)row[1];
+                        entry.beamCurrent = row[3];
+                        entry.xCurrent = row[4];
+                        entry.yCurrent = row[5];
+                        entry.repeatCount = row[8];
+                        outputSet.dataEntries[i] = entry;
+                        for (int n = MapManager.TimesliceCount(row, timesliceDuration); n > 0; n--)
+                            outputSet.timesliceToSubmap[slice++] = (int)row[0];
+                        xdrSubmapArray[i].type = (PBS_ELEMENT_TYPE)(int)row[1];
+                        for (int k = 0; k < 77; k++)
+                            xdrSubmapArray[i].values[k] = row[k + 2];
+                    }
+                    outputSet.totalNumEntries = (uint)slice;
+                    xdrMap->pbsLayerPbsCount = (uint)rows.Count;
+                }
+                catch (Exception e)
+                {
+                    error = "Map file " + filePath + " could not be read: " + e.Message;
+                }
+
+                if (error == null)
+                {
+                    lock (lockObject)
+                    {
+                        if (prepareWithXDR)
+                        {
+                            ScanningControllerRpcPrepareLayer_in parameters;
+                            parameters.caller = caller_cstr;
+                            parameters.layer = xdrMap;
+                            status = Module1_Client.SC_Prepare(&parameters);
+                        }
+                        else
+                        {
+                            ScanningControllerRpcPrepareLayerWithFile_in parameters;
+                            IntPtr fileName = Marshal.StringToHGlobalAnsi(linux ? linuxPath + Path.GetFileName(filePath) : filePath);
+                            parameters.caller = caller_cstr;
+                            parameters.fileName = (sbyte*)fileName.ToPointer();
+                            status = Module1_Client.SC_PrepareWithFile(&parameters);
+                            Marshal.FreeHGlobal(fileName);
+                        }
+                    }
+                    if (status == null)
+                        error = "RPC Communications Error";
+                    else if (status->status.rpcSuccess != SC_CTRL_RPC_STATUS.SC_CTRL_RPC_SUCCESS)
+                        error = new string(status->status.message, 0, status->status.messageSize);
+                }
+            }
+
+            outputSet.success = error == null;
+            raise_DataEvent(outputSet);
+            if (error != null)
+            {
+                FailureCause cause = new FailureCause();
+                cause.description = error;
+                raise_FailureCauseEvent(cause);
+            }
+        }
+
+        /// <summary>
+        /// Decodes an XDR layer file into the element buffer and returns its rows as a map file's would read,
+        /// numbering the submaps in file order.
+        /// </summary>
+        private unsafe List<float[]> ReadXDRLayer(string path)
+        {
+            byte[] bytes = File.ReadAllBytes(path);
+            List<float[]> rows = new List<float[]>();
+            XDR xdrs;
+            fixed (byte* buffer = bytes)
+            {
+                Module1.xdrmem_create(&xdrs, buffer, (uint)bytes.Length, 1);
+                if (Module1.xdr_ScanningControllerPbsLayer(&xdrs, xdrMap, 30000) == 0)
+                    throw new InvalidDataException("not an XDR layer");
+            }
+            for (int i = 0; i < xdrMap->pbsLayerPbsCount; i++)
+            {
+                float[] row = new float[79];
+                row[0] = i;
+                row[1] = (float)xdrSubmapArray[i].type;
+                for (int k = 0; k < 77; k++)
+                    row[k + 2] = xdrSubmapArray[i].values[k];
+                rows.Add(row);
+            }
+            return rows;
+        }
+
+        public unsafe void Start()
+        {
+            SendDefault(Module1_Client.SC_Start);
+        }
+
+        public unsafe void Cancel()
+        {
+            SendDefault(Module1_Client.SC_Cancel);
+        }
+
+        public unsafe void ClearErrors()
+        {
+            SendDefault(Module1_Client.SC_ClearOperationalState);
+        }
+
+        private unsafe delegate ScanningControllerRpcStatus* DefaultCall(ScanningControllerRpcDefault_in* parameters);
+
+        /// <summary>
+        /// Sends a layer command (start, cancel, clear errors) with this client as the caller. As with the other
+        /// commands, only a call that does not reach the controller is shown.
+        /// </summary>
+        private unsafe void SendDefault(DefaultCall call)
+        {
+            if (!running)
+            {
+                MessageBox.Show("RPC Communications Error");
+                return;
+            }
+
+            lock (lockObject)
+            {
+                ScanningControllerRpcDefault_in parameters;
+                parameters.caller = caller_cstr;
+                if (call(&parameters) == null)
+                    MessageBox.Show("RPC Communications Error");
             }
         }
 

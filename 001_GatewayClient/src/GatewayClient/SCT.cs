@@ -416,6 +416,94 @@ namespace GatewayClient
 		{
 		}
 
+		/// <summary>
+		/// 0 (Internal) routes the DAC chosen with SetDacForCalibration to the ADCs; 1 (External) turns that off.
+		/// </summary>
+		public enum SCTCalibrationSource { Internal = 0, External = 1 }
+
+		public enum SCTLoopback { Off = 0, Loopback = 1 }
+
+		public enum SCTSignalSource { Open = 0, Loopback = 1 }
+
+		/// <summary>
+		/// Opens the tester and hands it the status and response handlers; its status messages then come through
+		/// StatusEvent and the answers to commands sent without waiting through AsynchResponseEvent.
+		/// </summary>
+		public unsafe void Start()
+		{
+			calibrationManager = new SCTCalibrationManager();
+			statusUpdateHandler = new StatusUpdateDelegate(StatusUpdate);
+			asynchResponseHandler = new PrivoVan32CallbackHandler(AsynchResponse);
+			// The tester may call the handlers for as long as the process runs.
+			GCHandle.Alloc(new object[] { statusUpdateHandler, asynchResponseHandler });
+			system = Module1.IBA_OpenSystem();
+			tester = Module1.IBA_OpenTester(system, Marshal.GetFunctionPointerForDelegate(statusUpdateHandler),
+				Marshal.GetFunctionPointerForDelegate(asynchResponseHandler));
+		}
+
+		private unsafe void StatusUpdate(short errorCode, _SCTStatusRead status)
+		{
+			SCTStatusRead_m statusRead = (SCTStatusRead_m)Marshal.PtrToStructure(new IntPtr(&status), typeof(SCTStatusRead_m));
+			raise_StatusEvent(errorCode != 0, errorCode, statusRead);
+		}
+
+		private void AsynchResponse(PTC_Return ret)
+		{
+			raise_AsynchResponseEvent(Result(ret.errorCode));
+		}
+
+		/// <summary>
+		/// The tester's answer: error code 1 is a DAC channel outside 0..16.
+		/// </summary>
+		private static SCTErrorCode Result(short errorCode)
+		{
+			SCTErrorCode code = new SCTErrorCode();
+			code.error = errorCode != 0;
+			code.errorCode = errorCode;
+			code.description = errorCode == 0 ? "" : errorCode == 1 ? "DAC channel out of range" : "SCT error " + errorCode;
+			return code;
+		}
+
+		// Each command waits for the tester's answer when wait is set; otherwise the answer comes through
+		// AsynchResponseEvent.
+		public unsafe SCTErrorCode SetStatus(SCTStatusWrite_m values, bool wait) =>
+			Result(Module1.IBA_SetStatus(tester, values, wait ? 1 : 0));
+
+		public unsafe SCTErrorCode SetFiberPassThru(SCTFiberPassThru_m fiberPassThru, bool wait) =>
+			Result(Module1.IBA_SetFiberPassThru(tester, fiberPassThru, wait ? 1 : 0));
+
+		public unsafe SCTErrorCode SetPower(SCTPower_m power, bool wait) => Result(Module1.IBA_SetPower(tester, power, wait ? 1 : 0));
+
+		public unsafe SCTErrorCode SetLoopback(SCTLoopback_m loopback, bool wait) =>
+			Result(Module1.IBA_SetLoopback(tester, loopback, wait ? 1 : 0));
+
+		public unsafe SCTErrorCode SetErrorCondition(SCTErrorCondition_m errorCondition, bool wait) =>
+			Result(Module1.IBA_SetErrorCondition(tester, errorCondition, wait ? 1 : 0));
+
+		public unsafe SCTErrorCode SetDacForCalibration(int dac, bool wait) =>
+			Result(Module1.IBA_SetDacForCalibration(tester, dac, wait ? 1 : 0));
+
+		public unsafe SCTErrorCode SetCalibrationSource(uint source, bool wait) =>
+			Result(Module1.IBA_SetCalibrationSource(tester, source, wait ? 1 : 0));
+
+		/// <summary>
+		/// Reads SCTCalibration.csv and sends it to the tester; a file that cannot be read is returned as the
+		/// error, with the calibration manager's error code and description.
+		/// </summary>
+		public unsafe SCTErrorCode SetCalibration(bool wait)
+		{
+			SCTCalibrationManager.SCTCalibrationManagerError fileError = calibrationManager.ReadCalibrationFromFile();
+			if (fileError.errorCode != SCTCalibrationManager.SCTCalibrationManagerErrorCode._None)
+			{
+				SCTErrorCode code = new SCTErrorCode();
+				code.error = true;
+				code.errorCode = (short)fileError.errorCode;
+				code.description = "Calibration file " + SCTCalibrationManager.SCTCalibrationFile + ": " + fileError.description;
+				return code;
+			}
+			return Result(Module1.IBA_SetCalibration(tester, calibrationManager.GetCalibration(), wait ? 1 : 0));
+		}
+
 		public unsafe void EnableStatusMessages([MarshalAs(UnmanagedType.U1)] bool enable)
 		{
 			// Forwards the tester pointer as stored; nothing here checks it for null first.

@@ -554,7 +554,7 @@ namespace GatewayClient
             //Create a error response test manager object, passing it the source file.
             errorResponseTestManager = new ErrorResponseTestManager();
             if (errorResponseTestManager.LoadTestDefinitionFile(errorResponseDefinitionFilePathString) !=
-                ErrorResponseTestManager.ErrorResponseTestErrors._NoError)
+                ErrorResponseTestManager.ErrorResponseTestErrors._ErrorResponseTestErrorsNone)
             {
                 raise_ErrorTestStateEvent(ErrorTestState._Initializing,
                     "Could not process test definition file " + errorResponseDefinitionFilePathString);
@@ -1394,8 +1394,7 @@ namespace GatewayClient
         [return: MarshalAsAttribute(UnmanagedType.U1)]
         public bool StartupTestManager()
         {
-            // run is cleared nowhere in this class, so once started the loop keeps going and later
-            // calls return false.
+            // run is cleared by ShutdownTestManager; until then later calls return false.
             if (run)
             {
                 return false;
@@ -1518,6 +1517,40 @@ namespace GatewayClient
 
 
         #region MEMBERS_AND_DISPOSAL
+
+        /// <summary>
+        /// The test manager drives the given scanning-controller client and tester; it takes the layer records
+        /// from the data-recorder server and the failure causes from the client.
+        /// </summary>
+        public TestManager(RpcClient sc, SCT sct)
+        {
+            this.sc = sc;
+            this.sct = sct;
+            messageQueue = new Queue<TestManagerCommand>();
+            mapManager = new MapManager();
+            reportManager = new ReportManager();
+            roomMask = new List<int>();
+            testManagerState = TestManagerStates._Spawning;
+            mapRepeatState = MapRepeatState._NotActive;
+            errorTestState = ErrorTestState._NotActive;
+            failureCause = "";
+            sc.FailureCauseEvent += FailureCauseHandler;
+            RpcPBSDRServer.DataEvent += SC_DatabaseHandler;
+        }
+
+        /// <summary>
+        /// Stops the test manager's thread and lets go of the client's and the server's events.
+        /// </summary>
+        public void ShutdownTestManager()
+        {
+            run = false;
+            if (activeObjectThread != null)
+            {
+                activeObjectThread.Join();
+            }
+            sc.FailureCauseEvent -= FailureCauseHandler;
+            RpcPBSDRServer.DataEvent -= SC_DatabaseHandler;
+        }
 
         ~TestManager()
         {

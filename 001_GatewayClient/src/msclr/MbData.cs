@@ -31,7 +31,7 @@ namespace std
         {
             // The copy is done entirely by Module1. This wrapper adds no checks, so both pointers
             // must be valid.
-            GatewayClient.Module1.CopyNativeValueA(t, t1);
+            Module1.CopyNativeValueA(t, t1);
         }
     }
 
@@ -43,7 +43,7 @@ namespace std
         [SpecialName]
         public static void CopyValue(NativeCopyableB* t, NativeCopyableB* t1)
         {
-            GatewayClient.Module1.CopyNativeValueB(t, t1);
+            Module1.CopyNativeValueB(t, t1);
         }
     }
 
@@ -55,7 +55,7 @@ namespace std
         [SpecialName]
         public static void CopyValue(NativeCopyableC* t, NativeCopyableC* t1)
         {
-            GatewayClient.Module1.CopyNativeValueC(t, t1);
+            Module1.CopyNativeValueC(t, t1);
         }
     }
 }

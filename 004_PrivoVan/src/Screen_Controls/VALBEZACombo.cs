@@ -102,5 +102,46 @@ namespace PrivoVan.Screen_Controls
         {
             _previousText = SelectedText;
         }
+
+        /// <summary>
+        /// Selects the first AddValue entry within tolerance of value; with none, the value is
+        /// shown as text.
+        /// </summary>
+        public void SelectByValue(double value, double tolerance)
+        {
+            for (int i = 0; i < Items.Count; i++)
+            {
+                if (Items[i] is AddValue && Math.Abs(((AddValue)Items[i]).Value - value) <= tolerance)
+                {
+                    SelectedIndex = i;
+                    return;
+                }
+            }
+            Text = value.ToString();
+        }
+
+        /// <summary>
+        /// Adds one AddValue entry per number, shown with its unit prefix, e.g. 1e-9 as "1.000 nA".
+        /// </summary>
+        public void ItemsAddNumber(float[] numbers, VALBEZABoard.UnitTypes unit, int precision)
+        {
+            foreach (float number in numbers)
+                Items.Add(new AddValue(VALBEZABoardUI.FilterUnitNumbers(number, precision, 'A'), number));
+        }
+
+        /// <summary>
+        /// Selects the AddValue entry nearest to the value the device indicates.
+        /// </summary>
+        public void SelectIndicatedValue(double value)
+        {
+            int nearest = -1;
+            for (int i = 0; i < Items.Count; i++)
+            {
+                if (Items[i] is AddValue && (nearest < 0
+                    || Math.Abs(((AddValue)Items[i]).Value - value) < Math.Abs(((AddValue)Items[nearest]).Value - value)))
+                    nearest = i;
+            }
+            if (nearest >= 0) SelectedIndex = nearest;
+        }
     }
 }

@@ -1,0 +1,21 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+
+namespace PrivoVan
+{
+    /// <summary>
+    /// Saves a picture of a control (a result grid or graph) for the test reports.
+    /// </summary>
+    public static class FormPrint
+    {
+        public static void Save(Control control, ImageFormat format, string fileName)
+        {
+            using (Bitmap bitmap = new Bitmap(control.Width, control.Height))
+            {
+                control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
+                bitmap.Save(fileName, format);
+            }
+        }
+    }
+}

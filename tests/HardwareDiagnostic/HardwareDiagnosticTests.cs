@@ -1,0 +1,190 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BoardSimulator;
+using NationalInstruments.UI.WindowsForms;
+using PrivoVan;
+using Tests.PrivoVan;
+using Xunit;
+
+namespace Tests.HardwareDiagnostic
+{
+    /// <summary>
+    /// The hardware diagnostic's main window and dialogs, as its start creates them, against the
+    /// board simulator: an 8-bit loop reached over USB (the FTD2XX stand-in) and an A500 loop
+    /// controller over UDP.
+    /// </summary>
+    [Collection("DiagnosticMode")]
+    public class HardwareDiagnosticTests : IDisposable
+    {
+        private readonly UiThread ui = new UiThread();
+        private readonly Simulator simulator = new Simulator();
+        private readonly UdpLoop usbLoop;
+        private VALBEZASystem system;
+
+        public HardwareDiagnosticTests()
+        {
+            usbLoop = simulator.AddLoop(0);
+            usbLoop.Loop.AddBoard("I400", 1);
+            Environment.SetEnvironmentVariable("FTD2XX_SIMULATOR", "127.0.0.1:" + usbLoop.Port);
+            system = ui.Run(() => new VALBEZASystem());
+        }
+
+        public void Dispose()
+        {
+            ui.Run(() => system.ClearLoops());
+            simulator.Dispose();
+            ui.Dispose();
+        }
+
+        private TreeNode[] Nodes()
+        {
+            TreeView tree = UiThread.Field<TreeView>(system, "SystemTree");
+            return ui.Run(() => Flatten(tree.Nodes).ToArray());
+        }
+
+        private static System.Collections.Generic.IEnumerable<TreeNode> Flatten(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode child in Flatten(node.Nodes))
+                    yield return child;
+            }
+        }
+
+        private VALBEZABoard OpenFromTree(string name)
+        {
+            TreeNode node = Nodes().Single(n => n.Text == name);
+            ui.Run(() => UiThread.Call(system, "SystemTree_NodeMouseDoubleClick", system, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0)));
+            return (VALBEZABoard)node.Tag;
+        }
+
+        [Fact]
+        public void DetectionFindsUsbLoopAndControllerAndFillsTree()
+        {
+            using (UdpController controller = new UdpController(new LoopController9Bit(LoopController9Bit.TypeA500), 0))
+            {
+                controller.Controller.AddBoard(2, "M400", 4);
+                string ip = "IP 127.0.0.1:" + controller.Port;
+                ui.Run(() =>
+                {
+                    DetectingLoops detect = new DetectingLoops(system, null);
+                    detect.AddCommPorts("USB SIM0");
+                    detect.CheckCommPorts("USB SIM0");
+                    detect.AddCommPorts(ip);
+                    detect.CheckCommPorts(ip);
+                    Assert.True(detect.DetectAllLoops());
+                    detect.ConfigureSystemLoops();
+                });
+                Assert.Equal(new[] { "System", "USB SIM0", "I400(1)", "A500 127.0.0.1:" + controller.Port, "[Loop 2]", "M400(4)" },
+                    Nodes().Select(node => node.Text));
+                UiThread.Until(() => system.Loops.All(loop => loop.VALBEZABoardCollection[0].Connected), 5000, "boards connected");
+            }
+        }
+
+        [Fact]
+        public void AddsUsbLoopAndBoardByHand()
+        {
+            usbLoop.Loop.AddBoard("M400", 2);
+            ui.Run(() =>
+            {
+                AddNewLoop dialog = UiThread.Field<AddNewLoop>(system, "addNewLoop");
+                UiThread.Field<ComboBox>(dialog, "CommsCombo").SelectedIndex = 1;
+                UiThread.Field<TextBox>(dialog, "LoopName").Text = "Bench";
+                UiThread.Field<Button>(dialog, "OKButton").PerformClick();
+            });
+            VALBEZALoop loop = system.Loops.Single();
+            Assert.Equal("Bench", loop.Name);
+            Assert.IsType<USBPort>(loop.Comms);
+
+            ui.Run(() =>
+            {
+                loop.AddNewBoardUI();
+                AddNewBoard dialog = loop.addNewBoardUI;
+                UiThread.Field<ComboBox>(dialog, "BoardTypeCombo").SelectedItem = BoardTypes.M400;
+                UiThread.Field<TextBox>(dialog, "BoardName").Text = "Motor";
+                UiThread.Field<NumericUpDown>(dialog, "BoardAddress").Value = 2;
+                UiThread.Field<Button>(dialog, "OKButton").PerformClick();
+            });
+            Assert.Equal(new[] { "System", "Bench", "Motor" }, Nodes().Select(node => node.Text));
+            UiThread.Until(() => loop.VALBEZABoardCollection[0].Connected, 5000, "board connected");
+        }
+
+        private VALBEZABoard DetectUsbBoard()
+        {
+            ui.Run(() =>
+            {
+                DetectingLoops detect = new DetectingLoops(system, null);
+                detect.AddCommPorts("USB SIM0");
+                detect.CheckCommPorts("USB SIM0");
+                detect.DetectAllLoops();
+                detect.ConfigureSystemLoops();
+            });
+            VALBEZABoard board = OpenFromTree("I400(1)");
+            UiThread.Until(() => board.Connected && board.ValidVersion, 5000, "board connected");
+            return board;
+        }
+
+        [Fact]
+        public void BoardWindowOpensFromTreeAndFollowsItsCommands()
+        {
+            VALBEZABoard board = DetectUsbBoard();
+            Form window = board.UI;
+            Assert.True(ui.Run(() => window.Visible && window.MdiParent == system));
+            UiThread.Until(() => UiThread.Field<NumericEdit>(window, "MessagesSentCounter").Value > 0, 3000, "messages counted");
+            Assert.True(UiThread.Field<Led>(window, "ConnectedLED").Value);
+            Assert.Equal("1.0a", UiThread.Field<Label>(window, "DeviceVersionLabel").Text);
+
+            SimBoard simulated = usbLoop.Loop.Board(1);
+            ui.Run(() => UiThread.Field<NumericEdit>(window, "TimeoutSecInput").Value = 7);
+            UiThread.Until(() => simulated.TimeoutSec == 7, 3000, "timeout sent");
+            ui.Run(() => UiThread.Field<Button>(window, "SafeOnTimeoutButton").PerformClick());
+            UiThread.Until(() => simulated.SafeOnTimeout != 0 && UiThread.Field<Led>(window, "SafeOnTimeoutLED").Value, 3000, "safe-on-timeout read back");
+        }
+
+        [Fact]
+        public void UploadsProgramAndWritesAndReadsFpgaRegister()
+        {
+            VALBEZABoard board = DetectUsbBoard();
+            SimBoard simulated = usbLoop.Loop.Board(1);
+            string hex = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllLines(hex, new[] { "deviceType=1", "version=1.1", ":0410000001020304E2", ":00000001FF" });
+                Assert.True(ui.Run(() => board.UploadProgram(hex)));
+                UiThread.Until(() => simulated.VersionMinor == 1 && board.Connected, 20000, "program uploaded and board reconnected");
+                Assert.Equal(new byte[] { 1, 2, 3, 4 }, simulated.Program.Skip(0x1000).Take(4));
+            }
+            finally
+            {
+                File.Delete(hex);
+            }
+
+            byte[] read = null;
+            board.FpgaRegisterIn += data => read = data;
+            board.WriteFpgaRegister(5, 4, 0x12345678u, false, PSIMessagePriority.HIGH);
+            board.ReadFpgaRegister(5, 4, false, PSIMessagePriority.HIGH);
+            UiThread.Until(() => read != null, 3000, "register read");
+            Assert.Equal(0x12345678u, BitConverter.ToUInt32(read, 1));
+        }
+
+        [Fact]
+        public void ClosingStopsTheLoops()
+        {
+            VALBEZABoard board = DetectUsbBoard();
+            VALBEZALoop loop = system.Loops.Single();
+            Assert.True(loop.IsActive());
+            ui.Run(() =>
+            {
+                system.Show();
+                system.Close();
+            });
+            Assert.True(VALBEZASystem.Shutdown);
+            Assert.False(loop.IsActive());
+            Assert.Empty(system.Loops);
+            Assert.True(board.UI.IsDisposed || !board.UI.Visible);
+        }
+    }
+}

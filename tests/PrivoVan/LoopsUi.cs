@@ -1,0 +1,89 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using PrivoVan;
+using Xunit;
+
+namespace Tests.PrivoVan
+{
+    /// <summary>
+    /// Tests that run the loops and windows in diagnostic mode, as the hardware diagnostic does;
+    /// they change that static mode, so they run alone.
+    /// </summary>
+    [CollectionDefinition("DiagnosticMode", DisableParallelization = true)]
+    public class DiagnosticModeCollection { }
+
+    /// <summary>
+    /// A window thread with a message loop, as the program has: the windows are made on it, and
+    /// the loops' threads Invoke onto it while the test waits on its own thread.
+    /// </summary>
+    internal sealed class UiThread : IDisposable
+    {
+        private readonly Thread thread;
+        private Form marshal;
+
+        public UiThread()
+        {
+            VALBEZABoard.DiagnosticMode = true;
+            ManualResetEvent ready = new ManualResetEvent(false);
+            thread = new Thread(() =>
+            {
+                marshal = new Form();
+                IntPtr handle = marshal.Handle;
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+        }
+
+        public T Run<T>(Func<T> work)
+        {
+            return (T)marshal.Invoke(work);
+        }
+
+        public void Run(Action work)
+        {
+            marshal.Invoke(work);
+        }
+
+        public void Dispose()
+        {
+            VALBEZASystem.Shutdown = false;
+            Run(() => Application.ExitThread());
+            thread.Join(2000);
+            VALBEZABoard.DiagnosticMode = false;
+        }
+
+        /// <summary>Waits up to timeoutMs for the condition, checking every 20 ms.</summary>
+        public static void Until(Func<bool> condition, int timeoutMs, string what)
+        {
+            for (int waited = 0; !condition(); waited += 20)
+            {
+                Assert.True(waited < timeoutMs, what + " not within " + timeoutMs + " ms");
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>A field of a window, read through the classes it derives from.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new ArgumentException(name);
+        }
+
+        /// <summary>Calls a private method of a window, as its control's event would.</summary>
+        public static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+    }
+}
