@@ -6,7 +6,7 @@ using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.Analysis;
 using System.Threading;
 using GatewayClient;
-using GatewayClient.SCT;
+using static GatewayClient.SCT;
 using PrivoVan;
 
 namespace GatewayDiagnostic
@@ -240,28 +240,6 @@ namespace GatewayDiagnostic
             }
         }
 
-		// Enables the group boxes which are only relevant when a non-error response is received from the SCT
-        private void EnableGroupBoxes(bool enable)
-        {
-            // The parameter is overwritten, so callers cannot disable these two group boxes
-            // through this method.
-            enable = true;
-            MethodInvoker mi = delegate
-            {
-                LiveDataGroupBox.Enabled = enable;
-                SCTConfigurationGroupBox.Enabled = enable;
-            };
-
-            if (InvokeRequired)
-            {
-                BeginInvoke(mi);
-            }
-            else
-            {
-                mi.Invoke();
-            }
-        }
-
 		// Handles SCT status update events from Gateway
         private void sct_StatusEvent(bool error, short errorCode, SCTStatusRead_m status)
         {
@@ -289,33 +267,9 @@ namespace GatewayDiagnostic
                     sctUpdateTime = HighResClock.TicksToMs(HighResClock.NowTicks);
                 }
             }
-            // Runs even when error is true. EnableGroupBoxes overwrites its argument, though, so
-            // the group boxes end up enabled either way.
-            EnableGroupBoxes(!error);
-
-            // Uses sctStatusRead, which is replaced only on a non-error event. After an error, the
-            // LEDs and check boxes keep showing the last good status.
-            MethodInvoker mi = delegate
-            {
-                // Any positive atLimitFlag lights the LED. Zero and negative values leave it off.
-                sctAtLimitLED.Value = sctStatusRead.atLimitFlag > 0;
-                smps1CurrentTripCheckBox.Checked = sctStatusRead.smps1CurrentTripped;
-                smps2CurrentTripCheckBox.Checked = sctStatusRead.smps2CurrentTripped;
-                smps1AtLimitCheckBox.Checked = sctStatusRead.smps1AtLimit;
-                smps2AtLimitCheckBox.Checked = sctStatusRead.smps2AtLimit;
-                // Shows pncStatus as eight uppercase hex digits with a 0x prefix. For example, 255
-                // is shown as 0x000000FF.
-                pncStatusTextBox.Text = String.Format("Status Code: 0x{0:X08}", sctStatusRead.pncStatus);
-
-            };
-            if (InvokeRequired)
-            {
-                BeginInvoke(mi);
-            }
-            else
-            {
-                mi.Invoke();
-            }
+            // Runs even when error is true: an error status disables the SCT group boxes until the next good one.
+            EnableSCTDisplayWrapper(this, !error);
+            AppendSCTStatusWrapper(this, error, errorCode);
         }
 
 		// Handles SCT response events from Gateway.  This is called only when there is an error response or an SCT reset response.
@@ -325,7 +279,7 @@ namespace GatewayDiagnostic
 			{
 				MethodInvoker mi = new MethodInvoker(delegate
 				{
-					MessageBox.Show(errorCode.message, "SCT Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(errorCode.description, "SCT Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				});
 				if (InvokeRequired)
 				{
@@ -344,12 +298,7 @@ namespace GatewayDiagnostic
         {
             MethodInvoker mi = delegate
             {
-                powerGroupBox.Enabled = enable;
-                DACGroupBox.Enabled = enable;
-                configurationGroupBox.Enabled = enable;
-                StripDACGroupBox.Enabled = enable;
-                ioConfigurationGroupBox.Enabled = enable;
-                adcBatteryGroupBox.Enabled = enable;
+                EnableSCTDisplay(enable);
                 ErrorCauseLabel.Visible = enable;
                 ClearErrorsButton.Visible = enable;
             };
@@ -384,7 +333,11 @@ namespace GatewayDiagnostic
         {
             MethodInvoker mi = delegate
             {
-                             
+                // Menu item i shows DataGraph.Plots[i]; the last item (XY) has no time plot.
+                for (int i = 0; i < DataGraphMenu.Items.Count - 1; i++)
+                {
+                    DataGraph.Plots[i].Visible = enabled && ((ToolStripMenuItem)DataGraphMenu.Items[i]).Checked;
+                }
             };
                                      
             if (InvokeRequired)
@@ -441,98 +394,20 @@ namespace GatewayDiagnostic
             // may replace the field before this delegate runs, but the delegate still shows the
             // set it captured.
             this.updateSet = updateSet;
-            MethodInvoker mi = delegate
-            {
-                FullUpdateCountEdit.Value = updateSet.fullUpdateSet.fullUpdateCount;
-                BufferDataStreamConsumerDropLIDC.Value = updateSet.fullUpdateSet.dropPackets;
-                BufferDataStreamConsumerDropPNC.Value = updateSet.fullUpdateSet.dropPncPackets;
-            };
-
-            if (InvokeRequired)
-            {
-                BeginInvoke(mi);
-            }
-            else
-            {
-                mi.Invoke();
-            }
-
+            UpdateBeamSetDataControlsInvoke(this, updateSet);
         }
 
         private void RpcServer_UpdateEvent(FullUpdateSetManaged updateSet)
         {
 
             this.updateSet = updateSet;
-
-            MethodInvoker mi = delegate
-            {
-            
-                // Host Clock Delay Line
-                HostClockDriftEdit.Value = updateSet.fullUpdateSet.clockGateDrift;
-                HostClockVoltageLevelEdit.Value = updateSet.fullUpdateSet.voltageCounter;
-                HostClockCounterIncEdit.Value = updateSet.fullUpdateSet.clockGateCounterInc;
-                HostClockCounterDecEdit.Value = updateSet.fullUpdateSet.clockGateCounterDec;
-                HostClockCounterInc1Edit.Value = updateSet.fullUpdateSet.clockGateCounterInc1;
-                HostClockCounterDec1Edit.Value = updateSet.fullUpdateSet.clockGateCounterDec1;
-                HostClockNominalGainEdit.Value = updateSet.fullUpdateSet.clockGateNominelGain;
-                HostClockMinGainEdit.Value = updateSet.fullUpdateSet.clockGateMinGain;
-                HostClockMaxGainEdit.Value = updateSet.fullUpdateSet.clockGateMaxGain;
-
-                // SCT update level values
-                XDACTargetEdit2.Value = updateSet.fullUpdateSet.SCTUpdate.XDACTarget2;
-                XADCValueEdit1.Value = updateSet.fullUpdateSet.SCTUpdate.XADCValue1;
-                XADCValueEdit2.Value = updateSet.fullUpdateSet.SCTUpdate.XADCValue2;
-                XDACOutputEdit2.Value = updateSet.fullUpdateSet.SCTUpdate.XDACOutput2;
-                XDACOutputEdit1.Value = updateSet.fullUpdateSet.SCTUpdate.XDACOutput1;
-
-                YDACTargetEdit2.Value = updateSet.fullUpdateSet.SCTUpdate.YDACTarget2;
-                YADCValueEdit1.Value = updateSet.fullUpdateSet.SCTUpdate.YADCValue1;
-                YADCValueEdit2.Value = updateSet.fullUpdateSet.SCTUpdate.YADCValue2;
-                YDACOutputEdit2.Value = updateSet.fullUpdateSet.SCTUpdate.YDACOutput2;
-                YDACOutputEdit1.Value = updateSet.fullUpdateSet.SCTUpdate.YDACOutput1;
-                
-                // SCT Sawtooth values
-                SecondarySawOutputEdit.Value = updateSet.fullUpdateSet.sawtoothOut;
-                PrimarySawOutputEdit.Value = updateSet.fullUpdateSet.cmdSawtoothOut;
-
-                // Primary Sawtooth values
-                XPrimarySawtoothTargetEdit.Value = updateSet.fullUpdateSet.primarySawtooth.x.target;
-                XPrimarySawtoothADCValueEdit.Value = updateSet.fullUpdateSet.primarySawtooth.x.adcValue;
-                XPrimarySawtoothDACOutputEdit.Value = updateSet.fullUpdateSet.primarySawtooth.x.cmd;
-                XPrimarySawtoothPreOutputEdit.Value = updateSet.fullUpdateSet.primarySawtooth.x.output;
-                YPrimarySawtoothTargetEdit.Value = updateSet.fullUpdateSet.primarySawtooth.y.target;
-                YPrimarySawtoothADCValueEdit.Value = updateSet.fullUpdateSet.primarySawtooth.y.adcValue;
-                YPrimarySawtoothDACOutputEdit.Value = updateSet.fullUpdateSet.primarySawtooth.y.cmd;
-                YPrimarySawtoothPreOutputEdit.Value = updateSet.fullUpdateSet.primarySawtooth.y.output;
-            };
-
-            if (InvokeRequired)
-            {
-                BeginInvoke(mi);
-            }
-            else
-            {
-                mi.Invoke();
-            }
+            UpdateDataControlsInvoke(this, updateSet);
         }
 
         // Handles communication failure events from the Gateway API
 		private void client_FailureCauseEvent(RpcClient.FailureCause cause)
 		{
-			MethodInvoker mi = delegate 
-			{
-				ErrorCauseLabel.Text = RpcClient.GetErrorDescription( cause );
-				ErrorCauseLabel.ForeColor = Color.Red;
-			};
-
-            if (InvokeRequired)
-            {
-                BeginInvoke(mi);
-            }
-            else
-            {
-                mi.Invoke();
-            }
+            SetErrorCauseInvoke(this, cause);
         }
         
 		private void PlotOutputs()
@@ -590,8 +465,8 @@ namespace GatewayDiagnostic
                 mi = delegate
                 {
                     DataGraph.ClearData();
-                    CommandPlotLine.PlotXY(xVals, yVals);
-                    CommandPlotLine.Visible = true;
+                    XYCommandPlot.PlotXY(xVals, yVals);
+                    XYCommandPlot.Visible = true;
                 };
                 if (InvokeRequired)
                 {
@@ -668,9 +543,10 @@ namespace GatewayDiagnostic
                 {
                     DataGraph.ClearData();
                     // The line is hidden before PlotY is called, so in time mode the data is
-                    // loaded but not shown on CommandPlotLine.
-                    CommandPlotLine.Visible = false;
-                    CommandPlotLine.PlotY(yVals);
+                    // loaded but not shown on XYCommandPlot.
+                    XYCommandPlot.Visible = false;
+                    XYCommandPlot.PlotY(yVals);
+                    PlotCommandYAtZeroInvoke(yVals);
                 };
                 if (InvokeRequired)
                 {
@@ -737,19 +613,8 @@ namespace GatewayDiagnostic
 
                 MethodInvoker mi = delegate
                 {
-                    CurrentReadbackPlotLine.PlotXY(xVals, yVals);
-                    // On the third tab, the Y readback is drawn against its index on the compare
-                    // line. On the other tabs, the graph is cleared and redrawn with the XY
-                    // readback only.
-                    if (XYScanViewTabControl.SelectedIndex == 2)
-                    {
-                        CompareReadbackPlotLine.PlotY(yVals);
-                    }
-                    else
-                    {
-                        DataGraph.ClearData();
-                        CurrentReadbackPlotLine.PlotXY(xVals, yVals);
-                    }
+                    XYReadbackPlot.PlotXY(xVals, yVals);
+                    PlotReadbackYAtZeroInvoke(yVals);
                 };
                 if (InvokeRequired)
                 {
@@ -804,7 +669,8 @@ namespace GatewayDiagnostic
                 }
                 MethodInvoker mi = delegate
                 {
-                    CurrentReadbackPlotLine.PlotXY(xVals, yVals);
+                    XYReadbackPlot.PlotXY(xVals, yVals);
+                    PlotReadbackYAtZeroInvoke(yVals);
                 };
                 if (InvokeRequired)
                 {
@@ -826,27 +692,9 @@ namespace GatewayDiagnostic
                 return;
             }
 
-            MethodInvoker mi = delegate
-            {
-                ElementEdit.Value = dataEntries[0].elementId;
-                SpotEdit.Value = dataEntries[0].spotId;
-                ScanXCurrentEdit.Value = dataEntries[0].xSmpsCurrentScan;
-                ScanYCurrentEdit.Value = dataEntries[0].ySmpsCurrentScan;
-                SpotXCurrentEdit.Value = dataEntries[0].xSmpsCurrentSpot;
-                SpotYCurrentEdit.Value = dataEntries[0].ySmpsCurrentSpot;
-                BeamCurrentEdit.Value = dataEntries[0].beamCurrent;
-                TimeEdit.Value = dataEntries[0].timestamp;
-            };
-            if (InvokeRequired)
-            {
-                BeginInvoke(mi);
-            }
-            else
-            {
-                mi.Invoke();
-            }
+            BeamProfilePlotInvoke(this, dataEntries);
 
-            // The live fields above are updated even for the in-scan dataset. Only a complete
+            // The beamline above is shown even for the in-scan dataset. Only a complete
             // dataset replaces the stored data and redraws the readback.
             if (dataEntries[0].elementId == UInt32.MaxValue)
             {
@@ -937,307 +785,29 @@ namespace GatewayDiagnostic
             
 		}
 
+		/// <summary>
+		/// Polls the controller's state: a good answer updates the status controls and the readbacks, no answer
+		/// shows the window as not connected (and tries to connect again).
+		/// </summary>
 		private void StatusUpdateTimer_Tick(object sender, System.EventArgs e)
 		{
-            // gettingStatus and clientInUse are plain flags with no lock. clientInUse keeps a
-            // status poll from overlapping another client call, and FormClosing clears it before
-            // the client is stopped.
-            gettingStatus = true; // don't call get status again until this completes
             if (clientInUse)
             {
-                gettingStatus = false;
                 return;
             }
             clientInUse = true;
-			RpcClient.ScanningControllerStatus status;
-            long startMs = HighResClock.TicksToMs(HighResClock.NowTicks);
             uint responseTime = 0;
-            // GetState fills responseTime by reference, and that value is later shown in the
-            // communication label and bar. A null return is treated the same as a failed poll.
-            status = client.GetState(ref responseTime);
-            if (status == null)
-            {
-                status = new RpcClient.ScanningControllerStatus();
-                status.success = false;
-            }
+            RpcClient.ScanningControllerStatus status = client.GetState(ref responseTime);
             clientInUse = false;
-            // do the following on the gui thread
-
-			MethodInvoker mi, mi2=delegate
+            if (status != null && status.success)
             {
-                StatusUpdateTimer.Start();
-                EnableFCUControls(false);
-                EnableNECUControls(false);
-            };
-			if (status.success)
-			{
-				scState = status.state;
-                mi = delegate
-                {     
-                    // update controller state label
-					ControllerStateLabel.Text = RpcClient.GetStateString(status.state);
-					// The colour choice depends on the text returned by GetStateString: "Error"
-					// shows red, "Ready" shows green, and any other text shows yellow.
-					if (ControllerStateLabel.Text.Equals("Error"))
-					{
-						ControllerStateLabel.ForeColor = Color.Red;
-                        ControllerStateBar.BarColor = Color.Red;
-					}
-					else if (ControllerStateLabel.Text.Equals("Ready"))
-					{
-						// Colours and LED values are written only when they change, which keeps
-						// the once-per-poll update from repainting controls that are already up to
-						// date.
-						if (!ControllerStateLabel.ForeColor.Equals(Color.Green))
-						{
-							ControllerStateLabel.ForeColor = Color.Green;
-						}
-                        if (!ControllerStateBar.BarColor.Equals(Color.Green))
-                        {
-                            ControllerStateBar.BarColor = Color.Green;
-                        }
-                        if (!EmptyMapLEDred.Value)
-                        {
-                            EmptyMapLEDred.Value = true;
-                            
-                        }
-						// Only an empty map label is replaced. A file name set by PlotOutputs
-						// stays in place while the controller is Ready.
-						if (MapLoadedLabel.Text.Equals(""))
-						{
-							MapLoadedLabel.Text = "Empty Map";
-                            MapLoadedLabel.ForeColor = Color.Green;
-                            mapLoaded = false;
-						}
-					}
-                    else
-                    {
-                        if (!ControllerStateLabel.ForeColor.Equals(Color.Yellow))
-                        {
-                            ControllerStateLabel.ForeColor = Color.Yellow;
-                        }
-                        if (!ControllerStateBar.BarColor.Equals(Color.Yellow))
-                        {
-                            ControllerStateBar.BarColor = Color.Yellow;
-                        }
-                        
-                    }
-                    // TreatOffControls is called with true for every state other than Off, and it
-                    // is never called when the state is Off.
-                    if (status.state != PlanPreparationState.Off)
-                    {
-                        TreatOffControls(true);
-                    }
-
-                    // update communication indicators
-                    ScanControllerTimeDelayLabel.Text = responseTime.ToString();
-                    ScanControllerCommunicationBar.Value = responseTime;
-                    if (!SCTStatusLED.Value)
-                    {
-                        SCTStatusLED.Value = true;
-                    }
-                    if (!RCUStatusLED.Value)
-                    {
-                        RCUStatusLED.Value = true;
-                    }
-                    if (!FCUStatusLED.Value)
-                    {
-                        FCUStatusLED.Value = true;
-                    }
-                    if (!NECUStatusLED.Value)
-                    {
-                        NECUStatusLED.Value = true;
-                    }
-
-                    // update adc values
-                    RCUVoltageMAdc.AdcValue = status.rcuStatus.MAdcVolts;
-                    RCUVoltageSAdc.AdcValue = status.rcuStatus.SAdcVolts;
-                    RCUCurrentM.Value = (double)status.rcuStatus.MAdcVolts;
-                    RCUCurrentS.Value = (double)status.rcuStatus.SAdcVolts;
-					RCUDigitalIn.Value = (double)status.rcuStatus.digitalIn;
-					RCUTemp.Value = (double)status.rcuStatus.Temperature;
-                    RCUFanSpeedVolts.Value = (double)status.rcuStatus.FanTachVolts;
-                    RCUTriggerVoltage.Value = (double)status.rcuStatus.TriggerOutVoltage;
-                    RCUTriggerCurrent.Value = (double)status.rcuStatus.TriggerOutCurrent;
-                    RCUSmpsARef.Value = status.rcuStatus.SMPS_A_Ref;
-                    RCUSmpsBRef.Value = status.rcuStatus.SMPS_B_Ref;
-                    RCUSmpsAFb.Value = status.rcuStatus.SMPS_A_Fb;
-                    RCUSmpsBFb.Value = status.rcuStatus.SMPS_B_Fb;
-                    RCUSmpsAEnDis.Value = status.configuration.SmpsEnable;
-
-                    // The clear-errors button is shown only in the Ready, StepAndShoot, SelfState
-                    // and Error states.
-                    if ((status.state == PlanPreparationState.Ready) || (status.state == PlanPreparationState.StepAndShoot) || (status.state == PlanPreparationState.SelfState) || status.state == PlanPreparationState.Error)
-                    {
-                        ClearErrorsButton.Visible = true;
-                    }
-                    else
-                    {
-                        ClearErrorsButton.Visible = false;
-                    }
-
-                    RCUServoRampTimeEdit1.Value = (float)status.rcuStatus.servoRampTime;
-                    RCUServoDACOutVoltageGraph.PlotData((double)status.rcuStatus.dacValueServo);
-                    RCUServoDriverOutAmpereReading.Value = (float)status.rcuStatus.driverOutCurrent;
-                    RCUServoOutVoltageReading.Value = (float)status.rcuStatus.servoVoltageRead;
-                    RCUServoADCVoltageGraph.PlotData((double)status.rcuStatus.adcValueServo);
-                    RCUServoOutLeakageVoltageGraph.PlotData((double)status.rcuStatus.servoLeakVoltageRead);
-                    
-                    FanStatusOutReading.Value = (float)status.fanLevel;
-                    FanTempGraph.PlotData((double)status.temperature);
-
-                    // A null servo is taken to mean there is no bending-magnet data, and the FCU
-                    // fields keep their last values.
-                    if (status.bendingMagnetMessage.servo != null)
-                    {
-                        FCUPowerCellDelayEdit.Value = status.bendingMagnetMessage.powerCellDelay;
-                        FCUSquidDelayEdit.Value = status.bendingMagnetMessage.squidDelay;
-                        FCUScanSpeedLimitEdit.Value = status.bendingMagnetMessage.scanSpeedLimit;
-                        FCUMapDoseRampThresholdEdit.Value = status.bendingMagnetMessage.mapDoseRampThreshold;
-                        FCUDacOutput1.Value = status.bendingMagnetMessage.squidFeedbackDac;
-                        FCUDacOutput2.Value = status.bendingMagnetMessage.referenceDac;
-                        FCUSquidFluxOffset.Value = status.bendingMagnetMessage.squidFluxOffset;
-                        FCUPowerCellSetpoint.Value = status.bendingMagnetMessage.powerCellSetpoint;
-                        FCUMapId.Value = status.bendingMagnetMessage.mapId;
-                        FCUServoAdc.Value = status.bendingMagnetMessage.servo;
-                        FCUServoAdcFullScaleRange.Value = status.bendingMagnetMessage.servoFullScale;
-                        FCUPowerCellAdc.Value = status.bendingMagnetMessage.powerCell;
-                        FCUPowerCellAdcFullScaleRange.Value = status.bendingMagnetMessage.powerCellFullScale;
-                        FCUActualPowerCellCurrent.Value = status.bendingMagnetMessage.powerCellCurrent;
-                        FCUActualPowerCellVoltage.Value = status.bendingMagnetMessage.powerCellVoltage;
-                        FCUSquidFluxAdc.Value = status.bendingMagnetMessage.squidFlux;
-                        FCUSquidFluxAdcFullScaleRange.Value = status.bendingMagnetMessage.squidFluxFullScale;
-                        FCUReferenceAdc.Value = status.bendingMagnetMessage.reference;
-                        FCUReferenceAdcFullScaleRange.Value = status.bendingMagnetMessage.referenceFullScale;
-                        FCUScanSpeedAdc.Value = status.bendingMagnetMessage.scanSpeed;
-                        FCUScanSpeedAdcFullScaleRange.Value = status.bendingMagnetMessage.scanSpeedFullScale;
-                        FCUMapDoseRampAdc.Value = status.bendingMagnetMessage.mapDoseRamp;
-                        FCUMapDoseRampAdcFullScaleRange.Value = status.bendingMagnetMessage.mapDoseRampFullScale;
-                        FCUPowerCellFeedforwardAdc.Value = status.bendingMagnetMessage.powerCellFeedforward;
-                        FCUPowerCellFeedforwardAdcFullScaleRange.Value = status.bendingMagnetMessage.powerCellFeedforwardFullScale;
-                        FCUSlitAdc.Value = status.bendingMagnetMessage.slit;
-                        FCUSlitAdcFullScaleRange.Value = status.bendingMagnetMessage.slitFullScale;
-                        FCUPowerCellStatus.Value = Convert.ToBoolean(status.bendingMagnetMessage.powerCellStatus);
-                        FCUSlitMotorStatus.Value = status.bendingMagnetMessage.slitMotionStatus;
-                        FCUQualityCheckStatus.Value = status.bendingMagnetMessage.qualityCheckStatus;
-                        FCUActualSlitPosition.Value = status.bendingMagnetMessage.slitPosStatus;
-                    }
-
-                    // A desiredMode of zero is taken to mean there is no neutralizer data, and the
-                    // NECU fields keep their last values.
-                    if (status.ironNeutralizerMessage.directive.desiredMode != 0)
-                    {
-                        NECUModeEdit.Value = status.ironNeutralizerMessage.directive.desiredMode;
-                        NECUEfcDacEdit.Value = status.ironNeutralizerMessage.directive.efcDac;
-                        NECUGradedPotentialEfcDacEdit.Value = status.ironNeutralizerMessage.directive.gradedPotentialEfcDac;
-                        NECUMapId.Value = status.ironNeutralizerMessage.directive.mapId;
-                        NECUAlgorithmGainMinDivMaxZEdit.Value = status.ironNeutralizerMessage.directive.fcAlgorithmGainMinDivMaxZ;
-                        NECUAlgorithmZOffsetEdit.Value = status.ironNeutralizerMessage.directive.fcAlgorithmZOffset;
-                        NECUAlgorithmZMinEdit.Value = status.ironNeutralizerMessage.directive.fcAlgorithmZMin;
-                        NECUResetDacFcAdcEdit.Value = status.ironNeutralizerMessage.directive.ResetDacFcAdc;
-                        NECUResetDacFcAdc2Edit.Value = status.ironNeutralizerMessage.directive.ResetDacFcAdc2;
-                        NECUResetDacOtherEdit.Value = status.ironNeutralizerMessage.directive.ResetDacOther;
-                        NECUResetDacOther2Edit.Value = status.ironNeutralizerMessage.directive.ResetDacOther2;
-                        NECUIonAdc.Value = status.ironNeutralizerMessage.ionAdc;
-                        NECUIonAdcFullScaleRange.Value = status.ironNeutralizerMessage.ionAdcFullScaleRange;
-                        NECUEnergyAdc.Value = status.ironNeutralizerMessage.energyAdc;
-                        NECUEnergyAdcFullScaleRange.Value = status.ironNeutralizerMessage.energyAdcFullScaleRange;
-                        NECUFcAdc.Value = status.ironNeutralizerMessage.fcAdc;
-                        NECUFcAdcFullScaleRange.Value = status.ironNeutralizerMessage.fcAdcFullScaleRange;
-                        NECUErrorCode2.Value = Convert.ToBoolean(status.ironNeutralizerMessage.errorCode);
-                        NECUAlgorithmZ.Value = status.ironNeutralizerMessage.fcAlgorithmZ;
-                    }
-                    
-                };
+                scState = status.state;
+                UpdateControls(responseTime, status);
+                FullUpdateCallback(responseTime, status);
             }
             else
             {
-                mi = delegate
-                {
-                    // This call is already on the GUI thread, so EnableControls runs its delegate
-                    // directly.
-                    EnableControls(false);
-                    if (LiveDataGroupBox.Enabled)
-                    {
-                        LiveDataGroupBox.Enabled = false;
-                    }
-                    if (ErrorCauseLabel.Visible)
-                    {
-                        ErrorCauseLabel.Visible = false;
-                    }
-                    if (ClearErrorsButton.Visible)
-                    {
-                        ClearErrorsButton.Visible = false;
-                    }
-                    if (ClientStartedLED.OnColor != Color.Red)
-                    {
-                        ClientStartedLED.OnColor = Color.Red;
-                    }
-                    if (ScanControllerCommunicationBar.BarColor != Color.Red)
-                    {
-                        ScanControllerCommunicationBar.BarColor = Color.Red;
-                    }
-                    if (!ScanControllerStatusLabel.ForeColor.Equals(Color.Maroon))
-                    {
-                        ScanControllerStatusLabel.ForeColor = Color.Maroon;
-                    }
-                    // Each failed poll tries StartClient again, so reconnection is retried once
-                    // per timer tick for as long as the controller stays unreachable.
-                    ClientStartedLED.Value = client.StartClient();
-                    ScanControllerStatusLabel.Text = "Not Connected";
-                    SCTStatusLED.Value = false;
-                    RCUStatusLED.Value = false;
-                    FCUStatusLED.Value = false;
-                    NECUStatusLED.Value = false;
-                    SCTStatusTempTextBox.Text = "---";
-                    SCTStatusXADCTextBox.Text = "---";
-                    SCTStatusYADCTextBox.Text = "---";
-                    SCTStatusFlagTextBox.Text = "---";
-                    SCTStatusExternalErrorLEDCode.Value = 0;
-                    SCTStatusXDACTextBox.Text = "---";
-                    SCTStatusYDACTextBox.Text = "---";
-                    RCUVoltageMAdc.AdcValue = 0.0;
-                    RCUVoltageSAdc.AdcValue = 0.0;
-                    // NaN is written so the readings show as having no data rather than a stale
-                    // number or zero.
-                    RCUCurrentM.Value = Single.NaN;
-                    RCUCurrentS.Value = Single.NaN;
-                    RCUDigitalIn.Value = Single.NaN;
-                    RCUTemp.Value = Single.NaN;
-                    RCUFanSpeedVolts.Value = Single.NaN;
-                    RCUTriggerVoltage.Value = Single.NaN;
-                    RCUTriggerCurrent.Value = Single.NaN;
-                    RCUSmpsARef.Value = Single.NaN;
-                    RCUSmpsBRef.Value = Single.NaN;
-                    RCUSmpsAFb.Value = Single.NaN;
-                    RCUSmpsBFb.Value = Single.NaN;
-                    SecondaryGraph.ClearData();
-                    PrimaryGraph.ClearData();
-                    FCUPowerCellStatus.Value = false;
-                    FCUSlitMotorStatus.Value = false;
-                    FCUQualityCheckStatus.Value = false;
-                    FCUActualSlitPosition.Value = false;
-                };
-            }
-            // Restarts the poll timer and clears gettingStatus only after mi and mi2 have been
-            // queued, so the next status poll cannot begin until the display update for this one
-            // is on the GUI thread's queue.
-            MethodInvoker mi3 = delegate { StatusUpdateTimer.Start(); gettingStatus = false; };
-
-            // mi, mi2 and mi3 are posted in this order, and the GUI thread runs them in the same
-            // order. Because mi2 always disables the FCU and NECU controls after mi, those
-            // controls end up disabled after every poll.
-            if (InvokeRequired)
-            {
-                BeginInvoke(mi);
-                BeginInvoke(mi2);
-                BeginInvoke(mi3);
-            }
-            else
-            {
-                mi.Invoke();
-                mi2.Invoke();
-                mi3.Invoke();
+                ad();
             }
         }
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using GrayIris.Utilities;
-using gsc = nCompass.GSC;
 using System.Threading;
 using System.Collections.Generic;
 

@@ -10,10 +10,6 @@ using NationalInstruments.UI;
 
 // Custom includes.
 using GrayIris.Utilities;
-using TYPHOON;
-using TYPHOON.PCU;
-using TYPHOON.Configuration;
-using TYPHOON.SystemStat;
 
 #endregion
 

@@ -61,9 +61,9 @@ namespace GatewayDiagnostic
       {
         // Run is available only when the test state is Off. Stop and the LED are on for every
         // other state.
-        RunErrorTestButton.Enabled = state == GatewayClient.TestManager.ErrorTestState.Off;
-        StopErrorTestButton.Enabled = state != GatewayClient.TestManager.ErrorTestState.Off;
-        ErrorTestLED.Value = (state != GatewayClient.TestManager.ErrorTestState.Off);
+        RunErrorTestButton.Enabled = state == GatewayClient.TestManager.ErrorTestState._NotActive;
+        StopErrorTestButton.Enabled = state != GatewayClient.TestManager.ErrorTestState._NotActive;
+        ErrorTestLED.Value = (state != GatewayClient.TestManager.ErrorTestState._NotActive);
 
         // Each entry ends with "\n". The same text goes to sct_log.txt beside the executable and
         // to the live log box.
@@ -92,13 +92,13 @@ namespace GatewayDiagnostic
     private void RepeatScanControl(GatewayClient.TestManager.MapRepeatState state)
     {
       // Error tests are locked out while a repeat-map run is in any state other than Off.
-      ErrorTestGroupBox.Enabled = state == GatewayClient.TestManager.MapRepeatState.Off;
+      ErrorTestGroupBox.Enabled = state == GatewayClient.TestManager.MapRepeatState._NotActive;
 
       switch (state)
       {
-        // A successful run resets both counters to zero. This state also locks the run buttons and
+        // Starting a run resets both counters to zero. This state also locks the run buttons and
         // lights the LED.
-        case GatewayClient.TestManager.MapRepeatState.LastRunSuccessful:
+        case GatewayClient.TestManager.MapRepeatState._Active:
           RepeatMapRunButton.Enabled = false;
           MapRunListButton.Enabled = false;
           RepeatMapStopButton.Enabled = true;
@@ -107,20 +107,20 @@ namespace GatewayDiagnostic
           RepeatMapRunLED.Value = true;
           break;
 
-        case GatewayClient.TestManager.MapRepeatState.Off:
+        case GatewayClient.TestManager.MapRepeatState._NotActive:
           RepeatMapRunButton.Enabled = true;
           MapRunListButton.Enabled = true;
           RepeatMapStopButton.Enabled = false;
           RepeatMapRunLED.Value = false;
           break;
 
-        // A cancelled run counts as a run but not as a failure.
-        case GatewayClient.TestManager.MapRepeatState.LastRunCancelled:
+        // A run that ends without an error counts as a run but not as a failure.
+        case GatewayClient.TestManager.MapRepeatState._MapSuccess:
           ManualSCDNumTimesRunEdit.Value += 1;
           break;
 
         // A failed run adds one to both the run count and the failure count.
-        case GatewayClient.TestManager.MapRepeatState.LastRunFailed:
+        case GatewayClient.TestManager.MapRepeatState._MapError:
           ManualSCDNumTimesRunEdit.Value += 1;
           ManualSCDNumFailuresEdit.Value += 1;
           break;
@@ -228,19 +228,6 @@ namespace GatewayDiagnostic
       if (PrepareButton.Enabled != enable)
         PrepareButton.Enabled = enable;
       if (StartButton.Enabled != enable) StartButton.Enabled = enable;
-    }
-
-    void ShowAllUpdatePlotsButton_CheckedChanged(object sender, System.EventArgs e)
-    {
-      bool enabled = ShowAllUpdatePlotsButton.Checked;
-      // The menu's last item is not tied to a plot, so the loop stops one short of it. Item i
-      // drives DataGraph.Plots[i], so the menu order must match the plot order.
-      for (int i = 0; i < DataGraphMenu.Items.Count - 1; i++)
-      {
-        // With the master switch off, every plot is hidden. With it on, each plot follows its own
-        // menu check.
-        DataGraph.Plots[i].Visible = enabled ? ((ToolStripMenuItem)DataGraphMenu.Items[i]).Checked : false;
-      }
     }
 
     delegate void UpdateBDSDataControlsProc(object sender, FullUpdateSetManaged updateSet);
@@ -446,32 +433,32 @@ namespace GatewayDiagnostic
 
       // While parsing, button states are left alone. The later EnableControls(false) call keeps
       // them disabled until parsing ends.
-      if (PrepareButton.Enabled != (status.state == RpcClient.ScanControllerState.READY)
+      if (PrepareButton.Enabled != (status.state == RpcClient.ScanControllerState.IDLE)
          && !parsing)
-        PrepareButton.Enabled = status.state == RpcClient.ScanControllerState.READY;
+        PrepareButton.Enabled = status.state == RpcClient.ScanControllerState.IDLE;
 
-      if (StartButton.Enabled != (status.state == RpcClient.ScanControllerState.PREPARED)
+      if (StartButton.Enabled != (status.state == RpcClient.ScanControllerState.LAYER_PREPARED)
           && !parsing)
-        StartButton.Enabled = status.state == RpcClient.ScanControllerState.PREPARED;
+        StartButton.Enabled = status.state == RpcClient.ScanControllerState.LAYER_PREPARED;
 
       // Cancel is offered only while a scan is preparing, prepared or running.
-      if (CancelButton.Enabled != (status.state == RpcClient.ScanControllerState.PREPARED ||
-                                   status.state == RpcClient.ScanControllerState.SCANNING ||
-                                   status.state == RpcClient.ScanControllerState.PREPARING) && !parsing)
-        CancelButton.Enabled = (status.state == RpcClient.ScanControllerState.PREPARED ||
-                                status.state == RpcClient.ScanControllerState.SCANNING ||
-                                status.state == RpcClient.ScanControllerState.PREPARING);
+      if (CancelButton.Enabled != (status.state == RpcClient.ScanControllerState.LAYER_PREPARED ||
+                                   status.state == RpcClient.ScanControllerState.PERFORMING_LAYER ||
+                                   status.state == RpcClient.ScanControllerState.PREPARING_LAYER) && !parsing)
+        CancelButton.Enabled = (status.state == RpcClient.ScanControllerState.LAYER_PREPARED ||
+                                status.state == RpcClient.ScanControllerState.PERFORMING_LAYER ||
+                                status.state == RpcClient.ScanControllerState.PREPARING_LAYER);
 
       // A new prepare or scan makes earlier received data stale. Save stays off until the flag is
       // set again and the controller is back in READY or FAILURE.
-      if ((status.state == RpcClient.ScanControllerState.PREPARED ||
-          status.state == RpcClient.ScanControllerState.PREPARING ||
-          status.state == RpcClient.ScanControllerState.SCANNING))
+      if ((status.state == RpcClient.ScanControllerState.LAYER_PREPARED ||
+          status.state == RpcClient.ScanControllerState.PREPARING_LAYER ||
+          status.state == RpcClient.ScanControllerState.PERFORMING_LAYER))
         dataReceivedFlag = false;
 
       // Saving needs received data and an idle or failed controller.
-      SaveDataButton.Enabled = dataReceivedFlag && (status.state == RpcClient.ScanControllerState.READY
-                                || status.state == RpcClient.ScanControllerState.FAILURE);
+      SaveDataButton.Enabled = dataReceivedFlag && (status.state == RpcClient.ScanControllerState.IDLE
+                                || status.state == RpcClient.ScanControllerState.SC_ERROR);
       if (parsing)
         EnableControls(false);
 
@@ -486,7 +473,7 @@ namespace GatewayDiagnostic
       if (CommunicationBar.BarColor != System.Drawing.Color.LightBlue)
         CommunicationBar.BarColor = System.Drawing.Color.LightBlue;
 
-      if (status.state == RpcClient.ScanControllerState.FAILURE)
+      if (status.state == RpcClient.ScanControllerState.SC_ERROR)
       {
         // This asks the client for the failure cause on every FAILURE status update. The answer
         // comes back through SetErrorCauseInvoke, which shows the label.
@@ -536,7 +523,7 @@ namespace GatewayDiagnostic
 
       // A sub-controller reported as NotPresent has its container disabled rather than hidden. Any
       // other state enables it again.
-      if (status.controllerStates.rcuState == ControllerPresent.NotPresent)
+      if (status.controllerStates.rcuState == RpcClient.PTCControllerState._NotActive)
       {
         if (RCUContainer.Enabled)
           RCUContainer.Enabled = false;
@@ -546,7 +533,7 @@ namespace GatewayDiagnostic
         if (!RCUContainer.Enabled)
           RCUContainer.Enabled = true;
       }
-      if (status.controllerStates.fcuState == ControllerPresent.NotPresent)
+      if (status.controllerStates.fcuState == RpcClient.PTCControllerState._NotActive)
       {
         if (FCUContainer.Enabled)
           FCUContainer.Enabled = false;
@@ -613,8 +600,8 @@ namespace GatewayDiagnostic
       // Without them, the panels keep their current enabled state.
       if (status.controllerStates != null)
       {
-        EnableFCUControls(status.controllerStates.fcuState != ControllerPresent.NotPresent);
-        EnableNECUControls(status.controllerStates.necuState != ControllerPresent.NotPresent);
+        EnableFCUControls(status.controllerStates.fcuState != RpcClient.PTCControllerState._NotActive);
+        EnableNECUControls(status.controllerStates.necuState != RpcClient.PTCControllerState._NotActive);
       }
 
       double[] xVals;
@@ -646,7 +633,7 @@ namespace GatewayDiagnostic
 
       // Nozzle entrance data is drawn only when channels exist and the controller flags it
       // AVAILABLE. Otherwise the NECU graphs and readbacks keep their last values.
-      if (updateSet.nozzleEntranceData.nozzleEntranceElementData.xChannels != null && updateSet.nozzleEntranceData.dataAvailable == ScanningControllerBeamDataAtNozzleEntranceAvailable_m.AVAILABLE)
+      if (updateSet.nozzleEntranceData.nozzleEntranceElementData.xChannels != null && updateSet.nozzleEntranceData.dataAvailable == ScanningControllerBeamDataAtNozzleEntranceAvailable_m.SC_BEAM_DATA_AT_NOZZLE_ENTRANCE_AVAILABLE_m)
       {
         if (updateSet.nozzleEntranceData.nozzleEntranceElementData.xPosition != -1f && updateSet.nozzleEntranceData.nozzleEntranceElementData.yPosition != -1f)
         {
@@ -677,7 +664,7 @@ namespace GatewayDiagnostic
 
       // The XY trace is shown only while scanning with XY mode on. Any other state hides it, but
       // its data is not cleared.
-      if (scState == RpcClient.ScanControllerState.SCANNING &&
+      if (scState == RpcClient.ScanControllerState.PERFORMING_LAYER &&
           xyPlotMode)
       {
         if (!XYUpdatePlot.Visible) XYUpdatePlot.Visible = true;
@@ -690,49 +677,5 @@ namespace GatewayDiagnostic
     }
 
 
-    private delegate void DumpPhysicsControllerLogProc(object sender);
-    private void DumpPhysicsControllerLogInvoke(object sender)
-    {
-      if (this.InvokeRequired)
-      {
-        DumpPhysicsControllerLogProc d = new DumpPhysicsControllerLogProc(DumpPhysicsControllerLogInvoke);
-        this.BeginInvoke(d, new object[] { sender });
-      }
-      else
-      {
-        DumpPhysicsControllerLog();
-      }
-    }
-    private void DumpPhysicsControllerLog()
-    {
-      if (SMPSFCUGroupBox.Enabled)
-        EnableControls(false);
-
-      if (ErrorCauseLabel.Visible)
-        ErrorCauseLabel.Visible = false;
-
-      // The three marker lines are written before the error cause in every dump.
-      String sgcuTerminateString = "* * * SGCU TERMINATING $ * * *\n";
-      String rcuTerminateString = "* * * RCU TERMINATING $ * * *\n";
-      String fcuTerminateString = "* * * FCU TERMINATING $ * * *\n";
-
-      // Each call makes a new file, since the static counter goes up first. The first dump goes to
-      // fatal_error1.log, the next to fatal_error2.log. The path is relative, so the files land in
-      // the process's current directory, not the executable's folder.
-      StreamWriter sw = new StreamWriter("fatal_error" + ++fileCounter + ".log", true);
-
-      sw.Write(sgcuTerminateString);
-      sw.Write(rcuTerminateString);
-      sw.Write(fcuTerminateString);
-
-      // This check runs after the label was hidden earlier in this method, so the cause line is
-      // written only if the label is visible at this point.
-      if (ErrorCauseLabel.Visible && ErrorCauseLabel.Text != "")
-      {
-        sw.Write("# " + ErrorCauseLabel.Text + "\n");
-      }
-
-      sw.Close();
-    }
   } // class fin
 }

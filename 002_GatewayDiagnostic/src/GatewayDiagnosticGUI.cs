@@ -29,9 +29,9 @@ namespace GatewayDiagnostic
 		DatabaseEntry[] dataIn;
 		CheckBox[] timePlotChecks;
 		/// <summary>
-		/// Starts as Malfunction until a real status is read from the controller.
+		/// Starts as SC_ERROR until a real status is read from the controller.
 		/// </summary>
-		RpcClient.ScanControllerState scState = RpcClient.ScanControllerState.Malfunction;
+		RpcClient.ScanControllerState scState = RpcClient.ScanControllerState.SC_ERROR;
 		RpcClient client;
 		RpcClient.OutputSet outputSet;
 		DatabaseEntry[] dataEntries;
@@ -476,7 +476,7 @@ namespace GatewayDiagnostic
                 PagesTabControl.Controls.Remove(SCTTabPage);
                 XDRFileCheck.Visible = false;
             }
-            updateSet.nozzleEntranceData.dataAvailable = GatewayClient.ScanningControllerBeamDataAtNozzleEntranceAvailable_m.SCBeamDataBouncedAvailable;
+            updateSet.nozzleEntranceData.dataAvailable = GatewayClient.ScanningControllerBeamDataAtNozzleEntranceAvailable_m.SC_BEAM_DATA_AT_NOZZLE_ENTRANCE_NOT_AVAILABLE_m;
 
             ReadOffsetsCombo.SelectedIndex = 0;
             WriteOffsetsCombo.SelectedIndex = 0;
@@ -486,137 +486,21 @@ namespace GatewayDiagnostic
             closing = false;
         }
         /// <summary>
-        /// Error-test state changes can be raised off the UI thread. The delegate is posted with
-        /// BeginInvoke when needed, so the caller does not wait for the UI. It runs directly when
-        /// already on the UI thread.
+        /// Error-test and map-repeat state changes are raised on the test manager's thread and shown on the UI
+        /// thread, without waiting for it.
         /// </summary>
         private void scTestManager_ErrorTestStateEvent(TestManager.ErrorTestState state, string description)
         {
-            MethodInvoker mi = delegate
-            {
-                // The LED text always follows the state message. Its value encodes the result: 1
-                // for idle or aborted, 2 for ended, bad file or complete, and 3 while the test is
-                // waiting or running.
-                ErrorTestLED.Text = TestManager.ErrorMsg(state);
-                switch (state)
-                {
-                    case TestManager.ErrorTestState.ProgramEnded:
-                    case TestManager.ErrorTestState.MissingInputOutputFile:
-                    case TestManager.ErrorTestState.BadInputOutputFile:
-                        {
-                            ErrorTestLED.Value = 2;
-                            RunErrorTestButton.Visible = true;
-                            RunErrorTestButton.Enabled = true;
-                            RunErrorTestButton.Visible = true;
-                            StopErrorTestButton.Visible = false;
-                            CalibrationOffButton.Visible = false;
-                        } break;
-                    // After an abort the Stop button is disabled rather than hidden, which leaves
-                    // it visible but inactive.
-                    case TestManager.ErrorTestState.Aborted:
-                        {
-                            ErrorTestLED.Value = 1;
-                            RunErrorTestButton.Visible = true;
-                            RunErrorTestButton.Enabled = true;
-                            StopErrorTestButton.Enabled = false;
-                            CalibrationOffButton.Visible = false;
-                        } break;
-                    case TestManager.ErrorTestState.Idle:
-                        {
-                            ErrorTestLED.Value = 1;
-                            RunErrorTestButton.Visible = true;
-                            RunErrorTestButton.Enabled = true;
-                            StopErrorTestButton.Visible = false;
-                            CalibrationOffButton.Visible = false;
-                        } break;
-                    // On completion the save dialog opens in the client's report path, with the
-                    // description as the suggested file name. The report is written only when the
-                    // user confirms. Calibration is switched off in either case.
-                    case TestManager.ErrorTestState.Complete:
-                        {
-                            ErrorTestReportSaveDialog.InitialDirectory = client.GetReportPath();
-                            ErrorTestReportSaveDialog.FileName = ErrorTestDescriptionEdit.Text;
-                            if (ErrorTestReportSaveDialog.ShowDialog() == DialogResult.OK)
-                            {
-                                scTestManager.WriteErrorTestReportEventHandler(ErrorTestTesterEdit.Text, ErrorTestSiteEdit.Text, ErrorTestDescriptionEdit.Text, ErrorTestReportSaveDialog.FileName);
-                            }
-                            // The click handler is called directly with null sender and args, so
-                            // it must not depend on either.
-                            CalibrationOffButton_Click(null, null);
-                            ErrorTestLED.Value = 2;
-                            RunErrorTestButton.Visible = true;
-                            RunErrorTestButton.Enabled = true;
-                            StopErrorTestButton.Visible = false;
-                            CalibrationOffButton.Visible = false;
-                        } break;
-                    // While a test is starting or waiting for data, only Stop is offered. It is
-                    // brought to the front because it sits in the same place as Run.
-                    case TestManager.ErrorTestState.WaitingToStart:
-                    case TestManager.ErrorTestState.WaitingForDataDone:
-                        {
-                            ErrorTestLED.Value = 3;
-                            RunErrorTestButton.Visible = false;
-                            StopErrorTestButton.Visible = true;
-                            StopErrorTestButton.Enabled = true;
-                            StopErrorTestButton.BringToFront();
-                            CalibrationOffButton.Visible = false;
-                        } break;
-                }
-            };
+            MethodInvoker mi = delegate { AppendSCTLog(state, description); };
             if (InvokeRequired)
                 BeginInvoke(mi);
             else
                 mi();
         }
-        /// <summary>
-        /// Map-repeat state changes are marshalled to the UI thread in the same way as error-test
-        /// states.
-        /// </summary>
+
         private void scTestManager_MapRepeatStateEvent(TestManager.MapRepeatState state, string description)
         {
-            MethodInvoker mi = delegate
-            {
-                RepeatMapRunLED.Text = TestManager.MapRepeatMsg(state);
-                switch (state)
-                {
-                    case TestManager.MapRepeatState.ProgramEnded:
-                    // Returning to idle or ending restores the XDR controls through their change
-                    // handler. It also puts the controller back under manual control, queries
-                    // power and asks for the last spot position.
-                    case TestManager.MapRepeatState.Idle: RepeatMapRunLED.Value = 1;
-                        RepeatMapRunButton.Enabled = true;
-                        RepeatMapStopButton.Enabled = false;
-                        XDRFileCheck_CheckedChanged(null, null);
-                        scTestManager.SetManualControlOn();
-                        scTestManager.QueryPowerOn();
-                        // PerformClick runs the button's Click handler only while the button is
-                        // enabled and visible.
-                        GetLastSpotButton.PerformClick();
-                        break;
-                    // Executed and DataSaved are steps within a run, so only the LED changes and
-                    // the buttons keep their running state.
-                    case TestManager.MapRepeatState.Executed:
-                    case TestManager.MapRepeatState.DataSaved:
-                        RepeatMapRunLED.Value = 0;
-                        break;
-                    case TestManager.MapRepeatState.Complete:
-                    case TestManager.MapRepeatState.WaitingForDataDone:
-                        RepeatMapRunLED.Value = 2;
-                        RepeatMapRunButton.Enabled = true;
-                        RepeatMapStopButton.Enabled = false;
-                        break;
-                    // While a run is pending or executing, Run is disabled and Stop enabled, so a
-                    // second run cannot be started on top of it.
-                    case TestManager.MapRepeatState.WaitingToStart:
-                    case TestManager.MapRepeatState.ExecutingTest:
-                        RepeatMapRunLED.Value = 3;
-                        RepeatMapRunButton.Enabled = false;
-                        RepeatMapStopButton.Enabled = true;
-                        break;
-                }
-                // runStartLoop is cleared on every state change, including the running states.
-                runStartLoop = false;
-            }; 
+            MethodInvoker mi = delegate { RepeatScanControl(state); };
             if (InvokeRequired)
                 BeginInvoke(mi);
             else

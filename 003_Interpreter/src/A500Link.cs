@@ -78,6 +78,19 @@ namespace Interpreter
 			Boolean ret = true;
 			return ret;
 		}
+		public A500Link(String name)
+			: base(name)
+		{
+		}
+
+		/// <summary>
+		/// The loop's status report goes to the status readback wire: true while the loop answers without error.
+		/// </summary>
+		private void statusCallback(PrivoVan32.PTC_Error status)
+		{
+			wires["status"].UpdateReadbackChannels(new PTCData(status.error == 0));
+		}
+
 		private A500Link.StatusUpdateDelegate statusUpdateHandler;
 		private unsafe PrivoVan32.A500* a500;
 	}

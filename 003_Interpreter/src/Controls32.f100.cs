@@ -19,6 +19,45 @@ namespace Interpreter
         private unsafe PrivoVan32.F100.VALBEZA_OutputF100* f100Output;
         private bool outputIn;
 
+        public F100Link(string name)
+        {
+            _name = name;
+        }
+
+        unsafe public override VALBEZA_ReturnLink GetData()
+        {
+            F100DataLink dataLink = new F100DataLink();
+            dataLink.data = Marshal.PtrToStructure<F100DataLink.Data>(PrivoVan32.NET2C.NET_PTCBoard_GetData((PrivoVan32.PTCBoard*)f100).data);
+            return dataLink;
+        }
+
+        unsafe public override VALBEZA_ReturnLink GetOutput()
+        {
+            F100OutputLink outputLink = new F100OutputLink();
+            outputLink.output = Marshal.PtrToStructure<F100OutputLink.Output>(PrivoVan32.NET2C.NET_PTCBoard_GetOutput((PrivoVan32.PTCBoard*)f100).data);
+            return outputLink;
+        }
+
+        /// <summary>
+        /// The reading goes to the analog input's readback wire.
+        /// </summary>
+        public override void ProcessIO(PrivoVan32.PTC_Return ret)
+        {
+            if (!UpdateError(ret))
+            {
+                wires["analog_in_1"].UpdateReadbackChannels(new VALBEZAData((double)((F100DataLink)GetData()).GetAnalog()));
+            }
+        }
+
+        public override void ProcessOutput(PrivoVan32.PTC_Return ret)
+        {
+            outputIn = ret.error == 0;
+            if (outputIn)
+            {
+                raise_OutputEvent(GetOutput());
+            }
+        }
+
         #region IPTCDevice Members
         /// <summary>
         /// One analog input only, matching the single value in each F100 reading.
@@ -30,11 +69,11 @@ namespace Interpreter
             this._ErrorState = true;
         }
 
-        unsafe public override void SetHardware(PrivoVan32.VALBEZAHardware* device)
+        unsafe public override void SetHardware(PrivoVan32.PTCHardware* device)
         {
             // The caller must pass an F100 device; the pointer is cast without a check.
             f100 = (PrivoVan32.F100*)device;
-            PrivoVan32.VALBEZABoard.VALBEZA_InstallMsgDoneCallback((PrivoVan32.VALBEZABoard*)f100, OutputCallback);
+            PrivoVan32.NET2C.NET_PTCBoard_SetCommandResponseHandler((PrivoVan32.PTCBoard*)f100, OutputCallback);
             base.SetHardware(device);
         }
 
@@ -42,7 +81,7 @@ namespace Interpreter
         {
             // Cleared first so a reply arriving during the asynchronous send still sets it.
             _MessageIn = false;
-            PrivoVan32.VALBEZABoard.VALBEZA_ExecuteCommand((PrivoVan32.VALBEZABoard*)f100, PrivoVan32.VALBEZAMessagePriority.msgAsync, IOCallback);			// Send the IO message to the board
+            PrivoVan32.NET2C.NET_PTCBoard_SendIO((PrivoVan32.PTCBoard*)f100, PrivoVan32.PTCMessagePriority.Immediate, IOCallback);			// Send the IO message to the board
         }
 
         [return: MarshalAs(UnmanagedType.I1)]
@@ -55,7 +94,7 @@ namespace Interpreter
 
         unsafe private void Cleanup()
         {
-            ALT.delete((void*)this.f100Output);
+            PrivoVan32.NET2C.m10_delete((void*)this.f100Output);
         }
 
         [return: MarshalAs(UnmanagedType.I1)]

@@ -22,6 +22,53 @@ namespace Interpreter
         private unsafe PrivoVan32.I200.VALBEZA_OutputI200* i200Output;
         private bool outputIn;
 
+        public I200Link(string name) : base(name)
+        {
+        }
+
+        unsafe public override VALBEZA_ReturnLink GetData()
+        {
+            I200DataLink dataLink = new I200DataLink();
+            dataLink.data = new I200DataLink.DataArray();
+            dataLink.data.data = ReadSamples<I200DataLink.Data>(PrivoVan32.NET2C.NET_PTCBoard_GetData((PrivoVan32.PTCBoard*)i200));
+            dataLink.data.numSamples = (UInt32)dataLink.data.data.Length;
+            return dataLink;
+        }
+
+        unsafe public override VALBEZA_ReturnLink GetOutput()
+        {
+            I200OutputLink outputLink = new I200OutputLink();
+            outputLink.output = Marshal.PtrToStructure<I200OutputLink.Output>(PrivoVan32.NET2C.NET_PTCBoard_GetOutput((PrivoVan32.PTCBoard*)i200).data);
+            return outputLink;
+        }
+
+        /// <summary>
+        /// The last sample of each channel goes to its analog input's readback wire.
+        /// </summary>
+        public override void ProcessIO(PrivoVan32.PTC_Return ret)
+        {
+            if (!UpdateError(ret))
+            {
+                I200DataLink dataLink = (I200DataLink)GetData();
+                int last = (int)dataLink.GetNumberSamples() - 1;
+                if (last >= 0)
+                {
+                    float[,] current = dataLink.GetCurrent();
+                    wires["analog_in_1"].UpdateReadbackChannels(new VALBEZAData((double)current[0, last]));
+                    wires["analog_in_2"].UpdateReadbackChannels(new VALBEZAData((double)current[1, last]));
+                }
+            }
+        }
+
+        public override void ProcessOutput(PrivoVan32.PTC_Return ret)
+        {
+            outputIn = ret.error == 0;
+            if (outputIn)
+            {
+                raise_OutputEvent(GetOutput());
+            }
+        }
+
         #region IPTCDevice Members
         /// <summary>
         /// Both analog inputs are registered because each reading carries both channels, whichever
@@ -39,12 +86,12 @@ namespace Interpreter
         /// The done callback is installed before the base class sees the device, so no finished
         /// message can arrive without a handler.
         /// </summary>
-        unsafe public override void SetHardware(PrivoVan32.VALBEZAHardware* device)
+        unsafe public override void SetHardware(PrivoVan32.PTCHardware* device)
         {
             // The generic hardware pointer is reinterpreted as an I200, so the caller must pass a
             // device of that type.
             i200 = (PrivoVan32.I200*)device;
-            PrivoVan32.VALBEZABoard.VALBEZA_InstallMsgDoneCallback((PrivoVan32.VALBEZABoard*)i200, OutputCallback);
+            PrivoVan32.NET2C.NET_PTCBoard_SetCommandResponseHandler((PrivoVan32.PTCBoard*)i200, OutputCallback);
             base.SetHardware(device);
         }
 
@@ -53,7 +100,7 @@ namespace Interpreter
             // The flag is cleared before the command goes out, because the asynchronous reply may
             // set it again before this call returns.
             _MessageIn = false;
-            PrivoVan32.VALBEZABoard.VALBEZA_ExecuteCommand((PrivoVan32.VALBEZABoard*)i200, PrivoVan32.VALBEZAMessagePriority.msgAsync, IOCallback);			// Send the IO message to the board
+            PrivoVan32.NET2C.NET_PTCBoard_SendIO((PrivoVan32.PTCBoard*)i200, PrivoVan32.PTCMessagePriority.Immediate, IOCallback);			// Send the IO message to the board
         }
 
         [return: MarshalAs(UnmanagedType.I1)]
@@ -69,7 +116,7 @@ namespace Interpreter
         /// </summary>
         unsafe private void Cleanup()
         {
-            ALT.delete((void*)i200Output);
+            PrivoVan32.NET2C.m10_delete((void*)i200Output);
         }
 
         [return: MarshalAs(UnmanagedType.I1)]

@@ -13,30 +13,50 @@ namespace Interpreter
         private VALBEZAHardwareLink.PrivoVan32_ResponseHandler OutputHandler;
         private unsafe PrivoVan32.I3200* i3200;
 
+        public I3200Link(string name) : base(name)
+        {
+        }
+
+        unsafe public override VALBEZA_ReturnLink GetData()
+        {
+            I3200DataLink dataLink = new I3200DataLink();
+            dataLink.data = new I3200DataLink.DataArray();
+            dataLink.data.data = Array.ConvertAll(ReadSamples<I3200DataLink.Data>(PrivoVan32.NET2C.NET_PTCBoard_GetData((PrivoVan32.PTCBoard*)i3200)), sample => (ValueType)sample);
+            dataLink.data.numSamples = (UInt32)dataLink.data.data.Length;
+            return dataLink;
+        }
+
+        unsafe public override VALBEZA_ReturnLink GetOutput()
+        {
+            I3200OutputLink outputLink = new I3200OutputLink();
+            outputLink.output = Marshal.PtrToStructure<I3200OutputLink.Output>(PrivoVan32.NET2C.NET_PTCBoard_GetOutput((PrivoVan32.PTCBoard*)i3200).data);
+            return outputLink;
+        }
+
         #region IPTCDevice Members
         /// <summary>
         /// The I3200 ignores IO, output and error replies; these overrides do nothing.
         /// </summary>
-        public override void ProcessIO(PrivoVan32.VALBEZA_Return ret)
+        public override void ProcessIO(PrivoVan32.PTC_Return ret)
         { }
-        public override void ProcessOutput(PrivoVan32.VALBEZA_Return ret)
+        public override void ProcessOutput(PrivoVan32.PTC_Return ret)
         { }
         /// <summary>
         /// No wires are registered for the I3200, so no channel can be bound to it.
         /// </summary>
         public override void InitializeDeviceSpecificWires()
         { }
-        public override void SetDeviceError(PrivoVan32.VALBEZA_Return ret)
+        public override void SetDeviceError(PrivoVan32.PTC_Return ret)
         {   }
 
         /// <summary>
         /// The done callback is installed before the base class sees the device, so an early reply
         /// still finds its handler.
         /// </summary>
-        unsafe public override void SetHardware(PrivoVan32.VALBEZAHardware* device)
+        unsafe public override void SetHardware(PrivoVan32.PTCHardware* device)
         {
             i3200 = (PrivoVan32.I3200*)device;
-            PrivoVan32.VALBEZABoard.VALBEZA_InstallMsgDoneCallback((PrivoVan32.VALBEZABoard*)i3200, OutputCallback);
+            PrivoVan32.NET2C.NET_PTCBoard_SetCommandResponseHandler((PrivoVan32.PTCBoard*)i3200, OutputCallback);
             base.SetHardware(device);
         }
 
@@ -44,7 +64,7 @@ namespace Interpreter
         {
             // Cleared before the asynchronous command so a fast reply is not lost.
             _MessageIn = false;
-            PrivoVan32.VALBEZABoard.VALBEZA_ExecuteCommand((PrivoVan32.VALBEZABoard*)i3200, PrivoVan32.VALBEZAMessagePriority.msgAsync, IOCallback);			// Send the IO message to the board
+            PrivoVan32.NET2C.NET_PTCBoard_SendIO((PrivoVan32.PTCBoard*)i3200, PrivoVan32.PTCMessagePriority.Immediate, IOCallback);			// Send the IO message to the board
         }
 
         [return: MarshalAs(UnmanagedType.I1)]

@@ -31,6 +31,19 @@ namespace Interpreter
 		/// <summary>
 		/// Sets only the name; wires are created later through InitializeWires.
 		/// </summary>
+		/// <summary>
+		/// An I-series record is a sample count followed by that many samples.
+		/// </summary>
+		protected static T[] ReadSamples<T>(PrivoVan32.PTC_Return ret)
+		{
+			T[] samples = new T[Marshal.ReadInt32(ret.data)];
+			for (int i = 0; i < samples.Length; i++)
+			{
+				samples[i] = Marshal.PtrToStructure<T>(ret.data + sizeof(int) + i * Marshal.SizeOf<T>());
+			}
+			return samples;
+		}
+
 		public ISeriesLink(string name)
 		{
 			_name = name;

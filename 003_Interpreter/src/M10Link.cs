@@ -291,6 +291,108 @@ namespace Interpreter
 			return ret;
 		}
 		
+		public M10Link(String name)
+		{
+			_name = name;
+		}
+
+		public override unsafe PTC_ReturnLink GetData()
+		{
+			PrivoVan32.PTC_Return ret = PrivoVan32.NET2C.NET_PTCBoard_GetData((PrivoVan32.PTCBoard*)this.m10);
+			M10DataLink dataLink = new M10DataLink();
+			dataLink.data = Marshal.PtrToStructure<M10DataLink.Data>(ret.data);
+			return dataLink;
+		}
+
+		public override unsafe PTC_ReturnLink GetOutput()
+		{
+			PrivoVan32.PTC_Return ret = PrivoVan32.NET2C.NET_PTCBoard_GetOutput((PrivoVan32.PTCBoard*)this.m10);
+			M10OutputLink newOutput = new M10OutputLink();
+			newOutput.output = Marshal.PtrToStructure<M10OutputLink.Output>(ret.data);
+			outputLink = newOutput;
+			return newOutput;
+		}
+
+		/// <summary>
+		/// The analog and digital inputs go to their readback wires.
+		/// </summary>
+		public override void ProcessIO(PrivoVan32.PTC_Return ret)
+		{
+			if (UpdateError(ret))
+			{
+				return;
+			}
+			M10DataLink dataLink = (M10DataLink)GetData();
+			for (Int32 i = 0; i < 2; i++)
+			{
+				wires["analog_in_" + (i + 1)].UpdateReadbackChannels(new PTCData((Double)dataLink.GetAnalogs()[i]));
+			}
+			for (Int32 i = 0; i < 4; i++)
+			{
+				wires["digital_in_" + (i + 1)].UpdateReadbackChannels(new PTCData(dataLink.GetDigitals()[i]));
+			}
+		}
+
+		/// <summary>
+		/// The outputs the board now holds go to their command wires.
+		/// </summary>
+		public override void ProcessOutput(PrivoVan32.PTC_Return ret)
+		{
+			if (ret.error != 0)
+			{
+				return;
+			}
+			M10OutputLink newOutput = (M10OutputLink)GetOutput();
+			for (Int32 i = 0; i < 2; i++)
+			{
+				wires["analog_out_" + (i + 1)].UpdateCommandChannels(new PTCData((Double)newOutput.GetAnalogs()[i]));
+			}
+			for (Int32 i = 0; i < 4; i++)
+			{
+				wires["digital_out_" + (i + 1)].UpdateCommandChannels(new PTCData(newOutput.GetDigitals()[i]));
+			}
+			raise_OutputEvent(newOutput);
+		}
+
+		/// <summary>
+		/// Analog outputs ramp to the device value of the command, digital outputs switch.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		protected override unsafe Boolean SetWire(String wire, PTCData data)
+		{
+			for (Byte i = 0; i < 4; i++)
+			{
+				if (i < 2 && wire == "analog_out_" + (i + 1))
+				{
+					PrivoVan32.NET2C.NET_M10_SetRamp(this.m10, i, (Single)data.DoubleDeviceUnits);
+					return true;
+				}
+				if (wire == "digital_out_" + (i + 1))
+				{
+					PrivoVan32.NET2C.NET_M10_SetDigital(this.m10, i, data.Bool);
+					return true;
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Ramps both analog outputs to zero and switches the digital outputs off.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public override unsafe Boolean GoToSafeState()
+		{
+			for (Byte i = 0; i < 4; i++)
+			{
+				if (i < 2)
+				{
+					PrivoVan32.NET2C.NET_M10_SetRamp(this.m10, i, 0);
+				}
+				PrivoVan32.NET2C.NET_M10_SetDigital(this.m10, i, false);
+			}
+			return true;
+		}
+
 		private unsafe PrivoVan32.M10* m10;
 		private unsafe PrivoVan32.M10.PTC_OutputM10* m10Output;
 		private unsafe void DeleteOutput()

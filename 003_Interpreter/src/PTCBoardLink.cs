@@ -89,7 +89,7 @@ namespace Interpreter
 
 		unsafe public override void BlindConnect()
 		{
-			NativeMethods.ConnectBoard(board, PrivoVan32.PTCMessagePriority.PTCMessagePriorityNormal, 0);
+			NativeMethods.ConnectBoard(board, PrivoVan32.PTCMessagePriority.Normal, 0);
 		}
 
 		virtual public PTC_ReturnLink GetSingleData()
@@ -97,6 +97,93 @@ namespace Interpreter
 			PTC_ReturnLink retLink = null; 
 
 			return retLink;
+		}
+
+		private readonly System.Collections.Generic.List<PrivoVan32_ResponseHandler> routes = new System.Collections.Generic.List<PrivoVan32_ResponseHandler>();
+
+		/// <summary>
+		/// The board answers its commands in order, on its command response handler; each reply goes to the
+		/// channel that sent the command. "connect" connects the board; the other wires are the device's.
+		/// </summary>
+		[return : MarshalAs(UnmanagedType.U1)]
+		public override bool SetValue(CommandChannel channel, PTCData data)
+		{
+			lock (routes)
+			{
+				routes.Add(channel.CommandResponse);
+				bool sent = true;
+				if (channel.wire == "connect")
+					BlindConnect();
+				else
+					sent = SetWire(channel.wire, data);
+				if (!sent)
+					routes.RemoveAt(routes.Count - 1);
+				return sent;
+			}
+		}
+
+		/// <summary>
+		/// Sends a value to one of the device's command wires; false, with nothing sent, for a wire it has no
+		/// command for.
+		/// </summary>
+		[return : MarshalAs(UnmanagedType.U1)]
+		protected virtual bool SetWire(string wire, PTCData data)
+		{
+			return false;
+		}
+
+		public override void RouteCallback(PrivoVan32.PTC_Return ret)
+		{
+			PrivoVan32_ResponseHandler route = null;
+			lock (routes)
+			{
+				if (routes.Count > 0)
+				{
+					route = routes[0];
+					routes.RemoveAt(0);
+				}
+			}
+			if (route != null)
+			{
+				route(ret);
+			}
+		}
+
+		protected void IOCallback(PrivoVan32.PTC_Return ret)
+		{
+			ProcessIO(ret);
+			_MessageIn = true;
+		}
+
+		/// <summary>
+		/// A command's reply: the sending channel commits or reverts first, then the output record updates
+		/// the command channels.
+		/// </summary>
+		protected void OutputCallback(PrivoVan32.PTC_Return ret)
+		{
+			RouteCallback(ret);
+			ProcessOutput(ret);
+		}
+
+		/// <summary>
+		/// A failed reply reaches every wire's channels as an error carrying its code; a good one clears the
+		/// error state. Gives whether the reply failed.
+		/// </summary>
+		[return : MarshalAs(UnmanagedType.U1)]
+		protected bool UpdateError(PrivoVan32.PTC_Return ret)
+		{
+			_ErrorState = ret.error != 0;
+			if (_ErrorState)
+			{
+				PTCData error = new PTCData();
+				error.Error = true;
+				error.ErrorCode = ret.error;
+				foreach (Wire wire in wires.Values)
+				{
+					wire.UpdateError(error);
+				}
+			}
+			return _ErrorState;
 		}
 
 		unsafe public abstract void ProcessIO(PrivoVan32.PTC_Return ret);

@@ -20,7 +20,8 @@ namespace Interpreter
 			Integer = 1,
 			Boolean = 4,
 			Double = 3,
-			String = 5
+			String = 5,
+			Invalid = -1
 		}
 		DataType _type;
 		byte _Byte;

@@ -41,6 +41,26 @@ namespace Interpreter
 		[return : MarshalAs(UnmanagedType.U1)]
 		public abstract bool GetConnectedState();
 		public abstract void BlindConnect();
+		public abstract void SetDeviceError(PrivoVan32.PTC_Return ret);
+
+		protected PTCHardwareLink()
+		{
+		}
+
+		protected PTCHardwareLink(string name)
+		{
+			_name = name;
+		}
+
+		/// <summary>
+		/// Sends a command channel's value to the device through the channel's wire. False when the wire
+		/// takes no commands here; the device's reply comes back through RouteCallback.
+		/// </summary>
+		[return : MarshalAs(UnmanagedType.U1)]
+		public virtual bool SetValue(CommandChannel channel, PTCData data)
+		{
+			return false;
+		}
 		
 		public bool Disabled
 		{

@@ -442,37 +442,133 @@ namespace PrivoVan
         }
 
         /// <summary>
-        /// Every incoming message type is ignored, so the structures and events in this class are
-        /// never filled or raised here.
+        /// IO frame, after the 12-byte header: trigger count (4), digital (1), range (1), overrange
+        /// mask (1) and the current (4), 23 bytes in all. Other lengths and errors are dropped.
         /// </summary>
         protected  override void ProcessIOResponse(VALBEZALoopInMessage IOmessage)
         {
-            return;  // no Io commands are valid
+            if (IOmessage.Error || IOmessage.Data.Length != 23)
+                return;
+            DeviceDataOut data = new DeviceDataOut();
+            int position = 16;
+            byte digital = IOmessage.Data[position++];
+            data.digital.measuring = (digital & 0x01) != 0;
+            data.digital.triggering = (digital & 0x02) != 0;
+            data.digital.calibrated = _Calibrated = (digital & 0x04) != 0;
+            data.digital.hvEnable = (digital & 0x08) != 0;
+            data.digital.gate = (digital & 0x10) != 0;
+            data.digital.actuatorA = (digital & 0x20) != 0;
+            data.digital.actuatorB = (digital & 0x40) != 0;
+            data.digital.autorange = (digital & 0x80) != 0;
+            data.range = IOmessage.Data[position++];
+            // A range beyond the table means the board is not configured yet.
+            if (data.range >= RANGE_COUNT) return;
+            data.overRange = new bool[] { (IOmessage.Data[position++] & 0x01) != 0 };
+            data.data = new float[] { BitConverter.ToSingle(IOmessage.Data, position) };
+            if (DiagnosticMode)
+                ((VALBEZABoardUI)UI).ChannelReadback(data);
         }
 
+        /// <summary>
+        /// 68 bytes: the jumper word, the maximum external HV and the 16-entry range table.
+        /// </summary>
         protected override void ProcessBoardValue(VALBEZALoopInMessage value)
         {
-            return; // no Value commands are valid
+            if (value.Error || value.Data.Length != 68)
+                return;
+            ushort jumper = BitConverter.ToUInt16(value.Data, 0);
+            _value.jumper.hvExternal = (byte)(jumper & 0x0007);
+            _value.jumper.hvExternalNeg = (byte)((jumper & 0x0008) >> 3);
+            _value.jumper.range = (byte)((jumper & 0x0030) >> 4);
+            _value.jumper.sw1 = (jumper & 0x0100) != 0;
+            _value.jumper.sw2 = (jumper & 0x0200) != 0;
+            _value.maxExternalHV = BitConverter.ToInt16(value.Data, 2);
+            _value.range = new float[RANGE_COUNT];
+            for (int i = 0; i < RANGE_COUNT; i++)
+                _value.range[i] = BitConverter.ToSingle(value.Data, 4 + 4 * i);
+            if (DeviceValueIn != null) DeviceValueIn(_value);
         }
 
+        /// <summary>
+        /// 25 bytes: period, range, range index, auto, trigger delay, trigger points, polarity
+        /// (1 rising), trigger source, data points, calibration source, external bias, relay.
+        /// </summary>
         protected override void ProcessBoardOutput(VALBEZALoopInMessage output)
         {
-            return; // no Output commands are valid
+            if (output.Error || output.Data.Length != 25)
+                return;
+            byte[] d = output.Data;
+            _output.period = BitConverter.ToSingle(d, 0);
+            _output.range = BitConverter.ToSingle(d, 4);
+            _output.rangeIndex = d[8];
+            _output.rangeAuto = d[9] != 0;
+            _output.triggerDelay = BitConverter.ToSingle(d, 10);
+            _output.triggerPoints = BitConverter.ToUInt32(d, 14);
+            _output.triggerPolarity = d[18] != 0;
+            _output.triggerSource = d[19];
+            _output.dataPoints = d[20];
+            _output.calibrationSource = d[21];
+            _output.externalBias = BitConverter.ToInt16(d, 22);
+            _output.relayActuated = d[24] != 0;
+            if (DeviceOutputIn != null) DeviceOutputIn(_output);
         }
 
+        /// <summary>
+        /// 72 bytes: the validity word (bit 16 the gain, bits 0-15 the zero of each range), the
+        /// gain and the zero of each range.
+        /// </summary>
         protected override void ProcessBoardCalibration(VALBEZALoopInMessage calibration)
         {
-            return; // no Calibration commands are valid
+            if (calibration.Error || calibration.Data.Length != 72)
+                return;
+            uint valid = BitConverter.ToUInt32(calibration.Data, 0);
+            _calibration.validGains = new bool[] { (valid & 0x10000) != 0 };
+            _calibration.validOffsets = new bool[RANGE_COUNT];
+            _calibration.gain = new float[] { BitConverter.ToSingle(calibration.Data, 4) };
+            _calibration.zero = new float[CHANNEL_COUNT, RANGE_COUNT];
+            for (int i = 0; i < RANGE_COUNT; i++)
+            {
+                _calibration.validOffsets[i] = (valid & (1u << i)) != 0;
+                _calibration.zero[0, i] = BitConverter.ToSingle(calibration.Data, 8 + 4 * i);
+            }
+            if (DeviceCalibrationIn != null) DeviceCalibrationIn(_calibration);
         }
 
         protected override void ProcessBoardConfiguration(VALBEZALoopInMessage configuration)
         {
-            return; // no Configuration commands are valid
+            if (configuration.Error || configuration.Data.Length != 2)
+                return;
+            _configuration.externalBiasMax = BitConverter.ToInt16(configuration.Data, 0);
+            if (DeviceConfigurationIn != null) DeviceConfigurationIn(_configuration);
         }
 
         protected override void ProcessExplicitBSResponse(VALBEZALoopInMessage BSmessage)
         {
-            return; // no BSresoponse commands are valid
+            ErrorCodes error = (ErrorCodes)BSmessage.ErrorCode;
+            switch ((StandardBSMessageCodes)BSmessage.Command)
+            {
+                case StandardBSMessageCodes.CONFIGUREGATEINTERNALPERIOD:
+                    if (SetPeriodIn != null) SetPeriodIn(error);
+                    break;
+                case StandardBSMessageCodes.CALIBRATIONRCL:
+                    if (CalibrationRcl != null) CalibrationRcl(error);
+                    break;
+                case StandardBSMessageCodes.CALIBRATIONINTERNAL:
+                    if (CalibrateIn != null) CalibrateIn(error);
+                    break;
+                case StandardBSMessageCodes.CONFIGUREHIVOLTAGEEXTERNALVOLTS:
+                    if (SetExternalBiasIn != null) SetExternalBiasIn(error);
+                    break;
+                case StandardBSMessageCodes.CONFIGUREHIVOLTAGEEXTERNALMAXVALUE:
+                    if (SetExternalBiasMaxIn != null) SetExternalBiasMaxIn(error);
+                    break;
+                case StandardBSMessageCodes.FETCHEXTERNAL:
+                    // The volts are 0 unless the reply carries one float without error.
+                    if (ExternalBiasIn != null)
+                        ExternalBiasIn(error, !BSmessage.Error && BSmessage.Data != null && BSmessage.Data.Length == 4
+                            ? BitConverter.ToSingle(BSmessage.Data, 0) : 0f);
+                    break;
+            }
         }
 
         protected override void ProcessBoardSetup(VALBEZALoopInMessage setup)

@@ -502,7 +502,7 @@ namespace PrivoVan
 
 					foreach (VALBEZA_M10Board board in M10s)
 					{
-						AvailableM10Combo.Items.Add(board);
+						AvailableM10Combo.Items.Add(new ComboObject(board.Name + " on " + board.Loop.Name, board));
 					}
 				};
 				// The combo is filled on the UI thread, while the board list is gathered on the

@@ -169,6 +169,19 @@ namespace PrivoVan{
             get { return _value; }
         }
 
+        /// <summary>
+        /// Set by the window's Abort button, so the measurement end that follows is not taken for
+        /// the end of a manual run.
+        /// </summary>
+        [Browsable(false)]
+        public bool StopButton { get; set; }
+
+        /// <summary>
+        /// In fast mode the controls stay enabled while triggered only when this is set.
+        /// </summary>
+        [Browsable(false)]
+        public bool FastModeDataDump { get; set; }
+
         bool _Calibrated = false;
         [Browsable(false)]
         public bool Calibrated

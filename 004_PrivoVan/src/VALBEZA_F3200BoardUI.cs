@@ -454,14 +454,7 @@ namespace PrivoVan
 
         private void F3200_DeviceCalibrationIn(VALBEZA_F3200Board.DeviceCalibration calibration)
 		{
-			this.Invoke(new System.Windows.Forms.MethodInvoker
-				(
-				 delegate
-				 {
-					 userCalibration = true;
-					 userCalibration = false;
-				 }
-				 ));
+			DisplayCalibration();
 		}
 		
         private void DisplayCalibration()
@@ -471,6 +464,16 @@ namespace PrivoVan
 				delegate
 				{
 					userCalibration = true;
+					// The 32 values show the gains or the zero offsets of the calibrated range,
+					// as the Gains/Offsets buttons choose.
+					if (F3200.calibration.valid != null)
+					{
+						for (int x = 0; x < VALBEZA_F3200Board.CHANNEL_COUNT; x++)
+						{
+							CalValues[x].Value = ShowGains.Checked ? F3200.calibration.gain[x] : F3200.calibration.zero[x];
+							CalibratedLEDs[x].Value = F3200.calibration.valid[x];
+						}
+					}
 					userCalibration = false;
 				}
 				));
@@ -520,11 +523,34 @@ namespace PrivoVan
                         // output, so their change handlers and the readback path can tell device
                         // updates apart from user edits.
                         userCalibration = true;
-                        ScalingSelectCombo.SelectedIndex = (int)output.ScalingMode;
-                        ModeSelectCombo.SelectedIndex = (int)output.FastMode;
-                        AveragingSelectCombo.SelectedIndex = (int)output.AverageMode;
-                        ExternalBias.Value = F3200.value.bias.Value;
-                        RangeCombo.SelectedValue = CurrentRanges.PosOf((byte)output.RangeIndex);
+                        // om keeps the change handlers from sending these back to the board.
+                        om = true;
+                        ExternalBias.Value = output.externalBias;
+                        // The range list is the board's ranges in index order (see
+                        // F3200_DeviceValueIn).
+                        if (output.rangeIndex < RangeCombo.Items.Count)
+                            RangeCombo.SelectedIndex = output.rangeIndex;
+                        foreach (AddValue period in PeriodCombo.Items)
+                        {
+                            if (Math.Abs(period.Value - output.period) < 1E-6)
+                                PeriodCombo.SelectedItem = period;
+                        }
+                        // Trigger sources are numbered from 1, the combo from 0.
+                        if (output.triggerSource >= 1 && output.triggerSource <= TriggerSourceCombo.Items.Count)
+                            TriggerSourceCombo.SelectedIndex = output.triggerSource - 1;
+                        TriggerPointsInput.Text = output.triggerPoints == uint.MaxValue ? "INFINITE" : output.triggerPoints.ToString();
+                        // The polarity byte is 0 for a rising gate.
+                        RisingEdgeRadioButton.Checked = !output.triggerPolarity;
+                        FallingEdgeRadioButton.Checked = output.triggerPolarity;
+                        ConnectorBNC.Checked = output.triggerConnector != (byte)VALBEZA_F3200Board.TriggerConnector.Optical;
+                        ConnectorOptical.Checked = output.triggerConnector == (byte)VALBEZA_F3200Board.TriggerConnector.Optical;
+                        // Calibration source 0 is off; any other value is the channel.
+                        CalCurrentLED.Value = CalCurrentSwitch.Value = output.calibrationSource != 0;
+                        if (output.calibrationSource != 0)
+                            CalCurrentChannel.Value = output.calibrationSource;
+                        CalibrationCurrent.Value = output.calibrationCurrent;
+                        RelayActuatedLED.Value = output.relayActuated != 0;
+                        om = false;
                         Update();
 
                         userCalibration = false;
@@ -538,9 +564,9 @@ namespace PrivoVan
                 (
                     delegate
                     {
-                        ConnectorBNC.Checked = !configuration.ExternalOptical;
-                        ConnectorOptical.Checked = configuration.ExternalOptical;
-                        V5Switch.Value = configuration.OffsetCalibration5Volts;
+                        om = true;
+                        ExternalBiasMax.Value = configuration.externalBiasMax;
+                        om = false;
                     }
                 ));
         }
@@ -556,13 +582,24 @@ namespace PrivoVan
                         userCalibration = true;
                         TriggerCount.Value = _LastTriggerCount;
 
-                        ExternalBiasReadback.Value = F3200.value.biasvalue.Value;
+                        // The range lists hold the board's ranges in index order, so a list index is
+                        // the range index SetRange and GetCalibration take.
+                        om = true;
+                        CurrentRanges = new ArrayList();
+                        for (int j = 0; j < value.range.Length; j++)
+                        {
+                            CurrentRanges.Add(new AddValue(FilterUnitNumbers(value.range[j], 0, 'A'), j));
+                        }
+                        RangeCombo.Items.Clear();
+                        RangeCombo.Items.AddRange(CurrentRanges.ToArray());
+                        RangeCombo2.Items.Clear();
+                        RangeCombo2.Items.AddRange(CurrentRanges.ToArray());
+                        om = false;
 
                         update = true;
                         DisplayCalibration();
-                        DisplayRangeInfo(value.rangeIndex.Value);
-                        CapIndex = value.rangeIndex.Value;
-                        IntegrationTime = value.timeIndex.Value;
+                        DisplayRangeInfo(F3200.output.rangeIndex);
+                        CapIndex = F3200.output.rangeIndex;
                         userCalibration = false;
                     }
                 ));
@@ -643,14 +680,14 @@ namespace PrivoVan
                     {
 						// A falling edge of Measurement that was not caused by the stop button
 						// marks the end of a manual run and triggers the manual data notification.
-						if (_LastMeasuring && !status.Measurement && !F3200.StopButton)
+						if (_LastMeasuring && !status.measuring && !F3200.StopButton)
 						{
 							ManualNotify();
 
 							// Need to download after upload is done
 							ManualDownloadAfterUpload = true;
                         }
-                        else if (_LastTriggerCount != 0 && status.Measurement && _LastMeasuring)
+                        else if (_LastTriggerCount != 0 && status.measuring && _LastMeasuring)
                         {
 							PeriodicNotify();
                         }
@@ -659,7 +696,7 @@ namespace PrivoVan
 						// is again treated as a normal completion.
 						F3200.StopButton = false;
 						// Stored last so the edge test above compares against the previous status.
-						_LastMeasuring = status.Measurement;
+						_LastMeasuring = status.measuring;
                     }
                 ));
 		}
@@ -709,10 +746,17 @@ namespace PrivoVan
                 (
                     delegate
                     {
-                        // _LastTriggerCount is overwritten before the check below, so the test at
-                        // the branch sees the new triggerCount, which is nonzero in that branch.
+                        // The count before this packet tells when triggering has just started.
+                        uint previousTriggerCount = this._LastTriggerCount;
                         this._LastTriggerCount = triggerCount;
-                        RelayActuatedSwitch.Value = digital.MeasurementDevice.RelayBActuated;
+                        MeasuringLED.Value = digital.measuring;
+                        TriggeringLED.Value = digital.triggering;
+                        GatedLED.Value = digital.gate;
+                        ActuatorALED.Value = digital.actuatorA;
+                        ActuatorBLED.Value = digital.actuatorB;
+                        om = true;
+                        RelayActuatedSwitch.Value = digital.actuatorB;
+                        om = false;
                         MessageTrigger.BackColor = (triggerCount > 0) ? Color.Green : Color.Gray;
                         // A trigger count of zero means idle: Initiate is enabled, Abort disabled
                         // and the notify scope released.
@@ -721,6 +765,7 @@ namespace PrivoVan
                             InitiateButton.Enabled = true;
                             AbortButton.Enabled = false;
                             FastModeLED.Value = false;
+                            EnableControls(true);
                             if (NotifyScope != null)
                             {
                                 NotifyScope.Dispose();
@@ -728,7 +773,7 @@ namespace PrivoVan
                         }
                         else
                         {
-                            if (_LastTriggerCount == 0)
+                            if (previousTriggerCount == 0)
                             {
                                 mutex = new System.Threading.Mutex();
                                 periodicCalcValue = new PeriodicCalcValue(PeriodicCalc);
@@ -744,15 +789,12 @@ namespace PrivoVan
                             // released on both banks with the same target state.
                             if (RelayActuatedSwitch.Value)
                             {
-                                F3200.TargetState.MeasurementDevice.RelayBActuated = false;
-                                F3200.Banks[0].SetDigital(F3200.TargetState);
-                                F3200.Banks[1].SetDigital(F3200.TargetState);
+                                F3200.ActuateRelay(false, false, PSIMessagePriority.HIGH);
                             }
 
-							// Time indices 4 and 5 are treated as fast mode. Controls stay enabled
-							// there only when FastModeDataDump is set; other periods always lock
-							// the controls while triggered.
-							if (F3200.value.timeIndex == 4 || F3200.value.timeIndex == 5)
+							// In fast mode controls stay enabled only when FastModeDataDump is set;
+							// otherwise they are locked while triggered.
+							if (digital.fastMode)
 							{
 								FastModeLED.Value = true;
 
@@ -773,6 +815,7 @@ namespace PrivoVan
                         }
                     }
                 ));
+            UpdateDeviceStatus(digital);
         }
         
         public void ChannelReadback(VALBEZA_F3200Board.DeviceDataOut data)
@@ -954,7 +997,7 @@ namespace PrivoVan
 								30, 0d,
 								31, 0d);
 						}
-						else if (data is VALBEZA_F3200Board.DeviceOverflow)
+						else if (data.overrangeMask != 0)
 							Scope.AddDataToChannel( 
 								 0, Math.Max(Math.Min(data.data[0] * scaleFactor, 1E13), -1E13),
 								 1, Math.Max(Math.Min(data.data[1] * scaleFactor, 1E13), -1E13),

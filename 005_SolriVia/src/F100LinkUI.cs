@@ -1742,7 +1742,7 @@ namespace SolriVia
             // Scope
             // 
             this.Scope.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.Scope.displayMode = PrivoVan.Screen_Controls.valbezaScope.DisplayMode.contScroll;
+            this.Scope.displayMode = PrivoVan.Screen_Controls.valbezaScope.DisplayMode.Standard;
             this.Scope.Location = new System.Drawing.Point(0, 3);
             this.Scope.Name = "Scope";
             this.Scope.Size = new System.Drawing.Size(619, 425);

@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using NationalInstruments.UI;
 using PrivoVan;
-using PrivoVan.PTCBoard;
+using static PrivoVan.VALBEZABoard;
 using PrivoVan.Screen_Controls;
 using Interpreter;
 using System.Threading;
@@ -172,9 +172,10 @@ namespace SolriVia
 
         public virtual void Initialize()
         {
-            // This starts a background loop that currently only sleeps in one-second steps until
-            // update is cleared.
+            // This starts a background loop that shows the link's connection state once a second
+            // until Shutdown clears update.
             UpdateThread = new Thread(UpdateLoop);
+            UpdateThread.IsBackground = true;
             update = true;
             UpdateThread.Start();
         }
@@ -184,6 +185,10 @@ namespace SolriVia
         {
             while (update)
             {
+                if (board != null)
+                {
+                    Connected(board.GetConnectedState());
+                }
                 Thread.Sleep(1000);
             }
         }
@@ -203,7 +208,7 @@ namespace SolriVia
 		/// </summary>
         public virtual void Shutdown()
         {
-            
+            update = false;
         }
 
 		/// <summary>
@@ -364,7 +369,7 @@ namespace SolriVia
 				string	SN = new ASCIIEncoding().GetString(configuration.serialNumber);
 				SerialNumberTextBox.Text = SN;
 				TimeoutSecInput.Value = (double)configuration.timeoutSec;
-				SafeOnTimeoutLED.Value = configuration.safeOnTimeout;
+				SafeOnTimeoutLED.Value = (configuration.safeOnTimeout & 1) != 0;
 				TerminalLED.Value = configuration.terminalMode;
                 ChecksumASCIILED.Value = configuration.checksumASCII;
 

@@ -78,7 +78,7 @@ namespace SolriVia
 
         public override PTCData.DataType GetDataType()
         {
-            return PTCData.DataType.Bool;
+            return PTCData.DataType.Boolean;
         }
 
         public override void CommandReply(bool success)

@@ -17,9 +17,6 @@ namespace ComponentsExample
     /// </summary>
     internal class ComponentsForm : Form
     {
-        private static double last;
-        private static int updates;
-
         private static void Main()
         {
             ComponentsForm form = new ComponentsForm();
@@ -37,10 +34,13 @@ namespace ComponentsExample
         /// </summary>
         private static double Read(ReadbackChannel channel, int count, int timeoutMs)
         {
-            updates = 0;
-            channel.updateControls += data => { last = Convert.ToDouble(data.data); updates++; };
+            double last = double.NaN;
+            int updates = 0;
+            controlUpdate read = data => { last = Convert.ToDouble(data.data); updates++; };
+            channel.updateControls += read;
             for (int waited = 0; updates < count && waited < timeoutMs; waited += 10)
                 Thread.Sleep(10);
+            channel.updateControls -= read;
             return last;
         }
 

@@ -3,11 +3,11 @@
  * it.  The controller runs in this process and answers at any address of this machine.  Its state machine runs the
  * prepared map: INITIALIZING -> IDLE -> PREPARING_LAYER -> LAYER_PREPARED -> PERFORMING_LAYER -> FINALIZING_LAYER ->
  * IDLE, or SC_ERROR on a fault.  A map row (MapManager's 79 columns) lasts MAX_DURATION ms for SLEW and SPOT rows and
- * one timeslice otherwise; the timeslice duration (us) is sc_setup.ini's, read beside this library.  A map value
- * outside the controller's range faults the preparation; while a layer runs, each timeslice's readbacks are computed
- * from the row's setpoints and checked against the row's limit columns, and the first one outside them stops the
- * layer.  Live updates and the layer record (one entry per timeslice, -10000 from the stop on) go to the gateway
- * service (libcomtogateway.so beside this library).
+ * one timeslice otherwise (rows are numbered in map order); the timeslice duration (us) is sc_setup.ini's, read
+ * beside this library.  A map value outside the controller's range faults the preparation; while a layer runs, each
+ * timeslice's readbacks are computed from the row's setpoints and checked against the row's limit columns, and the
+ * first one outside them stops the layer.  Live updates and the layer record (one entry per timeslice, -10000 from
+ * the stop on) go to the gateway service (libcomtogateway.so beside this library).
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -84,7 +84,7 @@ static const char *column[79] = {
 
 /* The controller's range for the setpoint columns, checked when a layer is prepared. */
 static const struct { int col; float low, high; } range[] = {
-    {1, 0, 2}, {3, 0, 1e-6f}, {4, -10, 10}, {5, -10, 10}, {6, -10, 10}, {7, -10, 10}, {8, 0, 10000},
+    {1, 0, 2}, {3, 0, 10}, {4, -10, 10}, {5, -10, 10}, {6, -10, 10}, {7, -10, 10}, {8, 0, 10000},
 };
 
 #define OHM_SMPS 0.8f      /* coil resistance of the scanning magnets' supplies */
@@ -92,6 +92,7 @@ static const struct { int col; float low, high; } range[] = {
 #define GAUSS_PER_A 150.0f
 #define MM_PER_A 1.5f      /* beam displacement at the monitors, around their centre strip (15.5) */
 #define IC1_TRANSMISSION 0.98f
+#define A_PER_V 1e-9f     /* dose rate (A) per volt of beam current */
 
 /* One timeslice's readbacks, and the unit and limit columns (min, max) each is checked against. */
 enum {
@@ -207,8 +208,9 @@ static int run_slice(unsigned n, long long t_us)
     r[R_QYCUR] = r[R_QYCUR2] = v[7];
     r[R_QXVOLT] = r[R_QXVOLT2] = v[6] * OHM_QUAD;
     r[R_QYVOLT] = r[R_QYVOLT2] = v[7] * OHM_QUAD;
-    r[R_BEAM] = r[R_RATE] = r[R_RATE2] = r[R_RATE_TER] = v[3];
-    r[R_RATE_IC1] = v[3] * IC1_TRANSMISSION;
+    r[R_BEAM] = v[3];
+    r[R_RATE] = r[R_RATE2] = r[R_RATE_TER] = v[3] * A_PER_V;
+    r[R_RATE_IC1] = r[R_RATE] * IC1_TRANSMISSION;
     for (i = 0; i < 4; i++)
         element_charge[i] += r[i == 3 ? R_RATE_IC1 : R_RATE] * dt;
     r[R_CHARGE] = element_charge[0];
@@ -224,7 +226,7 @@ static int run_slice(unsigned n, long long t_us)
 
     d->sec = (unsigned)(t_us / 1000000);
     d->usec = (unsigned)(t_us % 1000000);
-    d->element = (unsigned)v[0];
+    d->element = slice_row[n];
     memcpy(d->smps, (float[8]){r[R_XCUR], r[R_XVOLT], r[R_XCUR2], r[R_XVOLT2], r[R_YCUR], r[R_YVOLT], r[R_YCUR2], r[R_YVOLT2]}, 32);
     memcpy(d->quad, (float[8]){r[R_QXCUR], r[R_QXVOLT], r[R_QXCUR2], r[R_QXVOLT2], r[R_QYCUR], r[R_QYVOLT], r[R_QYCUR2], r[R_QYVOLT2]}, 32);
     memcpy(d->dose, (float[4]){r[R_RATE], r[R_RATE2], r[R_CHARGE], r[R_CHARGE2]}, 16);
@@ -249,7 +251,7 @@ static int run_slice(unsigned n, long long t_us)
             char text[256];
             c = r[i] > v[c + 1] ? c + 1 : c;
             snprintf(text, sizeof text, "%s terminated: %s exceeded (readback %g, limit %g) in submap %u at timeslice %u",
-                     unit_name[limit[i].unit], column[c], r[i], v[c], (unsigned)v[0], n);
+                     unit_name[limit[i].unit], column[c], r[i], v[c], slice_row[n], n);
             fail(limit[i].unit, text);
             fault_beam = i >= R_BEAM;
             return 0;
@@ -368,7 +370,7 @@ static void step(void)
             /* The timeslices after the stop (or a cancel) carry -10000 in every readback. */
             for (n = slice_done; n < slices; n++) {
                 float *f = record[n].beamProfile;
-                record[n].element = (unsigned)map[slice_row[n]].values[0];
+                record[n].element = slice_row[n];
                 for (unsigned k = 0; k < sizeof record[n] / sizeof(float) - 3; k++)
                     f[k] = -10000;
             }

@@ -99,6 +99,7 @@ static void *device(void *unused)
             update_status();
             status = tester.s;
             send_status = tester.messages && tester.on_status;
+            tester.s.errorCode = 0; /* a command's error is reported in one status message */
         }
         if (tester.pending && tester.on_response) {
             ret.errorCode = tester.pending_code;

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
@@ -15,23 +16,36 @@ namespace Tests.PrivoVan
     /// </summary>
     internal sealed class CoreBench : IDisposable
     {
+        public enum Transport { Ethernet, Usb, Rs232 }
+
         public readonly Simulator Simulator = new Simulator();
         public readonly UdpLoop Server;
         public readonly PSISystem PsiSystem = new PSISystem();
         public readonly VALBEZALoop8Bit Loop;
         private readonly string path = Path.GetTempFileName();
+        private readonly Process socat;
 
-        /// <summary>usb: reach the loop through the FTD2XX stand-in instead of UDP.</summary>
-        public CoreBench(byte[] simulated, byte[] named, bool usb = false)
+        /// <summary>
+        /// The loop is reached by UDP, through the FTD2XX stand-in (Usb), or through a
+        /// pseudo-terminal that socat joins to the simulator's port (Rs232).
+        /// </summary>
+        public CoreBench(byte[] simulated, byte[] named, Transport transport = Transport.Ethernet)
         {
             Server = Simulator.AddLoop(0);
             foreach (byte address in simulated)
                 Server.Loop.AddBoard("I400", address);
             string comms = "<comms><type>ETHERNET</type><ip>127.0.0.1</ip><port>" + Server.Port + "</port></comms>";
-            if (usb)
+            if (transport == Transport.Usb)
             {
                 Environment.SetEnvironmentVariable("FTD2XX_SIMULATOR", "127.0.0.1:" + Server.Port);
                 comms = "<comms><type>USB</type><deviceindex>SIM0</deviceindex><latencyms>2</latencyms><baudrate>115200</baudrate></comms>";
+            }
+            if (transport == Transport.Rs232)
+            {
+                string pty = path + ".pty";
+                socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + pty + ",raw,echo=0 UDP:127.0.0.1:" + Server.Port) { UseShellExecute = false });
+                Assert.True(WaitFor(() => File.Exists(pty)), "socat made no pseudo-terminal");
+                comms = "<comms><type>RS232</type><com>" + pty + "</com><baudrate>115200</baudrate><databits>8</databits><discardnull>false</discardnull><flowcontrol>none</flowcontrol><parity>0</parity></comms>";
             }
             string boards = "";
             foreach (byte address in named)
@@ -89,6 +103,11 @@ namespace Tests.PrivoVan
         public void Dispose()
         {
             PsiSystem.Stop();
+            if (socat != null)
+            {
+                socat.Kill();
+                socat.WaitForExit();
+            }
             Simulator.Dispose();
             File.Delete(path);
         }

@@ -50,7 +50,7 @@ namespace Tests.PrivoVan
             // Status 0x17 (connected, pending, error, setup changed), data -203 little-endian.
             VALBEZALoopInMessage8Bit reply = new VALBEZALoopInMessage8Bit();
             Assert.Equal(VALBEZALoop.ResponseMessageError.SUCCESS,
-                reply.DecodeMessage(new byte[] { 0xE3, 0x7, 0x1, 0x2, 0x0, 0x5, 0x3, 0xF, 0xF, 0x5, 0xB, 0xE, 0xF, 0xA3 }));
+                reply.DecodeMessage(new byte[] { 0xE3, 0x7, 0x1, 0x2, 0x0, 0x5, 0x3, 0xF, 0xF, 0x3, 0xB, 0xE, 0xF, 0xA3 }));
             Assert.True(reply.Error && reply.Pending && reply.SetupChanged && reply.Connected);
             Assert.Equal(-203, reply.ErrorCode);
             Assert.Equal("CommandProtected", reply.ErrorMessage);

@@ -35,13 +35,27 @@ namespace Tests.PrivoVan
         [Fact]
         public void UsbLoopReachesTheBoardsThroughTheFtd2xxStandIn()
         {
-            using (CoreBench bench = new CoreBench(new byte[] { 4 }, new byte[] { 4 }, usb: true))
+            using (CoreBench bench = new CoreBench(new byte[] { 4 }, new byte[] { 4 }, CoreBench.Transport.Usb))
             {
                 bench.Start(4);
                 bench.Simulated(4).Temperature = 31.5f;
                 float temperature = 0;
                 Assert.Equal(0, CoreBench.Within(() => bench.Board(4).GetTemperatureI400(ref temperature)));
                 Assert.Equal(31.5f, temperature);
+            }
+        }
+
+        [Fact]
+        public void Rs232LoopReachesTheBoardsThroughASerialPort()
+        {
+            using (CoreBench bench = new CoreBench(new byte[] { 6 }, new byte[] { 6 }, CoreBench.Transport.Rs232))
+            {
+                bench.Start(6);
+                VALBEZA_I400Board board = bench.Board(6);
+                board.SetBias(I400Codes.CONFIGUREHIVOLTAGEEXTERNALVOLTS, -300, false, PSIMessagePriority.MEDIUM);
+                float bias = 0;
+                Assert.Equal(0, CoreBench.Within(() => board.GetExternalBiasI400(ref bias)));
+                Assert.Equal(-300f, bias);
             }
         }
 

@@ -62,7 +62,8 @@ namespace BoardSimulator
         {
             lock (wiring)
             {
-                if (Board is I400) WireI400((I400)Board);
+                if (Board is F100) WireF100((F100)Board);
+                else if (Board is I400) WireI400((I400)Board);
             }
         }
 

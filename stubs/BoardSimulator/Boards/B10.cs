@@ -1,8 +1,8 @@
 // Board simulator (stand-in for the devices): the B10 digital I/O board (model A: eight TTL
 // inputs and outputs, two quadrature encoders, four counters). Inputs and encoder positions are
-// bench state a test or a jig sets (DigitalInput, EncoderPosition); the inputs are inverted by
-// the configured polarity, an encoder reads its position since the last reset wrapped at its full
-// scale, and an enabled counter counts the samples taken while measuring.
+// bench state a test or the jig it is wired to (Bench) sets (DigitalInput, EncoderPosition); the
+// inputs are inverted by the configured polarity, an encoder reads its position since the last
+// reset wrapped at its full scale, and an enabled counter counts the samples taken while measuring.
 using System;
 using System.Collections.Generic;
 
@@ -20,6 +20,7 @@ namespace BoardSimulator
         public readonly int[] FullScale = { 4096, 4096 };
         public readonly uint[] Counters = new uint[4];
         private readonly int[] encoderZero = new int[2];
+        public Bench Bench;
 
         public B10()
         {
@@ -29,6 +30,7 @@ namespace BoardSimulator
         /// <summary>Trigger count, status, inputs, two encoders, four counters.</summary>
         protected override byte[] IoInput(byte[] output)
         {
+            if (Bench != null) Bench.Update();
             if (Measuring && TriggerSource == 1)
             {
                 TriggerCount++;
@@ -78,6 +80,7 @@ namespace BoardSimulator
                 default: return Reply.Error(UndefinedHeader);
             }
             SetupChanged = true;
+            if (Bench != null) Bench.Update();
             return Reply.Ok();
         }
 

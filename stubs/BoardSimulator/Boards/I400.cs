@@ -11,6 +11,8 @@ namespace BoardSimulator
     {
         public readonly float[] Input = new float[4];
         public float Temperature = 25f, Pressure = 1013f, CalibrationCurrent = 1e-9f;
+        /// <summary>The voltage on the monitor input (a jig drives it).</summary>
+        public float Monitor;
 
         public byte Capacitor, Accumulation, CalibrationSource, SubSamples = 1, Polarity;
         public float Period = 0.01f, Range = 1e-6f, TriggerDelay;
@@ -84,7 +86,7 @@ namespace BoardSimulator
                     if (Math.Abs(BitConverter.ToInt16(data, 0)) > SignalBiasMax) return Reply.Error(DataOutOfRange);
                     SignalBias = BitConverter.ToInt16(data, 0);
                     break;
-                case 16: return Reply.Ok(BitConverter.GetBytes((float)SignalBias)); // FETCHMONITOR
+                case 16: return Reply.Ok(BitConverter.GetBytes(Monitor)); // FETCHMONITOR
                 case 17: return Reply.Ok(BitConverter.GetBytes(Pressure));
                 case 18: return Reply.Ok(BitConverter.GetBytes(Temperature));
                 case 19: return Reply.Ok(BitConverter.GetBytes((float)ExternalBias));

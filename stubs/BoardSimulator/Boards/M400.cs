@@ -1,7 +1,7 @@
 // Board simulator (stand-in for the devices): the M400 analog and digital I/O board. Its eight
-// analog and sixteen digital inputs read the bench state a test or a jig sets (Input,
-// DigitalInput), limited to the configured full scale and inverted by the configured polarity;
-// its four DACs and sixteen digital outputs hold what the host last commanded.
+// analog and sixteen digital inputs read the bench state a test or the jig it is wired to (Bench)
+// sets (AnalogIn, DigitalIn), limited to the configured full scale and inverted by the configured
+// polarity; its four analog and sixteen digital outputs hold what the host last commanded.
 using System;
 using System.Collections.Generic;
 
@@ -12,24 +12,31 @@ namespace BoardSimulator
     {
         public static readonly float[] Ranges = { 1.25f, 2.5f, 5f, 10f };
 
-        public readonly float[] Input = new float[8];
-        public ushort DigitalInput;
-
-        public readonly float[] Dac = new float[4];
-        public ushort DigitalOutput, Polarity;
+        public readonly float[] AnalogIn = new float[8], AnalogOut = new float[4];
+        public readonly bool[] DigitalIn = new bool[16], DigitalOut = new bool[16], Polarity = new bool[16];
         public readonly float[] FullScale = { 10f, 10f, 10f, 10f, 10f, 10f, 10f, 10f };
+        public Bench Bench;
 
         public M400()
         {
             IoInputLength = 34;
         }
 
+        private static ushort Bits(bool[] bits)
+        {
+            ushort word = 0;
+            for (int i = 0; i < bits.Length; i++)
+                if (bits[i]) word |= (ushort)(1 << i);
+            return word;
+        }
+
         /// <summary>Digital input word, then the eight analog inputs.</summary>
         protected override byte[] IoInput(byte[] output)
         {
-            List<byte> io = new List<byte>(BitConverter.GetBytes((ushort)(DigitalInput ^ Polarity)));
+            if (Bench != null) Bench.Update();
+            List<byte> io = new List<byte>(BitConverter.GetBytes((ushort)(Bits(DigitalIn) ^ Bits(Polarity))));
             for (int i = 0; i < 8; i++)
-                io.AddRange(BitConverter.GetBytes(Math.Max(-FullScale[i], Math.Min(FullScale[i], Input[i]))));
+                io.AddRange(BitConverter.GetBytes(Math.Max(-FullScale[i], Math.Min(FullScale[i], AnalogIn[i]))));
             return io.ToArray();
         }
 
@@ -46,34 +53,30 @@ namespace BoardSimulator
                     }
                 case 2: // CONFDIGITALPOLARITY: channel, inverted
                     if (data[0] > 15) return Reply.Error(DataOutOfRange);
-                    Polarity = Bit(Polarity, data[0], data[1] != 0);
+                    Polarity[data[0]] = data[1] != 0;
                     break;
                 case 3: // OUTPUTDIGITAL: output, on
                     if (data[0] > 15) return Reply.Error(DataOutOfRange);
-                    DigitalOutput = Bit(DigitalOutput, data[0], data[1] != 0);
+                    DigitalOut[data[0]] = data[1] != 0;
                     break;
                 case 4: // OUTPUTVOLTAGE: channel, float volts
                     {
                         float volts = BitConverter.ToSingle(data, 1);
                         if (data[0] > 3 || Math.Abs(volts) > 10f) return Reply.Error(DataOutOfRange);
-                        Dac[data[0]] = volts;
+                        AnalogOut[data[0]] = volts;
                         break;
                     }
                 default: return Reply.Error(UndefinedHeader);
             }
             SetupChanged = true;
+            if (Bench != null) Bench.Update();
             return Reply.Ok();
-        }
-
-        private static ushort Bit(ushort word, int bit, bool on)
-        {
-            return (ushort)(on ? word | (1 << bit) : word & ~(1 << bit));
         }
 
         protected override Reply OutputData()
         {
-            List<byte> output = new List<byte>(BitConverter.GetBytes(DigitalOutput));
-            foreach (float volts in Dac) output.AddRange(BitConverter.GetBytes(volts));
+            List<byte> output = new List<byte>(BitConverter.GetBytes(Bits(DigitalOut)));
+            foreach (float volts in AnalogOut) output.AddRange(BitConverter.GetBytes(volts));
             return Reply.Ok(output.ToArray());
         }
 
@@ -88,7 +91,7 @@ namespace BoardSimulator
         {
             List<byte> configuration = new List<byte>();
             foreach (float range in FullScale) configuration.AddRange(BitConverter.GetBytes(range));
-            configuration.AddRange(BitConverter.GetBytes(Polarity));
+            configuration.AddRange(BitConverter.GetBytes(Bits(Polarity)));
             return Reply.Ok(configuration.ToArray());
         }
 
@@ -96,8 +99,9 @@ namespace BoardSimulator
 
         protected override void Reset()
         {
-            Array.Clear(Dac, 0, Dac.Length);
-            DigitalOutput = 0;
+            Array.Clear(AnalogOut, 0, AnalogOut.Length);
+            Array.Clear(DigitalOut, 0, DigitalOut.Length);
+            if (Bench != null) Bench.Update();
         }
     }
 }

@@ -16,6 +16,7 @@ namespace NationalInstruments.UI.WindowsForms
 
         public NumericEditArray()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             ItemTemplate = new NumericEdit();
         }
 

@@ -1,0 +1,87 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BoardSimulator;
+using PrivoVan;
+using Xunit;
+
+namespace Tests.PrivoVan
+{
+    /// <summary>
+    /// Program and FPGA uploads, which report their progress to the board's window, so they run
+    /// in diagnostic mode with the window on a thread of its own.
+    /// </summary>
+    [Collection("DiagnosticMode")]
+    public class CoreUploadTests
+    {
+        private static readonly byte[] image = Enumerable.Range(0, 16).Select(i => (byte)(0x30 + i)).ToArray();
+
+        /// <summary>A firmware file: its header lines, then the image as one Intel hex record at address.</summary>
+        private static string HexFile(string version, int address)
+        {
+            byte[] record = new byte[] { (byte)image.Length, (byte)(address >> 8), (byte)address, 0 }.Concat(image).ToArray();
+            byte checksum = (byte)(0x100 - record.Sum(b => b) & 0xFF);
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[] { "deviceType=1", "version=" + version, ":020000040000FA",
+                ":" + BitConverter.ToString(record).Replace("-", "") + checksum.ToString("X2"), ":00000001FF" });
+            return path;
+        }
+
+        /// <summary>The version table the uploads check files against: I400 device 1.1, FPGA 1.0.</summary>
+        private static void VersionTable()
+        {
+            PSILib.DiagnosticVersion = "1.0";
+            if (VersionCompatibility.GetValidVersions(1) != null)
+                return;
+            string directory = Environment.CurrentDirectory, temporary = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(temporary);
+            File.WriteAllText(Path.Combine(temporary, "version.xml"),
+                "<versions><diagnostic host=\"1.0\"><board boardType=\"1\"><version><device>1.1</device><fpga>1.0</fpga></version></board></diagnostic></versions>");
+            Environment.CurrentDirectory = temporary;
+            VersionCompatibility.LoadDocument();
+            Environment.CurrentDirectory = directory;
+            Directory.Delete(temporary, true);
+        }
+
+        private static void Upload(Func<VALBEZA_I400Board, I400, bool> upload, Func<I400, bool> done)
+        {
+            VersionTable();
+            using (UiThread ui = new UiThread())
+            using (CoreBench bench = ui.Run(() => new CoreBench(new byte[] { 1 }, new byte[] { 1 })))
+            {
+                VALBEZA_I400Board board = bench.Board(1);
+                ui.Run(() => { board.UI.Show(); });
+                bench.Start(1);
+                Assert.True(upload(board, bench.Simulated(1)));
+                Assert.True(CoreBench.WaitFor(() => done(bench.Simulated(1)), 15000));
+            }
+        }
+
+        [Fact]
+        public void ProgramUploadIsWrittenAndTheBoardRestartsWithItsVersion()
+        {
+            string hex = HexFile("1.1", 0x1000);
+            VALBEZA_I400Board uploaded = null;
+            Upload((board, simulated) => { uploaded = board; return board.UploadProgram(hex); },
+                simulated => simulated.VersionMinor == 1 && simulated.Program.Skip(0x1000).Take(16).SequenceEqual(image)
+                    && uploaded.DeviceVersion == "1.1.a");
+            File.Delete(hex);
+        }
+
+        [Fact]
+        public void FpgaImageIsErasedWrittenAndVerified()
+        {
+            string hex = HexFile("1.0", 0x0100);
+            Upload((board, simulated) => board.UploadFpga(hex), simulated =>
+            {
+                // The upload ends by telling the user to repower the board.
+                Form told = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Info");
+                if (told != null)
+                    told.BeginInvoke((MethodInvoker)told.Close);
+                return told != null && simulated.Fpga.Skip(0x100).Take(16).SequenceEqual(image) && simulated.Fpga[0] == 0xFF;
+            });
+            File.Delete(hex);
+        }
+    }
+}

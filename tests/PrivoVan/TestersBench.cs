@@ -1,0 +1,162 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using BoardSimulator;
+using PrivoVan;
+using Xunit;
+
+namespace Tests.PrivoVan
+{
+    /// <summary>
+    /// A tester's bench as the hardware diagnostic runs it in factory mode: a simulated 8-bit loop
+    /// holding the board under test and its jig boards, wired together with the Keithley on a GPIB
+    /// bus (Bench), the loop added to the main window, and the board's window with its tester.
+    /// Reports and CSV files go to a temporary working directory. The testers read
+    /// testparameters.ini and ReportTemplates beside the executable, which for a test is the test
+    /// host's: the bench puts the shipped ones there while it runs if they are missing.
+    /// </summary>
+    internal sealed class TesterBench : IDisposable
+    {
+        public readonly UiThread Ui = new UiThread();
+        public readonly Simulator Simulator = new Simulator();
+        public readonly UdpLoop Server;
+        public readonly Bench Bench;
+        public readonly VALBEZALoop Loop;
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "testers" + Guid.NewGuid().ToString("N"));
+        private readonly string directory = Environment.CurrentDirectory;
+        private VALBEZASystem system;
+        private readonly string shipped;
+
+        /// <summary>boards: "TYPE:ADDRESS", the board under test first.</summary>
+        public TesterBench(params string[] boards)
+        {
+            PSILib.FactoryMode = true;
+            if (!System.IO.File.Exists(Path.Combine(Application.StartupPath, "testparameters.ini")))
+            {
+                shipped = Application.StartupPath;
+                System.IO.File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testparameters.ini"), Path.Combine(shipped, "testparameters.ini"));
+                Directory.CreateDirectory(Path.Combine(shipped, "ReportTemplates"));
+                foreach (string template in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReportTemplates")))
+                    System.IO.File.Copy(template, Path.Combine(shipped, "ReportTemplates", Path.GetFileName(template)), true);
+            }
+            Directory.CreateDirectory(Folder);
+            Environment.CurrentDirectory = Folder;
+            Server = Simulator.AddLoop(0);
+            string xml = "";
+            foreach (string board in boards)
+            {
+                string[] parts = board.Split(':');
+                Server.Loop.AddBoard(parts[0], byte.Parse(parts[1]));
+                xml += "<board><type>" + parts[0] + "</type><name>" + parts[0] + "</name><address>" + parts[1] + "</address></board>";
+            }
+            // The boards run firmware 1.1, which the version table lists as valid.
+            PSILib.DiagnosticVersion = "1.0";
+            string versions = "";
+            foreach (SimBoard board in Server.Loop.Boards)
+            {
+                board.VersionMinor = 1;
+                if (VersionCompatibility.GetValidVersions(board.DeviceType) == null)
+                    versions += "<board boardType=\"" + board.DeviceType + "\"><version><device>1.1</device><fpga>1.0</fpga></version></board>";
+            }
+            if (versions != "")
+            {
+                System.IO.File.WriteAllText("version.xml", "<versions><diagnostic host=\"1.0\">" + versions + "</diagnostic></versions>");
+                VersionCompatibility.LoadDocument();
+            }
+            Bench = new Bench(Server.Loop.Boards, 0);
+            Environment.SetEnvironmentVariable("GPIB0_PORT", Bench.Gpib.Port.ToString());
+            XmlDocument document = new XmlDocument();
+            document.LoadXml("<loop><type>8</type><name>Loop1</name><comms><type>ETHERNET</type><ip>127.0.0.1</ip><port>" + Server.Port
+                + "</port></comms><boards>" + xml + "</boards></loop>");
+            Loop = Ui.Run(() =>
+            {
+                system = new VALBEZASystem();
+                VALBEZALoop loop = VALBEZALoop.CreateLoopFromXML(document.DocumentElement);
+                system.AddLoop(loop);
+                return loop;
+            });
+            UiThread.Until(() => Board(boards[0].Split(':')[0]).Connected, 5000, "board connected");
+        }
+
+        public VALBEZABoard Board(string name)
+        {
+            for (int i = 0; i < Loop.VALBEZABoardCollection.Count; i++)
+                if (Loop.VALBEZABoardCollection[i].Name == name)
+                    return Loop.VALBEZABoardCollection[i];
+            throw new ArgumentException(name);
+        }
+
+        /// <summary>The tester on a board's window, with its setup fields filled in.</summary>
+        public T Tester<T>(string board, string field) where T : VALBEZABoardTester
+        {
+            T tester = UiThread.Field<T>(Board(board).UI, field);
+            Ui.Run(() =>
+            {
+                UiThread.Field<TextBox>(tester, "TesterInput").Text = "Tester";
+                UiThread.Field<TextBox>(tester, "SerialNumberInput").Text = "SN42";
+                UiThread.Field<TextBox>(tester, "TimeInput").Text = "12:00";
+            });
+            return tester;
+        }
+
+        /// <summary>Selects the first board of a window's jig board list, as the operator does.</summary>
+        public void Select(string board, string combo)
+        {
+            Ui.Run(() => UiThread.Field<ComboBox>(Board(board).UI, combo).SelectedIndex = 1);
+        }
+
+        /// <summary>
+        /// Runs one test of a tester as its tab's Run button does and waits for the colour its tab
+        /// ends with (Lime passed, Red failed).
+        /// </summary>
+        public Color Run(VALBEZABoardTester tester, int tab, int timeoutMs)
+        {
+            Color[] colors = UiThread.Field<Color[]>(tester, "TabColors");
+            colors[tab] = SystemColors.Control;
+            Ui.Run(() => UiThread.Call(tester, "RunIndividualTest", tab));
+            UiThread.Until(() => colors[tab] == Color.Lime || colors[tab] == Color.Red, timeoutMs, "test " + tab);
+            UiThread.Until(() => !UiThread.Field<bool>(tester, "testRunning"), 2000, "test thread done");
+            return colors[tab];
+        }
+
+        /// <summary>
+        /// Calls the tester's File button; the message boxes it shows are answered as the operator
+        /// would.
+        /// </summary>
+        public bool File(VALBEZABoardTester tester)
+        {
+            return Ui.Run(() =>
+            {
+                Timer answer = new Timer { Interval = 100 };
+                answer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms)
+                        if (form.Modal) form.Close();
+                };
+                answer.Start();
+                bool written = (bool)UiThread.Call(tester, "File");
+                answer.Dispose();
+                return written;
+            });
+        }
+
+        public void Dispose()
+        {
+            if (system != null)
+                Ui.Run(() => system.ClearLoops());
+            Bench.Dispose();
+            Simulator.Dispose();
+            Ui.Dispose();
+            PSILib.FactoryMode = false;
+            Environment.CurrentDirectory = directory;
+            Directory.Delete(Folder, true);
+            if (shipped != null)
+            {
+                System.IO.File.Delete(Path.Combine(shipped, "testparameters.ini"));
+                Directory.Delete(Path.Combine(shipped, "ReportTemplates"), true);
+            }
+        }
+    }
+}
