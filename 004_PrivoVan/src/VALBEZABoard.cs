@@ -531,17 +531,17 @@ namespace PrivoVan
 
 		public void QueueIOMessage( VALBEZALoopInMessage message )
 		{
-			InIOQueue.Enqueue(message);
+			lock (InIOQueue) InIOQueue.Enqueue(message);
 		}
 
 		public void QueueExplicitBSMessage( VALBEZALoopInMessage message )
 		{
-			InExplicitBSQueue.Enqueue(message);
+			lock (InExplicitBSQueue) InExplicitBSQueue.Enqueue(message);
 		}
 
 		public void QueueExplicitBLMessage( VALBEZALoopInMessage message )
 		{
-			InExplicitBLQueue.Enqueue(message);
+			lock (InExplicitBLQueue) InExplicitBLQueue.Enqueue(message);
 		}
 
 		// implemented by specific boards
@@ -777,7 +777,9 @@ namespace PrivoVan
 
 		VALBEZALoopInMessage ProcessMessageQueue(Queue<VALBEZALoopInMessage> queue)
 		{
-			VALBEZALoopInMessage message=queue.Dequeue();
+			// The loop's thread fills the queues while this board's thread empties them.
+			VALBEZALoopInMessage message;
+			lock (queue) message=queue.Dequeue();
 			
 			//If this is an 8-bit IO message, we need to add
 			//	the 12-Byte Message Header to the message

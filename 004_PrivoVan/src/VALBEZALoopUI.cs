@@ -144,10 +144,8 @@ namespace PrivoVan
 
         private void ResetCountersButton_Click(object sender, EventArgs e)
         {
-            MessagesSentCounter.Value = 0;
-            ChecksumErrorCounter.Value = 0;
-            TagErrorCounter.Value = 0;
-            TimeoutErrorCounter.Value = 0;
+            messages = checksumErrors = tagErrors = timeoutErrors = 0;
+            RefreshTimer_Tick(sender, e);
         }
         #endregion
 
@@ -195,59 +193,65 @@ namespace PrivoVan
             });
         }
 
+        // The controller reports every message from its messaging thread; the lamps and counters
+        // keep the latest state here and the window shows it on each refresh tick.
+        private bool connected, error, communicating;
+        private int messages, checksumErrors, tagErrors, timeoutErrors, shownMessages;
+
         public virtual void Connected(bool connected)
         {
-            this.Invoke((MethodInvoker)delegate { ConnectedLED.Value = connected; });
+            this.connected = connected;
         }
 
         public virtual void MessageSuccess()
         {
-            this.Invoke((MethodInvoker)delegate
-            {
-                CommunicationBar.BarColor = Color.LightBlue;
-                CommunicationBar.Oscillate(10);
-                MessagesSentCounter.Value += 1.0;
-            });
+            communicating = true;
+            System.Threading.Interlocked.Increment(ref messages);
         }
 
         public virtual void TimeoutError(bool error)
         {
-            this.Invoke((MethodInvoker)delegate
+            this.error = error;
+            if (error)
             {
-                TimeoutErrorLED.Value = error;
-                if (error)
-                {
-                    CommunicationBar.BarColor = Color.Red;
-                    TimeoutErrorCounter.Value += 1.0;
-                    MessagesSentCounter.Value += 1.0;
-                }
-            });
+                communicating = false;
+                System.Threading.Interlocked.Increment(ref timeoutErrors);
+                System.Threading.Interlocked.Increment(ref messages);
+            }
         }
 
         public virtual void ChecksumError(bool error)
         {
-            this.Invoke((MethodInvoker)delegate
+            this.error = error;
+            if (error)
             {
-                TimeoutErrorLED.Value = error;
-                if (error)
-                {
-                    ChecksumErrorCounter.Value += 1.0;
-                    MessagesSentCounter.Value += 1.0;
-                }
-            });
+                System.Threading.Interlocked.Increment(ref checksumErrors);
+                System.Threading.Interlocked.Increment(ref messages);
+            }
         }
 
         public virtual void TagError(bool error)
         {
-            this.Invoke((MethodInvoker)delegate
+            this.error = error;
+            if (error)
             {
-                TimeoutErrorLED.Value = error;
-                if (error)
-                {
-                    TagErrorCounter.Value += 1.0;
-                    MessagesSentCounter.Value += 1.0;
-                }
-            });
+                System.Threading.Interlocked.Increment(ref tagErrors);
+                System.Threading.Interlocked.Increment(ref messages);
+            }
+        }
+
+        private void RefreshTimer_Tick(object sender, EventArgs e)
+        {
+            ConnectedLED.Value = connected;
+            TimeoutErrorLED.Value = error;
+            CommunicationBar.BarColor = communicating ? Color.LightBlue : Color.Red;
+            if (messages != shownMessages)
+                CommunicationBar.Oscillate(10);
+            shownMessages = messages;
+            MessagesSentCounter.Value = messages;
+            ChecksumErrorCounter.Value = checksumErrors;
+            TagErrorCounter.Value = tagErrors;
+            TimeoutErrorCounter.Value = timeoutErrors;
         }
 
         public void SetErrorLabel(string error)
@@ -353,6 +357,10 @@ namespace PrivoVan
             CommVersionLabel = Add(CommVersionBox, new Label(), 8, 20, 152, 20, "");
 
             ErrorLabel = Add(this, new Label(), 9, 433, 850, 20, "");
+            Timer refreshTimer = new Timer();
+            refreshTimer.Interval = 200;
+            refreshTimer.Tick += new EventHandler(RefreshTimer_Tick);
+            refreshTimer.Start();
             ClientSize = new Size(872, 466);
             Text = "VALBEZALoopUI";
         }

@@ -55,7 +55,13 @@ namespace PrivoVan
                 return;
             loops.Add(loop);
             if (loop.UI != null)
+            {
                 loop.UI.MdiParent = this;
+                // Mono shows a child whose window already exists when it gets its parent; showing
+                // and hiding it puts it back out of sight until it is opened from the tree.
+                loop.UI.Show();
+                loop.UI.Hide();
+            }
             VALBEZALoop[] boardLoops = (loop is VALBEZALoopController) ? (VALBEZALoop[])(((VALBEZALoopController)loop).loops ?? new VALBEZALoop9Bit[0]) : new VALBEZALoop[] { loop };
             foreach (VALBEZALoop boardLoop in boardLoops)
             {

@@ -113,7 +113,7 @@ static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static pthread_t thread;
 static int started, state = INITIALIZING, beamline = 1, fault_unit = -1, fault_beam, sent_record;
 static long long state_since, down_until, run_start_us, last_update;
-static float timeslice_us = 250, integration_period = 1e-3f, cumulative_charge;
+static float timeslice_us = 250, integration_period = 1e-2f, cumulative_charge;
 static char cause[512], message[4400], version[128], lib_dir[4096];
 static char *version_list[] = {version, NULL};
 static Element *map;                 /* the prepared layer */
@@ -296,6 +296,8 @@ static void fill_live(unsigned n)
     memcpy(live.beamProfile, d->beamProfile, 12);
     memcpy(live.dose, (float[4]){d->dose[0], d->dose[1], cumulative_charge, cumulative_charge}, 16);
     memcpy(live.axis.axis, d->feedbackAxis, 32);
+    live.axis.axis[2] = d->feedbackAxis[0] * integration_period; /* the monitors' dose per integration period */
+    live.axis.axis[3] = d->feedbackAxis[1] * integration_period;
     spot_data(n, 0, &fcu);
     memcpy(live.axis.xChannels, fcu.xChannels, sizeof fcu.xChannels);
     memcpy(live.axis.yChannels, fcu.yChannels, sizeof fcu.yChannels);

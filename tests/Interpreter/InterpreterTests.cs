@@ -15,8 +15,19 @@ namespace Tests.Interpreter
     /// VALBEZASystemLink, screen controls on a form bound to its channels, the devices of the PrivoVan32
     /// stand-in answering. Each test loads the system afresh and stops it at the end.
     /// </summary>
+    /// <summary>One window thread for all the tests.</summary>
+    public sealed class InterpreterWindowThread : IDisposable
+    {
+        internal readonly UiThread Ui = new UiThread();
+
+        public void Dispose()
+        {
+            Ui.Dispose();
+        }
+    }
+
     [Collection("DiagnosticMode")]
-    public class InterpreterTests : IDisposable
+    public class InterpreterTests : IDisposable, IClassFixture<InterpreterWindowThread>
     {
         private const string SystemXml = @"<system><loops><loop><type>A500</type><name>Loop1</name><boards>
   <board><type>M10</type><name>Supply</name><address>1</address><channels>
@@ -44,13 +55,14 @@ namespace Tests.Interpreter
   <board><type>I3200</type><name>Array</name><address>5</address></board>
 </boards></loop></loops></system>";
 
-        private readonly UiThread ui = new UiThread();
+        private readonly UiThread ui;
         private readonly string directory = Path.Combine(Path.GetTempPath(), "interpreter-" + Guid.NewGuid().ToString("N"));
         private readonly VALBEZASystemLink system = new VALBEZASystemLink();
         private Form form;
 
-        public InterpreterTests()
+        public InterpreterTests(InterpreterWindowThread windowThread)
         {
+            ui = windowThread.Ui;
             Directory.CreateDirectory(directory);
         }
 
@@ -59,7 +71,6 @@ namespace Tests.Interpreter
             system.StopSystem();
             if (form != null)
                 ui.Run(() => form.Dispose());
-            ui.Dispose();
             Directory.Delete(directory, true);
         }
 
@@ -252,18 +263,29 @@ namespace Tests.Interpreter
             Assert.True(ui.Run(() => enable.Value));
         }
 
+        /// <summary>
+        /// The board window follows its link's connection; it shows the SCPI status bits, a timeout and the
+        /// configuration it is given (bit 0 of safeOnTimeout is the safe state).
+        /// </summary>
         [Fact]
-        public void BoardWindowShowsTheLinksConnection()
+        public void BoardWindowShowsTheLinksConnectionAndItsStatus()
         {
             Load();
             PTCBoardUI window = Make(() => new PTCBoardUI((PTCBoardLink)system.GetHardwareLink("Supply")));
             ui.Run(() => { window.Show(); window.Initialize(); });
-            Led connected = UiThread.Field<Led>(window, "ConnectedLED");
+            Func<string, bool> lit = name => ui.Run(() => UiThread.Field<Led>(window, name).Value);
 
             system.StartSystem();
-            UiThread.Until(() => ui.Run(() => connected.Value), 3000, "connected shown");
+            UiThread.Until(() => lit("ConnectedLED"), 3000, "connected shown");
+            window.UpdateSCPIStatus(0x05);
+            Assert.True(lit("StatusConnectedLED") && lit("StatusEAVLED") && !lit("StatusPendingLED"));
+            window.ConfigurationIn(new global::PrivoVan.VALBEZABoard.PSI_CONFIGURE { serialNumber = System.Text.Encoding.ASCII.GetBytes("SN7"), safeOnTimeout = 2, frequency = 50 });
+            Assert.False(lit("SafeOnTimeoutLED"));
+            Assert.Equal("SN7", ui.Run(() => UiThread.Field<Control>(window, "SerialNumberTextBox").Text));
             system.StopSystem();
-            UiThread.Until(() => !ui.Run(() => connected.Value), 3000, "disconnected shown");
+            UiThread.Until(() => !lit("ConnectedLED"), 3000, "disconnected shown");
+            window.TimeoutError(true);
+            Assert.True(lit("TimeoutErrorLED"));
             window.Shutdown();
             UiThread.Field<System.Threading.Thread>(window, "UpdateThread").Join(2000);
             ui.Run(() => window.Dispose());

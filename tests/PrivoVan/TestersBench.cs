@@ -132,7 +132,9 @@ namespace Tests.PrivoVan
                 Timer answer = new Timer { Interval = 100 };
                 answer.Tick += delegate
                 {
-                    foreach (Form form in Application.OpenForms)
+                    Form[] forms = new Form[Application.OpenForms.Count];
+                    ((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
+                    foreach (Form form in forms)
                         if (form.Modal) form.Close();
                 };
                 answer.Start();
