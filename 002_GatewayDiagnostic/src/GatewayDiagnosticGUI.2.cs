@@ -614,7 +614,6 @@ namespace GatewayDiagnostic
                 MethodInvoker mi = delegate
                 {
                     XYReadbackPlot.PlotXY(xVals, yVals);
-                    PlotReadbackYAtZeroInvoke(yVals);
                 };
                 if (InvokeRequired)
                 {

@@ -161,7 +161,7 @@
                     else
                     {
                         DataGraph.ClearData();
-                        XYReadbackPlot.PlotXY(xVals, yVals);
+                        CurrentReadbackPlotLine.PlotXY(xVals, yVals);
                     }
 
 // ---- from GatewayDiagnosticGUI.2.cs: RpcServer_DataEvent, live fields (the consistent version is BeamProfilePlotInvoke, GUI.6)

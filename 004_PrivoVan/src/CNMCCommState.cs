@@ -19,6 +19,11 @@ namespace PrivoVan
 		/// </summary>
 		protected static string currentInMessage;
 		protected static bool sendNext;
+		/// <summary>
+		/// Every sending comm state runs its own send thread on the shared flag, so a thread
+		/// takes the turn to send under this lock; otherwise two could send the same character.
+		/// </summary>
+		protected static readonly object sendTurn = new object();
 		protected static int outPtr;
 		protected static readonly int maxTimeouts = 3;
 		protected static int timeoutCount;
@@ -59,7 +64,7 @@ namespace PrivoVan
 			// of a batch.
 			currentOutMessage = null;
 			currentInMessage = null;
-			sendNext = false;
+			sendNext = true;
 			outPtr = 0;
 			timeoutCount = 0;
 		}
@@ -161,10 +166,14 @@ namespace PrivoVan
 					}
 					else
 					{
-						if (sendNext)
+						bool turn;
+						lock (sendTurn)
 						{
+							turn = sendNext;
 							sendNext = false;
-
+						}
+						if (turn)
+						{
 							cnmc.sendRaw(currentOutMessage[outPtr].ToString());
 
 							// The carriage return is sent without waiting for its echo. By this
@@ -291,10 +300,12 @@ namespace PrivoVan
 				// Every received character is echoed back to the electrometer, the final carriage
 				// return included. The carriage return is not added to the message passed up.
 				cnmc.sendRaw(inChar.ToString());
-				cnmcState.messageBack(currentInMessage);
 				// The new sending comm state starts its own send thread, ready for the next
-				// command the state's sendMessages loads.
+				// command the state's sendMessages loads. It comes before the reply is passed up:
+				// a last reply makes the next state start sending, and the line is not freed again
+				// after that.
 				cnmcState.changeCommState(new CNMCCommSending(cnmcState, cnmc));
+				cnmcState.messageBack(currentInMessage);
 			}
 			else
 			{

@@ -486,8 +486,9 @@ namespace PrivoVan
 
 		private void CancelButton_Click(object sender, EventArgs e)
 		{
-            // The form is only hidden, so its lists and settings survive for the next show.
-            Hide();
+            // Closing a dialog shown modally only hides it, so its lists and settings survive for
+            // the next show (and, unlike Hide, it ends the dialog under Mono).
+            Close();
             IPAdd.Text = "";
 		}
 
@@ -857,7 +858,7 @@ namespace PrivoVan
                             animate.Hide();
                         });
 
-                Hide();
+                Close();
                 SetDetecting(false);
         }
 

@@ -57,10 +57,7 @@ namespace PrivoVan
             if (loop.UI != null)
             {
                 loop.UI.MdiParent = this;
-                // Mono shows a child whose window already exists when it gets its parent; showing
-                // and hiding it puts it back out of sight until it is opened from the tree.
-                loop.UI.Show();
-                loop.UI.Hide();
+                HideMapped(loop.UI);
             }
             VALBEZALoop[] boardLoops = (loop is VALBEZALoopController) ? (VALBEZALoop[])(((VALBEZALoopController)loop).loops ?? new VALBEZALoop9Bit[0]) : new VALBEZALoop[] { loop };
             foreach (VALBEZALoop boardLoop in boardLoops)
@@ -103,7 +100,23 @@ namespace PrivoVan
         private void SetBoardParent(VALBEZABoard board)
         {
             if (board.UI is VALBEZABoardUI)
+            {
                 ((VALBEZABoardUI)board.UI).SetMdiParent(this);
+                HideMapped(board.UI);
+            }
+        }
+
+        /// <summary>
+        /// Mono shows a child whose window already exists when it gets its parent; showing and
+        /// hiding it puts it back out of sight until it is opened from the tree.
+        /// </summary>
+        private static void HideMapped(Form child)
+        {
+            if (child.IsHandleCreated)
+            {
+                child.Show();
+                child.Hide();
+            }
         }
 
         /// <summary>

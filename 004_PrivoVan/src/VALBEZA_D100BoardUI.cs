@@ -2976,7 +2976,7 @@ namespace PrivoVan
                     sw.WriteLine("PeakWidthMinimum," + KPWMinEdit.Value.ToString());
                     sw.WriteLine("PileUpTime," + KPUEdit.Value.ToString());
                     sw.WriteLine("PulseDiscriminator," + KPDEdit.Value.ToString());
-                    sw.WriteLine("SmoothingSamples," + KPTEdit.Value.ToString());
+                    sw.WriteLine("PeakThreshold," + KPTEdit.Value.ToString());
                     sw.WriteLine("SmoothingTime," + KSTEdit.Value.ToString());
                     sw.WriteLine("");
                     sw.WriteLine("[Counts]");

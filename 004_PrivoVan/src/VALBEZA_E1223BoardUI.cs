@@ -2585,7 +2585,7 @@ namespace PrivoVan
 			{return;}
 			if(RisingEdgeRadioButton.Checked)
 			{
-				E1223.SetGatePolarity(false, false, PSIMessagePriority.HIGH);
+				E1223.SetGatePolarity(true, false, PSIMessagePriority.HIGH);
 			}
 		}
 
@@ -2595,7 +2595,7 @@ namespace PrivoVan
 			{return;}
 			if(FallingEdgeRadioButton.Checked)
 			{
-				E1223.SetGatePolarity(true, false, PSIMessagePriority.HIGH);
+				E1223.SetGatePolarity(false, false, PSIMessagePriority.HIGH);
 			}
 		}
 

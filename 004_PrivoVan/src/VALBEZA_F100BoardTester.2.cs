@@ -281,7 +281,7 @@ namespace PrivoVan
                 IODataGrid.Rows[2].Cells[1].Style.BackColor = Color.Yellow;
                 IODataGrid.Rows[3].Cells[1].Style.BackColor = Color.Yellow;
             }));
-            IOHeaderString = "IO_ActuatorOut,IO_ActuatorIn,IO_RelayActuated,IO_Gate,IO_Result";
+            IOHeaderString = "IO_ActuatorOut,IO_ActuatorIn,IO_Gate,IO_RelayActuated,IO_Result,";
             IODataString = "";
 
             // Actuator Out
@@ -353,6 +353,7 @@ namespace PrivoVan
             // The four results map to grid rows 0 to 3 in the same order as the CSV columns in
             // IOHeaderString.
             success = actuatorOutPass && actuatorInPass && gatePass && actuatePass;
+            IODataString += (success ? "PASS" : "FAIL") + ",";
             IOPass = success;
             Invoke(new MethodInvoker(delegate
                 {

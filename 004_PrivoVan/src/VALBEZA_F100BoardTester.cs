@@ -519,7 +519,7 @@ namespace PrivoVan
                 ReportSave.FileName = path + ".html";
                 string dir = reportFileFolder + "\\" + path + "_images";
                 string filename = path + ".html";
-                Directory.CreateDirectory(dir);
+                Directory.CreateDirectory(dir.Replace('\\', Path.DirectorySeparatorChar));
 
                 FormPrint.Save(IODataGrid, ImageFormat.Gif, dir + "\\IODataGrid.gif");
                 FormPrint.Save(this.InternalCalibrationGainDataGrid, ImageFormat.Gif, dir + "\\InternalCalibrationGainDataGrid.gif");
@@ -812,8 +812,8 @@ namespace PrivoVan
                 IODataGrid.Rows.Clear();
                 IODataGrid.Rows.Add(new object[] { "Actuator Out", "" });
                 IODataGrid.Rows.Add(new object[] { "Actuator In", "" });
-                IODataGrid.Rows.Add(new object[] { "Relay Actuated", "" });
                 IODataGrid.Rows.Add(new object[] { "Gate", "" });
+                IODataGrid.Rows.Add(new object[] { "Relay Actuated", "" });
                 IODataGrid.ClearSelection();
             };
 

@@ -82,6 +82,7 @@ namespace PrivoVan
                 // as a new bias.
                 om = true;
                 ExternalBias.Value = bias;
+                ExternalBiasReadback.Value = bias;
                 om = false;
             });
         }

@@ -550,6 +550,7 @@ namespace PrivoVan
                             CalCurrentChannel.Value = output.calibrationSource;
                         CalibrationCurrent.Value = output.calibrationCurrent;
                         RelayActuatedLED.Value = output.relayActuated != 0;
+                        DisplayRangeInfo(output.rangeIndex);
                         om = false;
                         Update();
 
@@ -828,12 +829,13 @@ namespace PrivoVan
             string selectedItem = "";
             double pct = 0.0;
             // pct and selectedItem keep their defaults (0.0 and empty) when userCalibration is
-            // true. With pct 0 the average equals the raw sample, so no stale weight is applied.
+            // true, and until the output readback has selected a range and a period. With pct 0
+            // the average equals the raw sample, so no stale weight is applied.
             this.Invoke(new System.Windows.Forms.MethodInvoker
                 (
                     delegate
                     {
-                        if (this.userCalibration == false)
+                        if (this.userCalibration == false && RangeCombo.SelectedItem != null && PeriodCombo.SelectedItem != null)
                         {
                             selectedItem = RangeCombo.SelectedItem.ToString();
                             pct = (double)AddValue.GetValue((((AddValue)(PeriodCombo.SelectedItem)).Data));
@@ -942,7 +944,7 @@ namespace PrivoVan
                     {
                         channelActive[x] = false;
 
-                        DisplayChecks[x].Checked = false;
+                        if (x < DisplayChecks.Length) DisplayChecks[x].Checked = false;
                     }
                     plotCounter = new int[32];
                     for (int index = 0; index < 32; index++)

@@ -44,7 +44,7 @@ namespace PrivoVan
                 string fileName = FileName + ".html";
                 // The image folder must exist before any GIF is saved into it. CreateDirectory
                 // does nothing if the folder is already there.
-                Directory.CreateDirectory(imagesFileDirectory);
+                Directory.CreateDirectory(imagesFileDirectory.Replace('\\', Path.DirectorySeparatorChar));
 
                 //Save all images of the data grids and graphs to the report file directory
                 FormPrint.Save((Control)ContinuityDataGrid, System.Drawing.Imaging.ImageFormat.Gif, imagesFileDirectory + "\\ContinuityDataGrid.gif");

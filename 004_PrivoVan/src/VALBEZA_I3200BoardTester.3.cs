@@ -277,17 +277,17 @@ namespace PrivoVan {
                 // 10% of it.
                 double externalPctError = Math.Abs((testVoltages[i] - (m10IOState.volts[0] * 500.0)) / testVoltages[i]);
                 // The tolerance is a full-scale term plus a term proportional to the commanded
-                // value, divided by 100. For example, with max 1000, test 500, full-scale 1 and
-                // command 2, the tolerance is (1000 + 1000) / 100 = 20. It is compared directly
-                // against the fractional error.
+                // value, divided by 100, in volts. For example, with max 1000, test 500, full-scale
+                // 1 and command 2, the tolerance is (1000 + 1000) / 100 = 20 V, which the
+                // fractional error times the command must stay below.
                 double externalVoltageTolerance = Math.Abs(HV_External_FullScaleTolerance * i3200.value.maxExternalHV + HV_External_CommandTolerance * (testVoltages[i])) / 100.0;
-                bool externalPass = externalPctError < externalVoltageTolerance;
+                bool externalPass = externalPctError * testVoltages[i] < externalVoltageTolerance;
                 // The internal check uses i3200BiasReadback from the GetI3200Voltage call above,
                 // and the same fractional form as the external check.
                 double internalPctError = Math.Abs((testVoltages[i] - i3200BiasReadback) / testVoltages[i]);
                 double internalVoltageTolerance = Math.Abs(HV_Internal_FullScaleTolerance * i3200.value.maxExternalHV + HV_Internal_CommandTolerance * (testVoltages[i])) / 100.0;
                 // The comparison is strict: an error exactly equal to the tolerance fails.
-                bool internalPass = internalPctError < internalVoltageTolerance;
+                bool internalPass = internalPctError * testVoltages[i] < internalVoltageTolerance;
                 if (!externalPass || !internalPass)
                     Pass = false;
 

@@ -273,6 +273,7 @@ namespace PrivoVan
         private void BankSelect1_CheckedChanged(object sender, EventArgs e)
         {
             BankSelectChanged = true;
+            CapBank_Checked();
         }
 
         private void GainBankSelect1_CheckedChanged(object sender, EventArgs e)

@@ -649,7 +649,7 @@ namespace PrivoVan
             this.Invoke((MethodInvoker)(() => {
                 // SETS AVERAGING VARIABLES
                 pct = PCTVal.Value;
-                selectedItem = (string)AveragingSelectCombo.SelectedItem;
+                selectedItem = (string)ModeSelectCombo.SelectedItem;
 
             }));
 
@@ -802,23 +802,23 @@ namespace PrivoVan
             this.Invoke((MethodInvoker)(() =>
             {
                 // which bank the channels should be displayed for
-                CurrentReadbacks[0 + nextBank].Value = (double)AvgVal[0 + nextBank] * this.scaleFactor;
-                CurrentReadbacks[1 + nextBank].Value = (double)AvgVal[1 + nextBank] * this.scaleFactor;
-                CurrentReadbacks[2 + nextBank].Value = (double)AvgVal[2 + nextBank] * this.scaleFactor;
-                CurrentReadbacks[3 + nextBank].Value = (double)AvgVal[3 + nextBank] * this.scaleFactor;
-                CurrentReadbacks[4 + nextBank].Value = (double)AvgVal[4 + nextBank] * this.scaleFactor;
-                CurrentReadbacks[5 + nextBank].Value = (double)AvgVal[5 + nextBank] * this.scaleFactor;
-                CurrentReadbacks[6 + nextBank].Value = (double)AvgVal[6 + nextBank] * this.scaleFactor;
-                CurrentReadbacks[7 + nextBank].Value = (double)AvgVal[7 + nextBank] * this.scaleFactor;
+                CurrentReadbacks[0].Value = (double)AvgVal[0 + nextBank] * this.scaleFactor;
+                CurrentReadbacks[1].Value = (double)AvgVal[1 + nextBank] * this.scaleFactor;
+                CurrentReadbacks[2].Value = (double)AvgVal[2 + nextBank] * this.scaleFactor;
+                CurrentReadbacks[3].Value = (double)AvgVal[3 + nextBank] * this.scaleFactor;
+                CurrentReadbacks[4].Value = (double)AvgVal[4 + nextBank] * this.scaleFactor;
+                CurrentReadbacks[5].Value = (double)AvgVal[5 + nextBank] * this.scaleFactor;
+                CurrentReadbacks[6].Value = (double)AvgVal[6 + nextBank] * this.scaleFactor;
+                CurrentReadbacks[7].Value = (double)AvgVal[7 + nextBank] * this.scaleFactor;
 
-                CurrentReadbacks[0 + nextBank].BackColor = outofranges[0 + nextBank] ? Color.Red : Color.White;
-                CurrentReadbacks[1 + nextBank].BackColor = outofranges[1 + nextBank] ? Color.Red : Color.White;
-                CurrentReadbacks[2 + nextBank].BackColor = outofranges[2 + nextBank] ? Color.Red : Color.White;
-                CurrentReadbacks[3 + nextBank].BackColor = outofranges[3 + nextBank] ? Color.Red : Color.White;
-                CurrentReadbacks[4 + nextBank].BackColor = outofranges[4 + nextBank] ? Color.Red : Color.White;
-                CurrentReadbacks[5 + nextBank].BackColor = outofranges[5 + nextBank] ? Color.Red : Color.White;
-                CurrentReadbacks[6 + nextBank].BackColor = outofranges[6 + nextBank] ? Color.Red : Color.White;
-                CurrentReadbacks[7 + nextBank].BackColor = outofranges[7 + nextBank] ? Color.Red : Color.White;
+                CurrentReadbacks[0].BackColor = outofranges[0 + nextBank] ? Color.Red : Color.White;
+                CurrentReadbacks[1].BackColor = outofranges[1 + nextBank] ? Color.Red : Color.White;
+                CurrentReadbacks[2].BackColor = outofranges[2 + nextBank] ? Color.Red : Color.White;
+                CurrentReadbacks[3].BackColor = outofranges[3 + nextBank] ? Color.Red : Color.White;
+                CurrentReadbacks[4].BackColor = outofranges[4 + nextBank] ? Color.Red : Color.White;
+                CurrentReadbacks[5].BackColor = outofranges[5 + nextBank] ? Color.Red : Color.White;
+                CurrentReadbacks[6].BackColor = outofranges[6 + nextBank] ? Color.Red : Color.White;
+                CurrentReadbacks[7].BackColor = outofranges[7 + nextBank] ? Color.Red : Color.White;
             }));
         }
         #endregion

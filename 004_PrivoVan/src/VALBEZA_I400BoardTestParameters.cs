@@ -50,9 +50,8 @@ namespace PrivoVan
             try
             {
                 IniFile iniFile = new IniFile(Application.StartupPath + "\\testparameters.ini");
-                foreach (PropertyInfo property in GetType().GetProperties())
-                    if (property.IsDefined(typeof(CategoryAttribute), false))
-                        property.SetValue(this, Convert.ToDouble(iniFile.IniReadValue("I400", property.Name)), null);
+                foreach (PropertyInfo property in typeof(VALBEZA_I400BoardTestParameters).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                    property.SetValue(this, Convert.ToDouble(iniFile.IniReadValue("I400", property.Name)), null);
             }
             catch (Exception)
             {

@@ -554,6 +554,9 @@ namespace PrivoVan
 				this.valbeZa_I400BoardTester1.InitializeI400(this.I400, this);
 				this.Invoke(new MethodInvoker(delegate
 					{
+						AvailableM400Combo.Items.Clear();
+						foreach (VALBEZABoard board in M400s)
+							AvailableM400Combo.Items.Add(new ComboObject(board.Name + " on " + board.Loop.Name, board));
 					}
 				)
 				);
@@ -882,10 +885,11 @@ namespace PrivoVan
 			{
 				this.Invoke(new MethodInvoker(delegate
 					{
-						this.Current1.Value = AvgVal[0];
-						this.Current2.Value = AvgVal[1];
-						this.Current3.Value = AvgVal[2];
-						this.Current4.Value = AvgVal[3];
+						// The averages less their zeroes, in the unit chosen (scaleFactor).
+						this.Current1.Value = (AvgVal[0] - Zeroes[0]) * scaleFactor;
+						this.Current2.Value = (AvgVal[1] - Zeroes[1]) * scaleFactor;
+						this.Current3.Value = (AvgVal[2] - Zeroes[2]) * scaleFactor;
+						this.Current4.Value = (AvgVal[3] - Zeroes[3]) * scaleFactor;
 					}
 				));
 			}

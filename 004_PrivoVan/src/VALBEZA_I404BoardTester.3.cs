@@ -599,7 +599,7 @@ namespace PrivoVan
             {
                 string FileName = "I404_" + SerialNumberInput.Text + "_" + DateInput.Text.Replace(" ", "").Replace("/", "");
                 string imagesFileDirectory = reportFileFolder + "\\" + FileName + "_images";
-                Directory.CreateDirectory(imagesFileDirectory);
+                Directory.CreateDirectory(imagesFileDirectory.Replace('\\', Path.DirectorySeparatorChar));
                 DataGridView[] grids = { GatesDataGrid, CalibrationDataGrid, ZeroCurrentSmallCapDataGrid, ZeroCurrentLargeCapDataGrid, ExternalCalibrationSmallCapDataGrid,
                     ExternalCalibrationLargeCapDataGrid, PulseRateSmallCapDataGrid, PulseRateLargeCapDataGrid, HighVoltageDataGrid };
                 for (int i = 0; i < (runHV ? grids.Length : grids.Length - 1); i++)

@@ -804,14 +804,15 @@ namespace PrivoVan
                 // Calculate error
                 double externalPctError = Math.Abs((testVoltages[j] - m10IOState.volts[0] * 100) / testVoltages[j]);
                 // The tolerance combines a full-scale term and a term proportional to the command,
-                // divided by 100. Example: 1 × 1000 plus 1 × 500, divided by 100, gives 15.
+                // divided by 100, in volts. Example: 1 × 1000 plus 1 × 500, divided by 100, gives
+                // 15 V, which the error times the command must stay below.
                 double externalTolerance = Math.Abs(HV_External_FullScaleTolerance * I404.value.maxExternalHV + HV_External_CommandTolerance * testVoltages[j]) / 100;
-                bool externalPass = externalPctError < externalTolerance;
+                bool externalPass = externalPctError * testVoltages[j] < externalTolerance;
 
                 double internalPctError = Math.Abs((testVoltages[j] - I404BiasReadback) / testVoltages[j]);
                 double internalTolerance = Math.Abs(HV_Internal_FullScaleTolerance * I404.value.maxExternalHV + HV_Internal_CommandTolerance * testVoltages[j]) / 100;
                 // A step fails if either check fails. Both results are still shown per cell.
-                bool internalPass = internalPctError < internalTolerance;
+                bool internalPass = internalPctError * testVoltages[j] < internalTolerance;
 
                 if(!(externalPass && internalPass))
                 {

@@ -640,6 +640,7 @@ namespace PrivoVan
 
 
 			DisplayValues((VALBEZA_I404Board.DeviceDataOut)IOData);
+			this.Invoke(new MethodInvoker(new DataOutUpdater { ui = this, data = (VALBEZA_I404Board.DeviceDataOut)IOData, divisor = divisor }.PlotData));
 
 			this.Invoke(new MethodInvoker(delegate
 			{
@@ -660,12 +661,11 @@ namespace PrivoVan
 			}
 
 			updateTime = now;
+			// The readbacks show the averages less their zeroes in the chosen unit, and the
+			// averaged position.
+			this.Invoke(new MethodInvoker(new ReadbackUpdater { ui = this, data = data }.UpdateReadbacks));
 			this.Invoke(new MethodInvoker(delegate 
 				{
-					Current1.Value = AvgVal[0];
-					Current2.Value = AvgVal[1];
-					Current3.Value = AvgVal[2];
-					Current4.Value = AvgVal[3];
 					TriggerCount.Value = data.triggerCount;
 				}
 			));

@@ -129,8 +129,8 @@ namespace PrivoVan
 			Put(MainTabPage, label2, 134, 460, 70, 20, "Triggering");
 			Put(MainTabPage, GatedLED, 208, 456, 24, 24);
 			Put(MainTabPage, label51, 234, 460, 70, 20, "Gated");
-			Put(MainTabPage, Scope, 320, 32, 560, 466);
-			Put(MainTabPage, GraphTabControl, 316, 4, 568, 498);
+			Put(MainTabPage, Scope, 320, 32, 560, 448);
+			Put(MainTabPage, GraphTabControl, 316, 4, 568, 480);
 			GraphTabControl.TabPages.AddRange(new TabPage[] { CurrentPlotTab, PositionPlotTab, QuadranrPlotTab, SplitPlotTab });
 			CurrentPlotTab.Text = "Current"; PositionPlotTab.Text = "Position"; QuadranrPlotTab.Text = "Quadrant"; SplitPlotTab.Text = "Split";
 			Scope.BringToFront();
@@ -304,8 +304,9 @@ namespace PrivoVan
 			DiagnosticTabPage.Click += new System.EventHandler(DiagnosticTabPage_Click);
 			valbeZa_I404BoardTester1.Load += new System.EventHandler(valbeZa_I404BoardTester1_Load);
 
-			PagesTabControl.Size = new Size(900, 544);
-			ClientSize = new Size(916, 600);
+			PagesTabControl.Size = new Size(900, 526);
+			ErrorLabel.Location = new Point(13, 577);
+			ClientSize = new Size(915, 602);
 			Name = "VALBEZA_I404BoardUI";
 			DeviceLabel.Text = "I404";
 			ResumeLayout(false);

@@ -239,6 +239,14 @@ namespace PrivoVan
 			SendExplicitMessageBS((byte)StandardBSMessageCodes.CONFIGUREXON,new byte[]{(byte)(xon?1:0), 0}, background, StandardBSMessageCodes.CONFIGUREXON.ToString(), priority);
 		}
 
+		/// <summary>
+		/// The port settings are the board's configuration, so a setup read asks for it.
+		/// </summary>
+		public override void GetSetup(bool background)
+		{
+			GetConfiguration(background, PSIMessagePriority.MEDIUM);
+		}
+
 		public void Read(bool background, PSIMessagePriority priority)
 		{
 			SendExplicitMessageBS((byte)StandardBSMessageCodes.READ,new byte[2], background, StandardBSMessageCodes.READ.ToString(), priority);

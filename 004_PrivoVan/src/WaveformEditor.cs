@@ -172,6 +172,7 @@ namespace PrivoVan
             RemoveButton.Click += new EventHandler(RemoveButton_Click);
             PreviewGraph = (WaveformGraph)Add(new WaveformGraph(), 8, 220, 388, null);
             PreviewGraph.Height = 160;
+            PreviewGraph.Plots.Add(new NationalInstruments.UI.WaveformPlot());
             CustomFileDialog = new OpenFileDialog();
             CustomFileDialog.Filter = "Waveform (*.txt;*.csv)|*.txt;*.csv|All files (*.*)|*.*";
             ClientSize = new Size(404, 388);

@@ -55,8 +55,8 @@ namespace PrivoVan
         {
             if (detect.DetectAllLoops())
                 detect.ConfigureSystemLoops(); 
-            // Hides the window instead of closing it, so it can be shown again.
-            detect.Invoke(new MethodInvoker(() => { detect.Hide(); }));
+            // Closing the dialog only hides it, so it can be shown again.
+            detect.Invoke(new MethodInvoker(() => { detect.Close(); }));
         }
         public void Close()
         {

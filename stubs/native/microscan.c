@@ -395,14 +395,30 @@ static void step(void)
         gateway_call(1, 1, &layer);
 }
 
+static volatile int unloading;
+
 static void *controller(void *unused)
 {
     (void)unused;
-    for (;;) {
+    while (!unloading) {
         step();
         usleep(1000);
     }
     return NULL;
+}
+
+/* The controller's thread ends before the library is unloaded (the runtime unloads it at exit). */
+__attribute__((destructor)) static void stop_controller(void)
+{
+    struct timespec limit;
+    if (!started)
+        return;
+    unloading = 1;
+    clock_gettime(CLOCK_REALTIME, &limit);
+    limit.tv_nsec += 200000000;
+    limit.tv_sec += limit.tv_nsec / 1000000000;
+    limit.tv_nsec %= 1000000000;
+    pthread_timedjoin_np(thread, NULL, &limit);
 }
 
 static void read_setup(void)

@@ -6,9 +6,11 @@
  * beam profile centred by the first ADC.  A command sent without waiting is answered through the response callback.
  * Error code 1: a DAC channel outside 0..16.
  */
+#define _GNU_SOURCE
 #include <math.h>
 #include <pthread.h>
 #include <string.h>
+#include <time.h>
 #include <unistd.h>
 
 #pragma pack(push, 1)
@@ -86,11 +88,13 @@ static void update_status(void)
         }
 }
 
+static volatile int unloading;
+
 static void *device(void *unused)
 {
     int tick;
     (void)unused;
-    for (tick = 0;; tick++) {
+    for (tick = 0; !unloading; tick++) {
         StatusRead status;
         PTC_Return ret;
         int send_status = 0, send_response = 0;
@@ -116,6 +120,20 @@ static void *device(void *unused)
         usleep(10000);
     }
     return NULL;
+}
+
+/* The device's thread ends before the library is unloaded (the runtime unloads it at exit). */
+__attribute__((destructor)) static void stop_device(void)
+{
+    struct timespec limit;
+    if (!tester.open)
+        return;
+    unloading = 1;
+    clock_gettime(CLOCK_REALTIME, &limit);
+    limit.tv_nsec += 200000000;
+    limit.tv_sec += limit.tv_nsec / 1000000000;
+    limit.tv_nsec %= 1000000000;
+    pthread_timedjoin_np(tester.thread, NULL, &limit);
 }
 
 void *IBA_OpenSystem(void) { return &system_handle; }

@@ -100,7 +100,7 @@ namespace Tests.Gateway
             return Get<DatabaseEntry[]>("dataEntries");
         }
 
-        /// <summary>Brings the controller back to IDLE, whatever the last test left.</summary>
+        /// <summary>Brings the controller back to IDLE, whatever the last test left (a preparation still on its way too).</summary>
         public void Idle()
         {
             Assert.True(WaitFor(() =>
@@ -110,7 +110,10 @@ namespace Tests.Gateway
                     Client.ClearErrors();
                 else if (state == "LAYER_PREPARED")
                     Client.Cancel();
-                return state == "IDLE";
+                if (state != "IDLE")
+                    return false;
+                Thread.Sleep(300);
+                return Text("ScanControllerStatusLabel") == "IDLE";
             }));
         }
 

@@ -25,15 +25,46 @@ namespace Tests.HardwareDiagnostic
 
         public HardwareDiagnosticTests()
         {
+            UiThread.VersionTable(2, 3);
             usbLoop = simulator.AddLoop(0);
-            usbLoop.Loop.AddBoard("I400", 1);
+            usbLoop.Loop.AddBoard("M400", 1);
             Environment.SetEnvironmentVariable("FTD2XX_SIMULATOR", "127.0.0.1:" + usbLoop.Port);
             system = ui.Run(() => new VALBEZASystem());
+            ui.Run(() => system.Show());
+            UiThread.Until(() => (detection = ui.Run(() => Application.OpenForms.OfType<DetectingLoops>().FirstOrDefault(form => form.Visible))) != null,
+                5000, "detection dialog shown");
+        }
+
+        private DetectingLoops detection;
+
+        /// <summary>
+        /// In the program's detection dialog: checks only the given entries (an IP entry is added
+        /// through the dialog's IP field first) and presses Start, or Cancel with no entries.
+        /// </summary>
+        private void Detect(params string[] entries)
+        {
+            ui.Run(() =>
+            {
+                foreach (string entry in entries.Where(entry => entry.StartsWith("IP ")))
+                {
+                    UiThread.Field<TextBox>(detection, "IPAdd").Text = entry.Substring(3);
+                    UiThread.Click(UiThread.Field<Button>(detection, "AddIPButton"));
+                }
+                CheckedListBox list = UiThread.Field<CheckedListBox>(detection, "CommList");
+                for (int i = 0; i < list.Items.Count; i++)
+                    list.SetItemChecked(i, entries.Contains((string)list.Items[i]));
+                UiThread.Click(UiThread.Field<Button>(detection, entries.Length > 0 ? "StartButton" : "CancelButton"));
+            });
         }
 
         public void Dispose()
         {
-            ui.Run(() => system.ClearLoops());
+            ui.Run(() =>
+            {
+                detection.Close();
+                if (!system.IsDisposed)
+                    system.ClearLoops();
+            });
             simulator.Dispose();
             ui.Dispose();
         }
@@ -66,19 +97,10 @@ namespace Tests.HardwareDiagnostic
         {
             using (UdpController controller = new UdpController(new LoopController9Bit(LoopController9Bit.TypeA500), 0))
             {
-                controller.Controller.AddBoard(2, "M400", 4);
-                string ip = "IP 127.0.0.1:" + controller.Port;
-                ui.Run(() =>
-                {
-                    DetectingLoops detect = new DetectingLoops(system, null);
-                    detect.AddCommPorts("USB SIM0");
-                    detect.CheckCommPorts("USB SIM0");
-                    detect.AddCommPorts(ip);
-                    detect.CheckCommPorts(ip);
-                    Assert.True(detect.DetectAllLoops());
-                    detect.ConfigureSystemLoops();
-                });
-                Assert.Equal(new[] { "System", "USB SIM0", "I400(1)", "A500 127.0.0.1:" + controller.Port, "[Loop 2]", "M400(4)" },
+                controller.Controller.AddBoard(2, "D100", 4);
+                Detect("USB SIM0", "IP 127.0.0.1:" + controller.Port);
+                Assert.False(ui.Run(() => detection.Visible));
+                Assert.Equal(new[] { "System", "USB SIM0", "M400(1)", "A500 127.0.0.1:" + controller.Port, "[Loop 2]", "D100(4)" },
                     Nodes().Select(node => node.Text));
                 UiThread.Until(() => system.Loops.All(loop => loop.VALBEZABoardCollection[0].Connected), 5000, "boards connected");
             }
@@ -88,12 +110,13 @@ namespace Tests.HardwareDiagnostic
         public void AddsUsbLoopAndBoardByHand()
         {
             usbLoop.Loop.AddBoard("M400", 2);
+            Detect();
             ui.Run(() =>
             {
                 AddNewLoop dialog = UiThread.Field<AddNewLoop>(system, "addNewLoop");
                 UiThread.Field<ComboBox>(dialog, "CommsCombo").SelectedIndex = 1;
                 UiThread.Field<TextBox>(dialog, "LoopName").Text = "Bench";
-                UiThread.Field<Button>(dialog, "OKButton").PerformClick();
+                UiThread.Click(UiThread.Field<Button>(dialog, "OKButton"));
             });
             VALBEZALoop loop = system.Loops.Single();
             Assert.Equal("Bench", loop.Name);
@@ -106,7 +129,7 @@ namespace Tests.HardwareDiagnostic
                 UiThread.Field<ComboBox>(dialog, "BoardTypeCombo").SelectedItem = BoardTypes.M400;
                 UiThread.Field<TextBox>(dialog, "BoardName").Text = "Motor";
                 UiThread.Field<NumericUpDown>(dialog, "BoardAddress").Value = 2;
-                UiThread.Field<Button>(dialog, "OKButton").PerformClick();
+                UiThread.Click(UiThread.Field<Button>(dialog, "OKButton"));
             });
             Assert.Equal(new[] { "System", "Bench", "Motor" }, Nodes().Select(node => node.Text));
             UiThread.Until(() => loop.VALBEZABoardCollection[0].Connected, 5000, "board connected");
@@ -114,15 +137,8 @@ namespace Tests.HardwareDiagnostic
 
         private VALBEZABoard DetectUsbBoard()
         {
-            ui.Run(() =>
-            {
-                DetectingLoops detect = new DetectingLoops(system, null);
-                detect.AddCommPorts("USB SIM0");
-                detect.CheckCommPorts("USB SIM0");
-                detect.DetectAllLoops();
-                detect.ConfigureSystemLoops();
-            });
-            VALBEZABoard board = OpenFromTree("I400(1)");
+            Detect("USB SIM0");
+            VALBEZABoard board = OpenFromTree("M400(1)");
             UiThread.Until(() => board.Connected && board.ValidVersion, 5000, "board connected");
             return board;
         }
@@ -140,7 +156,7 @@ namespace Tests.HardwareDiagnostic
             SimBoard simulated = usbLoop.Loop.Board(1);
             ui.Run(() => UiThread.Field<NumericEdit>(window, "TimeoutSecInput").Value = 7);
             UiThread.Until(() => simulated.TimeoutSec == 7, 3000, "timeout sent");
-            ui.Run(() => UiThread.Field<Button>(window, "SafeOnTimeoutButton").PerformClick());
+            ui.Run(() => UiThread.Click(UiThread.Field<Button>(window, "SafeOnTimeoutButton")));
             UiThread.Until(() => simulated.SafeOnTimeout != 0 && UiThread.Field<Led>(window, "SafeOnTimeoutLED").Value, 3000, "safe-on-timeout read back");
         }
 
@@ -149,25 +165,25 @@ namespace Tests.HardwareDiagnostic
         {
             VALBEZABoard board = DetectUsbBoard();
             SimBoard simulated = usbLoop.Loop.Board(1);
-            string hex = Path.GetTempFileName();
-            try
-            {
-                File.WriteAllLines(hex, new[] { "deviceType=1", "version=1.1", ":0410000001020304E2", ":00000001FF" });
-                Assert.True(ui.Run(() => board.UploadProgram(hex)));
-                UiThread.Until(() => simulated.VersionMinor == 1 && board.Connected, 20000, "program uploaded and board reconnected");
-                Assert.Equal(new byte[] { 1, 2, 3, 4 }, simulated.Program.Skip(0x1000).Take(4));
-            }
-            finally
-            {
-                File.Delete(hex);
-            }
-
             byte[] read = null;
             board.FpgaRegisterIn += data => read = data;
             board.WriteFpgaRegister(5, 4, 0x12345678u, false, PSIMessagePriority.HIGH);
             board.ReadFpgaRegister(5, 4, false, PSIMessagePriority.HIGH);
             UiThread.Until(() => read != null, 3000, "register read");
             Assert.Equal(0x12345678u, BitConverter.ToUInt32(read, 1));
+
+            string hex = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllLines(hex, new[] { "deviceType=2", "version=1.1", ":0410000001020304E2", ":00000001FF" });
+                Assert.True(ui.Run(() => board.UploadProgram(hex)));
+                UiThread.Until(() => simulated.VersionMinor == 1 && simulated.Connected && board.Connected, 20000, "program uploaded and board reconnected");
+                Assert.Equal(new byte[] { 1, 2, 3, 4 }, simulated.Program.Skip(0x1000).Take(4));
+            }
+            finally
+            {
+                File.Delete(hex);
+            }
         }
 
         [Fact]
@@ -178,9 +194,10 @@ namespace Tests.HardwareDiagnostic
             Assert.True(loop.IsActive());
             ui.Run(() =>
             {
-                system.Show();
                 system.Close();
             });
+            // Closing saves the detection settings beside the program (here the test host).
+            File.Delete(Path.Combine(Application.StartupPath, "discover.xml"));
             Assert.True(VALBEZASystem.Shutdown);
             Assert.False(loop.IsActive());
             Assert.Empty(system.Loops);

@@ -11,8 +11,8 @@ namespace Tests.PrivoVan
 {
     /// <summary>
     /// A board simulator loop on a free port and a PSISystem loaded from a system XML that names
-    /// it, the way the automation host loads one. Boards are I400s at the given addresses; the XML
-    /// may name an address the simulator leaves empty.
+    /// it, the way the automation host loads one. Boards are of one type (I400 unless said) at the
+    /// given addresses; the XML may name an address the simulator leaves empty.
     /// </summary>
     internal sealed class CoreBench : IDisposable
     {
@@ -29,11 +29,11 @@ namespace Tests.PrivoVan
         /// The loop is reached by UDP, through the FTD2XX stand-in (Usb), or through a
         /// pseudo-terminal that socat joins to the simulator's port (Rs232).
         /// </summary>
-        public CoreBench(byte[] simulated, byte[] named, Transport transport = Transport.Ethernet)
+        public CoreBench(byte[] simulated, byte[] named, Transport transport = Transport.Ethernet, string type = "I400")
         {
             Server = Simulator.AddLoop(0);
             foreach (byte address in simulated)
-                Server.Loop.AddBoard("I400", address);
+                Server.Loop.AddBoard(type, address);
             string comms = "<comms><type>ETHERNET</type><ip>127.0.0.1</ip><port>" + Server.Port + "</port></comms>";
             if (transport == Transport.Usb)
             {
@@ -49,7 +49,7 @@ namespace Tests.PrivoVan
             }
             string boards = "";
             foreach (byte address in named)
-                boards += "<board><type>I400</type><name>I400 " + address + "</name><address>" + address + "</address></board>";
+                boards += "<board><type>" + type + "</type><name>Board " + address + "</name><address>" + address + "</address></board>";
             File.WriteAllText(path, "<system><schema>SystemDefinition.xsd</schema><loops><loop><type>8</type><name>Loop1</name>"
                 + comms + "<boards>" + boards + "</boards></loop></loops></system>");
             Assert.True(PsiSystem.LoadXMLSystem(path));
@@ -58,10 +58,17 @@ namespace Tests.PrivoVan
             Loop = container.GetLoop8Bit();
         }
 
-        public VALBEZA_I400Board Board(byte address)
+        public VALBEZABoard Board(byte address)
         {
             PSIContainer container = null;
-            Assert.True(Loop.GetBoard("I400 " + address, ref container));
+            Assert.True(Loop.GetBoard("Board " + address, ref container));
+            return container.GetBoard();
+        }
+
+        public VALBEZA_I400Board I400(byte address)
+        {
+            PSIContainer container = null;
+            Assert.True(Loop.GetBoard("Board " + address, ref container));
             return container.GetI400();
         }
 

@@ -82,7 +82,7 @@ namespace Tests.PrivoVan
             using (CoreBench bench = new CoreBench(new byte[] { 1 }, new byte[] { 1 }))
             {
                 bench.Start(1);
-                VALBEZA_I400Board board = bench.Board(1);
+                VALBEZA_I400Board board = bench.I400(1);
                 TaskCompletionSource<VALBEZABoard.ErrorCodes> refused = new TaskCompletionSource<VALBEZABoard.ErrorCodes>();
                 board.SetSerialNumberIn += code => refused.TrySetResult(code);
                 board.SetSerialNumber(new byte[] { 9 }, false, PSIMessagePriority.MEDIUM);

@@ -21,12 +21,17 @@ namespace Tests.PrivoVan
                 bench.Start(1, 2);
                 foreach (byte address in new byte[] { 1, 2 })
                 {
-                    VALBEZA_I400Board board = bench.Board(address);
+                    VALBEZA_I400Board board = bench.I400(address);
                     board.SetBias(I400Codes.CONFIGUREHIVOLTAGESIGNALVOLTS, (short)(100 * address), false, PSIMessagePriority.MEDIUM);
                     float bias = 0;
                     Assert.Equal(0, CoreBench.Within(() => board.GetSignalBiasI400(ref bias)));
                     Assert.Equal(100f * address, bias);
                 }
+                VALBEZA_I400Board first = bench.I400(1);
+                Assert.Equal(0, CoreBench.Within(() => first.ResetBoard()));
+                float reset = -1;
+                CoreBench.Within(() => first.GetSignalBiasI400(ref reset));
+                Assert.Equal(0f, reset);
                 Assert.True(bench.PsiSystem.Stop());
                 Assert.False(bench.Loop.IsActive());
             }
@@ -40,7 +45,7 @@ namespace Tests.PrivoVan
                 bench.Start(4);
                 bench.Simulated(4).Temperature = 31.5f;
                 float temperature = 0;
-                Assert.Equal(0, CoreBench.Within(() => bench.Board(4).GetTemperatureI400(ref temperature)));
+                Assert.Equal(0, CoreBench.Within(() => bench.I400(4).GetTemperatureI400(ref temperature)));
                 Assert.Equal(31.5f, temperature);
             }
         }
@@ -51,7 +56,7 @@ namespace Tests.PrivoVan
             using (CoreBench bench = new CoreBench(new byte[] { 6 }, new byte[] { 6 }, CoreBench.Transport.Rs232))
             {
                 bench.Start(6);
-                VALBEZA_I400Board board = bench.Board(6);
+                VALBEZA_I400Board board = bench.I400(6);
                 board.SetBias(I400Codes.CONFIGUREHIVOLTAGEEXTERNALVOLTS, -300, false, PSIMessagePriority.MEDIUM);
                 float bias = 0;
                 Assert.Equal(0, CoreBench.Within(() => board.GetExternalBiasI400(ref bias)));
@@ -71,7 +76,7 @@ namespace Tests.PrivoVan
             using (CoreBench bench = new CoreBench(new byte[] { 1 }, new byte[] { 1 }))
             {
                 bench.Start(1);
-                VALBEZA_I400Board board = bench.Board(1);
+                VALBEZA_I400Board board = bench.I400(1);
                 TaskCompletionSource<VALBEZABoard.PSI_CONFIGURE> configuration = new TaskCompletionSource<VALBEZABoard.PSI_CONFIGURE>();
                 board.ConfigurationSystemIn += c => configuration.TrySetResult(c);
 
@@ -99,7 +104,7 @@ namespace Tests.PrivoVan
             using (CoreBench bench = new CoreBench(new byte[] { 1 }, new byte[] { 1 }))
             {
                 bench.Start(1);
-                VALBEZA_I400Board board = bench.Board(1);
+                VALBEZA_I400Board board = bench.I400(1);
                 TaskCompletionSource<byte[]> written = new TaskCompletionSource<byte[]>(), read = new TaskCompletionSource<byte[]>();
                 board.FpgaRegisterWriteIn += data => written.TrySetResult(data);
                 board.FpgaRegisterIn += data => read.TrySetResult(data);
@@ -113,15 +118,17 @@ namespace Tests.PrivoVan
         }
 
         [Fact]
-        public void BoardOutputConfigurationAndCalibrationFollowTheCommandsSent()
+        public void BoardOutputConfigurationValueAndCalibrationFollowTheCommandsSent()
         {
             using (CoreBench bench = new CoreBench(new byte[] { 1 }, new byte[] { 1 }))
             {
                 bench.Start(1);
-                VALBEZA_I400Board board = bench.Board(1);
+                VALBEZA_I400Board board = bench.I400(1);
                 TaskCompletionSource<VALBEZA_I400Board.DeviceOutput> output = new TaskCompletionSource<VALBEZA_I400Board.DeviceOutput>();
                 TaskCompletionSource<VALBEZA_I400Board.DeviceConfiguration> configuration = new TaskCompletionSource<VALBEZA_I400Board.DeviceConfiguration>();
                 TaskCompletionSource<VALBEZA_I400Board.DeviceCalibration> calibration = new TaskCompletionSource<VALBEZA_I400Board.DeviceCalibration>();
+                TaskCompletionSource<VALBEZA_I400Board.DeviceValue> value = new TaskCompletionSource<VALBEZA_I400Board.DeviceValue>();
+                board.DeviceValueIn += v => value.TrySetResult(v);
                 board.DeviceOutputIn += o => output.TrySetResult(o);
                 board.DeviceConfigurationIn += c => configuration.TrySetResult(c);
                 board.DeviceCalibrationIn += c => calibration.TrySetResult(c);
@@ -134,6 +141,8 @@ namespace Tests.PrivoVan
                 board.SetBias(I400Codes.CONFIGUREHIVOLTAGESIGNALMAXVALUE, 1500, false, PSIMessagePriority.MEDIUM);
                 board.GetConfiguration(false, PSIMessagePriority.MEDIUM);
                 Assert.Equal(1500, CoreBench.Await(configuration).signalBiasMax);
+                board.GetValue(false, PSIMessagePriority.MEDIUM);
+                Assert.Equal(1500, CoreBench.Await(value).maxSignalHV);
 
                 Assert.Equal(0, CoreBench.Within(() => board.CalibrateI400()));
                 board.GetCalibration(0, false, PSIMessagePriority.MEDIUM);
@@ -147,7 +156,7 @@ namespace Tests.PrivoVan
             using (CoreBench bench = new CoreBench(new byte[] { 1 }, new byte[] { 1 }))
             {
                 bench.Start(1);
-                VALBEZA_I400Board board = bench.Board(1);
+                VALBEZA_I400Board board = bench.I400(1);
                 bench.Simulated(1).Input[2] = 3e-7f;
                 board.SetTriggerSource(1, false, PSIMessagePriority.MEDIUM);
 

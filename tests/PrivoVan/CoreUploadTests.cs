@@ -23,38 +23,45 @@ namespace Tests.PrivoVan
             byte[] record = new byte[] { (byte)image.Length, (byte)(address >> 8), (byte)address, 0 }.Concat(image).ToArray();
             byte checksum = (byte)(0x100 - record.Sum(b => b) & 0xFF);
             string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[] { "deviceType=1", "version=" + version, ":020000040000FA",
+            File.WriteAllLines(path, new[] { "deviceType=2", "version=" + version, ":020000040000FA",
                 ":" + BitConverter.ToString(record).Replace("-", "") + checksum.ToString("X2"), ":00000001FF" });
             return path;
         }
 
-        /// <summary>The version table the uploads check files against: I400 device 1.1, FPGA 1.0.</summary>
+        /// <summary>The version table the boards and uploads are checked against: M400 devices 1.0 and 1.1, FPGA 1.0.</summary>
         private static void VersionTable()
         {
             PSILib.DiagnosticVersion = "1.0";
-            if (VersionCompatibility.GetValidVersions(1) != null)
+            if (VersionCompatibility.GetValidVersions(2) != null)
                 return;
             string directory = Environment.CurrentDirectory, temporary = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(temporary);
             File.WriteAllText(Path.Combine(temporary, "version.xml"),
-                "<versions><diagnostic host=\"1.0\"><board boardType=\"1\"><version><device>1.1</device><fpga>1.0</fpga></version></board></diagnostic></versions>");
+                "<versions><diagnostic host=\"1.0\"><board boardType=\"2\"><version><device>1.0</device><fpga>1.0</fpga></version><version><device>1.1</device><fpga>1.0</fpga></version></board></diagnostic></versions>");
             Environment.CurrentDirectory = temporary;
             VersionCompatibility.LoadDocument();
             Environment.CurrentDirectory = directory;
             Directory.Delete(temporary, true);
         }
 
-        private static void Upload(Func<VALBEZA_I400Board, I400, bool> upload, Func<I400, bool> done)
+        private static void Upload(Func<VALBEZABoard, bool> upload, Func<VALBEZABoard, SimBoard, bool> done)
         {
             VersionTable();
             using (UiThread ui = new UiThread())
-            using (CoreBench bench = ui.Run(() => new CoreBench(new byte[] { 1 }, new byte[] { 1 })))
+            using (CoreBench bench = ui.Run(() => new CoreBench(new byte[] { 1 }, new byte[] { 1 }, CoreBench.Transport.Ethernet, "M400")))
             {
-                VALBEZA_I400Board board = bench.Board(1);
-                ui.Run(() => { board.UI.Show(); });
+                VALBEZABoard board = bench.Board(1);
+                ui.Run(() =>
+                {
+                    // As the program shows a board: its window inside the main window.
+                    Form main = new Form { IsMdiContainer = true };
+                    main.Show();
+                    ((VALBEZABoardUI)board.UI).SetMdiParent(main);
+                    board.UI.Show();
+                });
                 bench.Start(1);
-                Assert.True(upload(board, bench.Simulated(1)));
-                Assert.True(CoreBench.WaitFor(() => done(bench.Simulated(1)), 15000));
+                Assert.True(upload(board));
+                Assert.True(CoreBench.WaitFor(() => done(board, bench.Server.Loop.Board(1)), 15000));
             }
         }
 
@@ -62,10 +69,8 @@ namespace Tests.PrivoVan
         public void ProgramUploadIsWrittenAndTheBoardRestartsWithItsVersion()
         {
             string hex = HexFile("1.1", 0x1000);
-            VALBEZA_I400Board uploaded = null;
-            Upload((board, simulated) => { uploaded = board; return board.UploadProgram(hex); },
-                simulated => simulated.VersionMinor == 1 && simulated.Program.Skip(0x1000).Take(16).SequenceEqual(image)
-                    && uploaded.DeviceVersion == "1.1.a");
+            Upload(board => board.UploadProgram(hex), (board, simulated) => simulated.VersionMinor == 1
+                && simulated.Program.Skip(0x1000).Take(16).SequenceEqual(image) && board.DeviceVersion == "1.1.a");
             File.Delete(hex);
         }
 
@@ -73,7 +78,7 @@ namespace Tests.PrivoVan
         public void FpgaImageIsErasedWrittenAndVerified()
         {
             string hex = HexFile("1.0", 0x0100);
-            Upload((board, simulated) => board.UploadFpga(hex), simulated =>
+            Upload(board => board.UploadFpga(hex), (board, simulated) =>
             {
                 // The upload ends by telling the user to repower the board.
                 Form told = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Info");

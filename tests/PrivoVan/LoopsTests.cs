@@ -20,6 +20,11 @@ namespace Tests.PrivoVan
         private UdpController simulator;
         private VALBEZASystem system;
 
+        public LoopsControllerTests()
+        {
+            UiThread.VersionTable(2, 3);
+        }
+
         /// <summary>
         /// Discovers the simulated controller at 127.0.0.1 and its sub-loops, and starts it in the
         /// main window.
@@ -54,9 +59,9 @@ namespace Tests.PrivoVan
         [Fact]
         public void DiscoversControllerAndSubLoopBoardsPollsThemAndShowsTimeouts()
         {
-            VALBEZALoopController controller = Start(LoopController9Bit.TypeA500, "1/I400:1", "2/M400:3");
-            Assert.Equal("I400(1)", controller.loops[0].VALBEZABoardCollection[0].Name);
-            Assert.Equal("M400(3)", controller.loops[1].VALBEZABoardCollection[0].Name);
+            VALBEZALoopController controller = Start(LoopController9Bit.TypeA500, "1/M400:1", "2/D100:3");
+            Assert.Equal("M400(1)", controller.loops[0].VALBEZABoardCollection[0].Name);
+            Assert.Equal("D100(3)", controller.loops[1].VALBEZABoardCollection[0].Name);
             Assert.Null(controller.loops[2]);
             VALBEZALoopUI window = (VALBEZALoopUI)controller.UI;
 
@@ -75,7 +80,7 @@ namespace Tests.PrivoVan
         [Fact]
         public void A300WindowShowsConfigurationSetsIpBootsAndResetsCounters()
         {
-            VALBEZA_A300LoopController a300 = (VALBEZA_A300LoopController)Start(LoopController9Bit.TypeA300, "1/I400:1");
+            VALBEZA_A300LoopController a300 = (VALBEZA_A300LoopController)Start(LoopController9Bit.TypeA300, "1/M400:1");
             VALBEZA_A300LoopControllerUI window = (VALBEZA_A300LoopControllerUI)a300.UI;
             simulator.Controller.SerialNumber = System.Text.Encoding.ASCII.GetBytes("A300-00042");
             ui.Run(() => a300.GetConfiguration(false, PSIMessagePriority.HIGH));
@@ -87,7 +92,7 @@ namespace Tests.PrivoVan
 
             simulator.Controller.State = LoopController9Bit.BootState;
             simulator.Controller.Flash = new byte[] { 1 };
-            ui.Run(() => UiThread.Field<Button>(window, "BootButton").PerformClick());
+            ui.Run(() => UiThread.Click(UiThread.Field<Button>(window, "BootButton")));
             UiThread.Until(() => simulator.Controller.State == LoopController9Bit.IdleState, 3000, "booted");
             UiThread.Until(() => a300.State == VALBEZA_A300LoopController.A300States.IdleState, 3000, "state shown");
 
@@ -95,14 +100,14 @@ namespace Tests.PrivoVan
             a300.GetProgramCountersIn += (error, data) => counters = data;
             a300.GetProgramCounters(false, PSIMessagePriority.HIGH);
             UiThread.Until(() => counters.ethernetMessages > 0 && counters.loopPollMessages[0] > 0, 3000, "program counters");
-            ui.Run(() => UiThread.Field<Button>(window, "ResetErrorsButton").PerformClick());
+            ui.Run(() => UiThread.Click(UiThread.Field<Button>(window, "ResetErrorsButton")));
             Assert.Equal(0u, UiThread.Field<VALBEZA_A300LoopController.ProgramCountersData>(a300, "_programCounters").ethernetMessages);
         }
 
         [Fact]
         public void A500WindowUploadsWaveformCapturesItAndSavesCsv()
         {
-            VALBEZA_A500LoopController a500 = (VALBEZA_A500LoopController)Start(LoopController9Bit.TypeA500, "1/I400:1");
+            VALBEZA_A500LoopController a500 = (VALBEZA_A500LoopController)Start(LoopController9Bit.TypeA500, "1/M400:1");
             VALBEZA_A500LoopControllerUI window = (VALBEZA_A500LoopControllerUI)a500.UI;
             UiThread.Until(() => a500.scopeOutput.sampleCount == 200, 3000, "scope settings read");
             WaveformEditor editor = UiThread.Field<WaveformEditor>(window, "waveFormEdit");
@@ -110,17 +115,17 @@ namespace Tests.PrivoVan
             ui.Run(() =>
             {
                 UiThread.Field<TextBox>(editor, "NameText").Text = "sine";
-                UiThread.Field<Button>(editor, "AddStandardButton").PerformClick();
+                UiThread.Click(UiThread.Field<Button>(editor, "AddStandardButton"));
                 UiThread.Field<RadioButton>(channels[0], "OutputRadio").Checked = true;
                 UiThread.Field<ComboBox>(channels[0], "WaveformCombo").SelectedItem = "sine";
-                UiThread.Field<Button>(channels[0], "AssignButton").PerformClick();
+                UiThread.Click(UiThread.Field<Button>(channels[0], "AssignButton"));
             });
             float[] sine = channels[0].GetOutputWaveformData();
             Assert.Equal(200, sine.Length);
             LoopController9Bit.Slot output = simulator.Controller.Slots[0];
             UiThread.Until(() => output.Assigned && output.Output && output.Waveform.SequenceEqual(sine), 5000, "waveform uploaded");
 
-            ui.Run(() => UiThread.Field<Button>(channels[1], "AssignButton").PerformClick());
+            ui.Run(() => UiThread.Click(UiThread.Field<Button>(channels[1], "AssignButton")));
             UiThread.Until(() => simulator.Controller.Slots[1].Assigned, 3000, "input assigned");
             Switch run = UiThread.Field<Switch>(window, "RunStopSwitch");
             ui.Run(() =>
@@ -136,7 +141,7 @@ namespace Tests.PrivoVan
             {
                 UiThread.Call(window, "SaveData", csv);
                 string[] lines = File.ReadAllLines(csv);
-                Assert.Equal("I400,I400", lines[5]);
+                Assert.Equal(",M400,M400", lines[5]);
                 Assert.Equal("Time,out,in", lines[6]);
                 Assert.Equal(8 + 200, lines.Length);
                 Assert.EndsWith("," + sine[10] + "," + sine[10], lines[18]);
@@ -150,8 +155,9 @@ namespace Tests.PrivoVan
         [Fact]
         public void A500GateCounterSendsConfigurationAndShowsScalerCounts()
         {
-            VALBEZA_A500LoopController a500 = (VALBEZA_A500LoopController)Start(LoopController9Bit.TypeA500GC, "1/I400:1");
+            VALBEZA_A500LoopController a500 = (VALBEZA_A500LoopController)Start(LoopController9Bit.TypeA500GC, "1/M400:1");
             VALBEZA_A500LoopControllerUI window = (VALBEZA_A500LoopControllerUI)a500.UI;
+            UiThread.Until(() => a500.scopeOutput.sampleCount == 200 && a500.gcOutput.gateConfiguration != null, 3000, "settings read");
             ui.Run(() =>
             {
                 UiThread.Field<CheckBox>(window, "GCCounterRadio_1").Checked = true;
@@ -162,7 +168,7 @@ namespace Tests.PrivoVan
             ui.Run(() => UiThread.Field<ComboBox>(window, "TriggerSourceCombo").SelectedIndex = 1);
             UiThread.Until(() => simulator.Controller.TriggerSource == 3, 3000, "scaler configuration sent");
 
-            ui.Run(() => UiThread.Field<Button>(window, "GCInitiateButton").PerformClick());
+            ui.Run(() => UiThread.Click(UiThread.Field<Button>(window, "GCInitiateButton")));
             NumericEdit counter1 = UiThread.Field<NumericEdit>(window, "ScalerData1Edit");
             UiThread.Until(() => UiThread.Field<NumericEdit>(window, "ScalerTriggerNumberEdit").Value >= 2, 5000, "scaler samples shown");
             Assert.Equal(2 * 1000 * simulator.Controller.Period, counter1.Value, 3);

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -58,6 +60,26 @@ namespace Tests.PrivoVan
             VALBEZABoard.DiagnosticMode = false;
         }
 
+        /// <summary>
+        /// Adds to the process-wide version table, as version.xml does for the program, the board
+        /// types no test has added yet: devices 1.0 and 1.1 with FPGA 1.0, as the simulator's boards.
+        /// </summary>
+        public static void VersionTable(params int[] types)
+        {
+            PSILib.DiagnosticVersion = "1.0";
+            string boards = string.Concat(types.Where(type => VersionCompatibility.GetValidVersions(type) == null).Select(type => "<board boardType=\"" + type
+                + "\"><version><device>1.0</device><fpga>1.0</fpga></version><version><device>1.1</device><fpga>1.0</fpga></version></board>"));
+            if (boards == "")
+                return;
+            string directory = Environment.CurrentDirectory, temporary = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(temporary);
+            File.WriteAllText(Path.Combine(temporary, "version.xml"), "<versions><diagnostic host=\"1.0\">" + boards + "</diagnostic></versions>");
+            Environment.CurrentDirectory = temporary;
+            VersionCompatibility.LoadDocument();
+            Environment.CurrentDirectory = directory;
+            Directory.Delete(temporary, true);
+        }
+
         /// <summary>Waits up to timeoutMs for the condition, checking every 20 ms.</summary>
         public static void Until(Func<bool> condition, int timeoutMs, string what)
         {
@@ -78,6 +100,12 @@ namespace Tests.PrivoVan
                     return (T)field.GetValue(owner);
             }
             throw new ArgumentException(name);
+        }
+
+        /// <summary>Raises a button's Click as a user's click does (PerformClick needs it on screen).</summary>
+        public static void Click(Control button)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
         }
 
         /// <summary>Calls a private method of a window, as its control's event would.</summary>

@@ -44,13 +44,8 @@ namespace Tests.PrivoVan
             Directory.CreateDirectory(Folder);
             Environment.CurrentDirectory = Folder;
             Server = Simulator.AddLoop(0);
-            string xml = "";
             foreach (string board in boards)
-            {
-                string[] parts = board.Split(':');
-                Server.Loop.AddBoard(parts[0], byte.Parse(parts[1]));
-                xml += "<board><type>" + parts[0] + "</type><name>" + parts[0] + "</name><address>" + parts[1] + "</address></board>";
-            }
+                Server.Loop.AddBoard(board.Split(':')[0], byte.Parse(board.Split(':')[1]));
             // The boards run firmware 1.1, which the version table lists as valid.
             PSILib.DiagnosticVersion = "1.0";
             string versions = "";
@@ -69,23 +64,36 @@ namespace Tests.PrivoVan
             Environment.SetEnvironmentVariable("GPIB0_PORT", Bench.Gpib.Port.ToString());
             XmlDocument document = new XmlDocument();
             document.LoadXml("<loop><type>8</type><name>Loop1</name><comms><type>ETHERNET</type><ip>127.0.0.1</ip><port>" + Server.Port
-                + "</port></comms><boards>" + xml + "</boards></loop>");
+                + "</port></comms><boards></boards></loop>");
+            // The loop's boards are found from their device IDs, as loop detection finds them.
             Loop = Ui.Run(() =>
             {
                 system = new VALBEZASystem();
-                VALBEZALoop loop = VALBEZALoop.CreateLoopFromXML(document.DocumentElement);
+                VALBEZALoop8Bit loop = (VALBEZALoop8Bit)VALBEZALoop.CreateLoopFromXML(document.DocumentElement);
+                loop.Comms.InitializeHardware();
+                loop.Comms.assignChannels();
+                loop.Comms.startAcquisition();
+                loop.InitializeHardware();
+                loop.assignChannels();
+                loop.startAcquisition();
+                Assert.Equal(boards.Length, loop.GetDeviceIDsBlock());
+                loop.stopAcquisition();
+                loop.Comms.stopAcquisition();
+                loop.shutdownHardware();
+                loop.Comms.shutdownHardware();
                 system.AddLoop(loop);
                 return loop;
             });
             UiThread.Until(() => Board(boards[0].Split(':')[0]).Connected, 5000, "board connected");
         }
 
-        public VALBEZABoard Board(string name)
+        /// <summary>The board of this type, named as detection names it ("F100(1)").</summary>
+        public VALBEZABoard Board(string type)
         {
             for (int i = 0; i < Loop.VALBEZABoardCollection.Count; i++)
-                if (Loop.VALBEZABoardCollection[i].Name == name)
+                if (Loop.VALBEZABoardCollection[i].Name.StartsWith(type + "("))
                     return Loop.VALBEZABoardCollection[i];
-            throw new ArgumentException(name);
+            throw new ArgumentException(type);
         }
 
         /// <summary>The tester on a board's window, with its setup fields filled in.</summary>
@@ -101,23 +109,24 @@ namespace Tests.PrivoVan
             return tester;
         }
 
-        /// <summary>Selects the first board of a window's jig board list, as the operator does.</summary>
-        public void Select(string board, string combo)
+        /// <summary>Selects an entry of a window's jig board list, as the operator does.</summary>
+        public void Select(string board, string combo, int index)
         {
-            Ui.Run(() => UiThread.Field<ComboBox>(Board(board).UI, combo).SelectedIndex = 1);
+            Ui.Run(() => UiThread.Field<ComboBox>(Board(board).UI, combo).SelectedIndex = index);
         }
 
         /// <summary>
-        /// Runs one test of a tester as its tab's Run button does and waits for the colour its tab
-        /// ends with (Lime passed, Red failed).
+        /// Runs one test of a tester as its tab's Run button does (the method and arguments it
+        /// calls) and waits for the colour its tab ends with (Lime passed, Red failed) and for the
+        /// control buttons to come back.
         /// </summary>
-        public Color Run(VALBEZABoardTester tester, int tab, int timeoutMs)
+        public Color Run(VALBEZABoardTester tester, int tab, int timeoutMs, string method, params object[] args)
         {
             Color[] colors = UiThread.Field<Color[]>(tester, "TabColors");
             colors[tab] = SystemColors.Control;
-            Ui.Run(() => UiThread.Call(tester, "RunIndividualTest", tab));
+            Ui.Run(() => UiThread.Call(tester, method, args));
             UiThread.Until(() => colors[tab] == Color.Lime || colors[tab] == Color.Red, timeoutMs, "test " + tab);
-            UiThread.Until(() => !UiThread.Field<bool>(tester, "testRunning"), 2000, "test thread done");
+            UiThread.Until(() => !UiThread.Field<Button>(tester, "CancelButton").Enabled, 2000, "test thread done");
             return colors[tab];
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BoardSimulator;
@@ -23,6 +24,7 @@ namespace Tests.PrivoVan
         {
             UdpLoop server = Simulator.AddLoop(0);
             Simulated = server.Loop.AddBoard(type, address);
+            RunValidFirmware(Simulated);
             Environment.SetEnvironmentVariable("FTD2XX_SIMULATOR", "127.0.0.1:" + server.Port);
             System = Ui.Run(() => new VALBEZASystem());
             Ui.Run(() =>
@@ -39,6 +41,31 @@ namespace Tests.PrivoVan
             UiThread.Until(() => Board.Connected && Board.ValidVersion, 5000, type + " connected");
         }
 
+        /// <summary>
+        /// Gives the simulated board a firmware the version table lists, adding its type to the
+        /// (process-wide) table when no test has yet, as version.xml does for the program.
+        /// </summary>
+        private static void RunValidFirmware(SimBoard board)
+        {
+            PSILib.DiagnosticVersion = "1.0";
+            if (VersionCompatibility.GetValidVersions(board.DeviceType) == null)
+            {
+                string directory = Environment.CurrentDirectory, temporary = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(temporary);
+                File.WriteAllText(Path.Combine(temporary, "version.xml"), "<versions><diagnostic host=\"1.0\"><board boardType=\""
+                    + board.DeviceType + "\"><version><device>1.0</device><fpga>1.0</fpga></version></board></diagnostic></versions>");
+                Environment.CurrentDirectory = temporary;
+                VersionCompatibility.LoadDocument();
+                Environment.CurrentDirectory = directory;
+                Directory.Delete(temporary, true);
+            }
+            VersionCompatibility.Compatible valid = VersionCompatibility.GetValidVersions(board.DeviceType)[0];
+            board.VersionMajor = byte.Parse(valid.device.Split('.')[0]);
+            board.VersionMinor = byte.Parse(valid.device.Split('.')[1]);
+            board.FpgaMajor = byte.Parse(valid.fpga.Split('.')[0]);
+            board.FpgaMinor = byte.Parse(valid.fpga.Split('.')[1]);
+        }
+
         public T Field<T>(string name)
         {
             return UiThread.Field<T>(Window, name);
@@ -48,6 +75,40 @@ namespace Tests.PrivoVan
         public void Handle(string handler, object sender, EventArgs e = null)
         {
             Ui.Run(() => UiThread.Call(Window, handler, sender, e ?? EventArgs.Empty));
+        }
+
+        /// <summary>
+        /// Answers the next file dialog the window opens with this path, as a user types it and
+        /// presses Save or Open (a window timer runs inside the dialog's modal loop).
+        /// </summary>
+        public void AnswerFileDialog(string path)
+        {
+            Ui.Run(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.GetType().Name == "DialogForm");
+                    ComboBox name = dialog == null ? null : Controls(dialog).OfType<ComboBox>().FirstOrDefault(box => !box.Text.Contains("(*.") && box.GetType().Name != "DirComboBox");
+                    Button accept = dialog == null ? null : Controls(dialog).OfType<Button>().FirstOrDefault(button => button.Text == "Save" || button.Text == "Open");
+                    if (name == null || accept == null)
+                        return;
+                    timer.Dispose();
+                    name.Text = path;
+                    accept.PerformClick();
+                };
+                timer.Start();
+            });
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in Controls(child))
+                    yield return grandchild;
+            }
         }
 
         public void Dispose()

@@ -1,15 +1,213 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using BoardSimulator;
+using GrayIris.Utilities.UI.Controls;
 using NationalInstruments.UI.WindowsForms;
 using PrivoVan;
+using PrivoVan.Screen_Controls;
 using Xunit;
 
 namespace Tests.PrivoVan
 {
+    /// <summary>
+    /// The base board window and the B10, D100, E1223, F100, M10, M400, N2400 and S100 windows,
+    /// each opened from the hardware diagnostic against its simulated board.
+    /// </summary>
     [Collection("DiagnosticMode")]
     public class Windows1Tests
     {
+        /// <summary>What a click on the button does (a button on a page that is not shown takes no
+        /// PerformClick).</summary>
+        private static void Click(Windows1Bench bench, string button)
+        {
+            bench.Handle(button + "_Click", bench.Field<Control>(button));
+        }
+
+        private static bool Near(double value, double expected)
+        {
+            return Math.Abs(value - expected) <= Math.Abs(expected) * 1e-3;
+        }
+
+        [Fact]
+        public void BoardWindowPollsStatusOnItsPageAndResendsAProtectedSettingAfterThePassword()
+        {
+            using (Windows1Bench bench = new Windows1Bench("M400"))
+            {
+                YaTabControl pages = bench.Field<YaTabControl>("PagesTabControl");
+                bench.Ui.Run(() => pages.SelectedTab = pages.Controls.Cast<YaTabPage>().Single(page => page.Text == "Status"));
+                bench.Handle("PagesTabControl_Click", pages);
+                bench.Simulated.Measuring = true;
+                UiThread.Until(() => bench.Field<Led>("StatusOperMeasLED").Value, 5000, "measuring lamp polled");
+
+                LengthCheckInput serial = bench.Field<LengthCheckInput>("SerialNumberTextBox");
+                bench.Ui.Run(() => serial.Text = "SN00004711");
+                bench.Ui.Run(() => typeof(VALBEZABoardUI).GetMethod("SerialNumberTextBox_UserChangeEvent", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bench.Window, new object[] { true }));
+                UiThread.Until(() => new System.Text.ASCIIEncoding().GetString(bench.Simulated.SerialNumber) == "SN00004711", 5000, "serial number written after the password");
+                Assert.Equal(1, bench.Simulated.PasswordLevel);
+                UiThread.Until(() => bench.Ui.Run(() => serial.Text) == "SN00004711", 3000, "serial number read back");
+            }
+        }
+
+        [Fact]
+        public void B10DrivesAnOutputAndShowsInputsEncodersAndCounters()
+        {
+            using (Windows1Bench bench = new Windows1Bench("B10"))
+            {
+                B10 simulated = (B10)bench.Simulated;
+                simulated.DigitalInput = 0x04;
+                simulated.EncoderPosition[1] = 4100;
+                bench.Ui.Run(() => bench.Field<CheckBox>("Counter3").Checked = true);
+                UiThread.Until(() => simulated.CounterChannels == 0x04, 3000, "counter 3 enabled");
+                Click(bench, "InitiateButton");
+                UiThread.Until(() => bench.Field<Led>("Input2").Value && bench.Field<NumericEdit>("EncoderB").Value == 4, 5000, "input and encoder shown");
+                UiThread.Until(() => bench.Field<NumericEdit>("CounterVallue3").Value > 0, 5000, "enabled counter counts");
+
+                bench.Ui.Run(() => bench.Field<Switch>("Output5").Value = true);
+                UiThread.Until(() => simulated.DigitalOutput == 0x20, 3000, "output 5 driven");
+                bench.Ui.Run(() => bench.Field<CheckBox>("Polarity2").Checked = true);
+                UiThread.Until(() => !bench.Field<Led>("Input2").Value, 3000, "inverted input shown off");
+            }
+        }
+
+        [Fact]
+        public void D100AcquiresTheSpectrumWhereTheGainPutsTheLine()
+        {
+            using (Windows1Bench bench = new Windows1Bench("D100"))
+            {
+                D100 simulated = (D100)bench.Simulated;
+                VALBEZA_D100Board board = (VALBEZA_D100Board)bench.Board;
+                bench.Ui.Run(() => bench.Field<NumericEdit>("GainEdit").Value = 250);
+                UiThread.Until(() => simulated.Gain == 250, 3000, "gain sent");
+                Click(bench, "InitiateButton");
+                UiThread.Until(() => board.Histogram.Sum() > 200, 8000, "spectrum acquired");
+                double[] spectrum = board.Histogram;
+                Assert.InRange(Array.IndexOf(spectrum, spectrum.Max()), 98, 102);
+
+                Click(bench, "ClearAcquisitionButton");
+                Assert.True(board.Histogram.Sum() < 200);
+            }
+        }
+
+        /// <summary>
+        /// The saved file's sections come back: the spectrum and ROI counts replace the board's
+        /// histograms, and with "read setup" the setups are sent to the board under their names.
+        /// </summary>
+        [Fact]
+        public void D100SavedFileReadsBackItsSpectrumAndSetups()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                using (Windows1Bench bench = new Windows1Bench("D100"))
+                {
+                    D100 simulated = (D100)bench.Simulated;
+                    VALBEZA_D100Board board = (VALBEZA_D100Board)bench.Board;
+                    bench.Ui.Run(() => bench.Field<CheckBox>("OptionSetupsInBinary").Checked = true);
+                    bench.Ui.Run(() => bench.Field<NumericEdit>("KPTEdit").Value = 33);
+                    UiThread.Until(() => simulated.PeakThreshold == 33, 3000, "peak threshold sent");
+                    Click(bench, "InitiateButton");
+                    UiThread.Until(() => board.Histogram.Sum() > 200 && board.HistogramRoi.Length == 50, 8000, "spectrum and regions acquired");
+                    Click(bench, "AbortButton");
+                    UiThread.Until(() => !simulated.Measuring, 3000, "stopped");
+                    double[] saved = board.Histogram;
+
+                    bench.AnswerFileDialog(path);
+                    Click(bench, "SavePlotButton");
+                    string[] lines = File.ReadAllLines(path);
+                    Assert.Contains("PeakThreshold,33", lines);
+                    Assert.Equal(saved.Select((count, bin) => bin + "," + count), lines.SkipWhile(line => line != "[Spectrum]").Skip(1).Take(1024));
+
+                    bench.Ui.Run(() => bench.Field<NumericEdit>("KPTEdit").Value = 7);
+                    UiThread.Until(() => simulated.PeakThreshold == 7, 3000, "peak threshold changed");
+                    Click(bench, "ClearAcquisitionButton");
+                    bench.Ui.Run(() => bench.Field<CheckBox>("OptionReadSetup").Checked = true);
+                    bench.AnswerFileDialog(path);
+                    bench.Handle("ReadPlotButton_Click", bench.Field<Control>("ReadPlotData"));
+                    Assert.Equal(saved, board.Histogram);
+                    UiThread.Until(() => simulated.PeakThreshold == 33, 3000, "peak threshold read back to the board");
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void E1223ShowsTheCurrentInTheRangeSetAndSavesThePlottedReadings()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                using (Windows1Bench bench = new Windows1Bench("E1223"))
+                {
+                    E1223 simulated = (E1223)bench.Simulated;
+                    simulated.Input = 4e-8f;
+                    valbezaCombo range = bench.Field<valbezaCombo>("RangeCombo");
+                    UiThread.Until(() => range.Items.Count == 17, 3000, "ranges listed");
+                    bench.Ui.Run(() => range.SelectedIndex = 2);
+                    UiThread.Until(() => simulated.RangeIndex == 1, 3000, "range sent");
+                    Click(bench, "InitiateButton");
+                    double reading = (4e-8 + Picoammeter.RawOffset(1)) * 1e9;
+                    UiThread.Until(() => Near(bench.Field<NumericEdit>("Current1").Value, reading), 5000, "current in nA");
+                    Click(bench, "PlottingButton");
+                    System.Threading.Thread.Sleep(500);
+                    Assert.True(Near(bench.Field<NumericEdit>("RangeReadback").Value, Picoammeter.Range(1)));
+
+                    Click(bench, "StopPlottingButton");
+                    bench.AnswerFileDialog(path);
+                    Click(bench, "SavePlotButton");
+                    Assert.All(File.ReadAllLines(path), line => Assert.True(Near(double.Parse(line), reading * 1e-9)));
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void F100ZeroTrimsTheReadingAndTheStripChartFollows()
+        {
+            using (Windows1Bench bench = new Windows1Bench("F100"))
+            {
+                F100 simulated = (F100)bench.Simulated;
+                simulated.Input = 2e-9f;
+                Click(bench, "InitiateButton");
+                double reading = (2e-9 + Picoammeter.RawOffset(0)) * 1e9;
+                NumericEdit current = bench.Field<NumericEdit>("Current1");
+                UiThread.Until(() => Near(current.Value, reading), 5000, "current in nA");
+                valbezaScope scope = bench.Field<valbezaScope>("Scope");
+                UiThread.Until(() => scope.ChartGraphics.PlotCount > 2, 3000, "strip chart points");
+                Assert.True(Near(scope.Data[0].Last(), reading));
+
+                Click(bench, "ZeroButton");
+                UiThread.Until(() => Near(simulated.TrimOffset, reading * 1e-9), 3000, "trim offset set to the reading");
+                UiThread.Until(() => Math.Abs(current.Value) < 1e-3, 5000, "zeroed reading");
+            }
+        }
+
+        [Fact]
+        public void M10DrivesItsOutputsAndPlotsItsInputs()
+        {
+            using (Windows1Bench bench = new Windows1Bench("M10"))
+            {
+                M10 simulated = (M10)bench.Simulated;
+                simulated.AnalogIn[1] = 3.5f;
+                Click(bench, "InitiateButton");
+                UiThread.Until(() => bench.Field<NumericEdit>("AnalogInDisplay1").Value == 3.5, 5000, "input shown");
+                valbezaScope scope = bench.Field<valbezaScope>("Scope");
+                UiThread.Until(() => scope.ChartGraphics.PlotCount > 2 && scope.Data[1].Last() == 3.5, 3000, "input plotted");
+
+                bench.Ui.Run(() => bench.Field<NumericEdit>("AnalogOut0Edit").Value = 1.25);
+                UiThread.Until(() => simulated.AnalogOut[0] == 1.25f, 3000, "analog output driven");
+                bench.Ui.Run(() => bench.Field<CheckBox>("DigOut1Check").Checked = true);
+                UiThread.Until(() => simulated.DigitalOut[1], 3000, "digital output driven");
+            }
+        }
+
         [Fact]
         public void M400AnalogOutputSetFromWindowIsReadBack()
         {
@@ -17,14 +215,63 @@ namespace Tests.PrivoVan
             {
                 M400 simulated = (M400)bench.Simulated;
                 VALBEZA_M400Board board = (VALBEZA_M400Board)bench.Board;
-                NumericEdit output = bench.Field<NumericEdit>("AnalogOut1Edit");
-                bench.Ui.Run(() => output.Value = 2.5);
+                bench.Ui.Run(() => bench.Field<NumericEdit>("AnalogOut1Edit").Value = 2.5);
                 UiThread.Until(() => simulated.AnalogOut[1] == 2.5f, 3000, "analog output sent");
                 UiThread.Until(() => board.output.dac != null && board.output.dac[1] == 2.5f, 3000, "analog output read back");
 
                 simulated.AnalogIn[6] = 3.25f;
-                NumericEdit input = bench.Field<NumericEdit>("AnalogInDisplay6");
-                UiThread.Until(() => input.Value == 3.25, 3000, "analog input shown");
+                simulated.DigitalIn[11] = true;
+                UiThread.Until(() => bench.Field<NumericEdit>("AnalogInDisplay6").Value == 3.25 && bench.Field<Led>("DigInLed11").Value, 3000, "inputs shown");
+            }
+        }
+
+        [Fact]
+        public void N2400RelaySwitchedFromItsActuatorMovesItToTheOtherLimit()
+        {
+            using (Windows1Bench bench = new Windows1Bench("N2400"))
+            {
+                N2400 simulated = (N2400)bench.Simulated;
+                valbezaActuator actuator = bench.Field<valbezaActuator>("valbezaActuator7");
+                UiThread.Until(() => actuator.Mode == valbezaActuator.ActuatorModes.Automatic && actuator.LimitNeg, 5000, "mode and limit shown");
+                bench.Ui.Run(() => UiThread.Field<Switch>(actuator, "RelaySwitch").Value = true);
+                UiThread.Until(() => simulated.Relays == 1u << 6, 3000, "relay 7 switched");
+                UiThread.Until(() => actuator.LimitPos && !actuator.LimitNeg, 3000, "positive limit reached");
+            }
+        }
+
+        /// <summary>
+        /// The port has a loopback plug: what the window sends comes back and is shown as text, or
+        /// as hex bytes, where numbers go out as 1, 4 or 8 little-endian bytes by size.
+        /// </summary>
+        [Fact]
+        public void S100ShowsWhatItSendsAsTextOrAsHexBytes()
+        {
+            using (Windows1Bench bench = new Windows1Bench("S100"))
+            {
+                RichTextBox display = bench.Field<RichTextBox>("DisplayBox");
+                bench.Ui.Run(() => bench.Field<ComboBox>("SendCombo1").Text = "Hi there");
+                bench.Ui.Run(() => bench.Field<CheckBox>("AddCR1").Checked = true);
+                bench.Handle("SendASCIIButton_Click", bench.Field<Control>("SendASCIIButton1"));
+                UiThread.Until(() => bench.Ui.Run(() => display.Text) == "Hi there\r", 3000, "text looped back");
+
+                bench.Ui.Run(() => bench.Field<RadioButton>("DisplayHex").Checked = true);
+                bench.Ui.Run(() => bench.Field<ComboBox>("SendCombo1").Text = "5,300 -1;4294967296");
+                bench.Handle("SendNumbersButton_Click", bench.Field<Control>("SendNumbersButton1"));
+                UiThread.Until(() => bench.Ui.Run(() => display.Text) == "05 2c 01 00 00 ff 00 00 00 00 01 00 00 00 ", 3000, "numbers shown in hex");
+            }
+        }
+
+        [Fact]
+        public void S100PortSettingsAreSentAndShown()
+        {
+            using (Windows1Bench bench = new Windows1Bench("S100"))
+            {
+                S100 simulated = (S100)bench.Simulated;
+                bench.Ui.Run(() => bench.Field<ComboBox>("BaudRateCombo").SelectedItem = "19200");
+                UiThread.Until(() => simulated.BaudRate == 19200, 3000, "baud rate sent");
+                bench.Ui.Run(() => bench.Field<ComboBox>("ParitySelect").SelectedItem = "Odd");
+                UiThread.Until(() => simulated.Parity == 1, 3000, "parity sent");
+                UiThread.Until(() => bench.Field<Label>("Protocol").Text == "PROTOCOL: baud=19200 Data=7 Parity=Odd Stop=1 XON=Off", 3000, "protocol shown");
             }
         }
     }

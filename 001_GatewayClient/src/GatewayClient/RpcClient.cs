@@ -307,7 +307,6 @@ namespace GatewayClient
             else
             {
                 prepareWithXDR = false;
-                readXDRFile = false;
                 this.filePath = filePath;
                 thread = new Thread(ReadInputFile);
                 thread.Start();
@@ -354,7 +353,9 @@ namespace GatewayClient
                 outputSet.timesliceToSubmap = new Dictionary<int, int>();
                 try
                 {
-                    List<float[]> rows = readXDRFile ? ReadXDRLayer(filePath) : MapManager.ReadSubmaps(filePath);
+                    bool xdrFile = readXDRFile;
+                    readXDRFile = false;
+                    List<float[]> rows = xdrFile ? ReadXDRLayer(filePath) : MapManager.ReadSubmaps(filePath);
                     if (rows.Count > 30000)
                         throw new InvalidDataException("The map has more than 30000 submaps");
                     outputSet.dataEntries = new CommandEntry[rows.Count];

@@ -279,7 +279,9 @@ namespace PrivoVan.Screen_Controls
         {
             if (_x.Count == 0) return;
             double x0 = _x[0], x1 = _x[_x.Count - 1];
-            if (x1 <= x0) x1 = x0 + 1;
+            // Samples that all carry one time are spread by their order instead.
+            bool byOrder = x1 <= x0;
+            if (byOrder) x1 = x0 + Math.Max(1, _x.Count - 1);
             g.DrawString(x0.ToString("G4"), Font, text, area.Left, area.Bottom + 2);
             g.DrawString(x1.ToString("G4"), Font, text, area.Right - 40, area.Bottom + 2);
             for (int i = 0; i < _y.Length; i++)
@@ -288,7 +290,7 @@ namespace PrivoVan.Screen_Controls
                 PointF[] points = new PointF[Math.Min(_y[i].Count, _x.Count)];
                 for (int j = 0; j < points.Length; j++)
                     points[j] = new PointF(
-                        area.Left + (float)((_x[j] - x0) / (x1 - x0) * area.Width),
+                        area.Left + (float)(((byOrder ? x0 + j : _x[j]) - x0) / (x1 - x0) * area.Width),
                         area.Bottom - (float)((Clamp(_y[i][j], min, max) - min) / (max - min) * area.Height));
                 using (Pen pen = new Pen(Palette[_color[i] % Palette.Length]))
                 {

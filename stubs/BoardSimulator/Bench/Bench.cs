@@ -64,6 +64,8 @@ namespace BoardSimulator
             {
                 if (Board is F100) WireF100((F100)Board);
                 else if (Board is I400) WireI400((I400)Board);
+                else if (Board is I3200) WireI3200((I3200)Board);
+                else if (Board is I404) WireI404((I404)Board);
             }
         }
 

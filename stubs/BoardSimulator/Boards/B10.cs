@@ -2,7 +2,8 @@
 // inputs and outputs, two quadrature encoders, four counters). Inputs and encoder positions are
 // bench state a test or the jig it is wired to (Bench) sets (DigitalInput, EncoderPosition); the
 // inputs are inverted by the configured polarity, an encoder reads its position since the last
-// reset wrapped at its full scale, and an enabled counter counts the samples taken while measuring.
+// reset wrapped at its full scale. Unless it waits for external triggers, the board takes a sample
+// at each IO request while measuring, and an enabled counter counts the samples.
 using System;
 using System.Collections.Generic;
 
@@ -31,14 +32,14 @@ namespace BoardSimulator
         protected override byte[] IoInput(byte[] output)
         {
             if (Bench != null) Bench.Update();
-            if (Measuring && TriggerSource == 1)
+            if (Measuring && TriggerSource <= 1)
             {
                 TriggerCount++;
                 for (int i = 0; i < 4; i++)
                     if ((CounterChannels & (1 << i)) != 0) Counters[i]++;
             }
             List<byte> io = new List<byte>(BitConverter.GetBytes(TriggerCount));
-            io.Add((byte)((Measuring ? 0x01 : 0) | (Measuring && TriggerSource != 1 ? 0x02 : 0)));
+            io.Add((byte)((Measuring ? 0x01 : 0) | (Measuring && TriggerSource > 1 ? 0x02 : 0)));
             io.Add((byte)(DigitalInput ^ Polarity));
             for (int i = 0; i < 2; i++)
             {
@@ -58,10 +59,11 @@ namespace BoardSimulator
                     Polarity = Bit(Polarity, data[0], data[1] != 0);
                     break;
                 case 2: return Reply.Ok(BitConverter.GetBytes(Temperature)); // FetchTemperature
-                case 3: // OutputDigital: output, on
+                case 3: // OutputDigital: output, on (an output, not a setup change)
                     if (data[0] > 7) return Reply.Error(DataOutOfRange);
                     DigitalOutput = Bit(DigitalOutput, data[0], data[1] != 0);
-                    break;
+                    if (Bench != null) Bench.Update();
+                    return Reply.Ok();
                 case 4: // EncoderReset: channel
                     if (data[0] > 1) return Reply.Error(DataOutOfRange);
                     encoderZero[data[0]] = EncoderPosition[data[0]];

@@ -2,8 +2,9 @@
 // source with one gamma line. While it measures with its gate open, pulses arrive at Rate per
 // second; the line lands at bin Offset + LineBin * Gain / 1000 with a width that follows the
 // shaping time, over a flat background. The host reads the histogram gathered since its last
-// read in 22 blocks of 48 bins (READDATA, its IO request), the counts inside the uploaded ROI
-// boundaries (GETROI) and the pulse counters (READCOUNTERS).
+// read in 22 blocks of 48 bins (READDATA, its IO request), the counts of its 50 regions of
+// interest (GETROI; region r starts at the r-th uploaded boundary and ends at the next, unused
+// regions count nothing) and the pulse counters (READCOUNTERS).
 using System;
 using System.Collections.Generic;
 
@@ -110,13 +111,13 @@ namespace BoardSimulator
                         return Reply.Ok(temperatures.ToArray());
                     }
                 case 17: Gate = data[0] != 0; break;
-                case 18: // GETROI: count, average current, the counts of each region since the last read
+                case 18: // GETROI: count, average current, the counts of its 50 regions since the last read
                     lock (pending)
                     {
                         Accumulate();
-                        List<byte> roi = new List<byte> { (byte)Roi.Length };
+                        List<byte> roi = new List<byte> { (byte)roiPending.Length };
                         roi.AddRange(BitConverter.GetBytes(AverageCurrent));
-                        for (int r = 0; r < Roi.Length; r++)
+                        for (int r = 0; r < roiPending.Length; r++)
                         {
                             uint counts = (uint)roiPending[r];
                             roiPending[r] -= counts;

@@ -6,8 +6,6 @@ namespace BoardSimulator
     [SimulatedBoard("E1223", 7)]
     public class E1223 : Picoammeter
     {
-        public E1223() { IoInputLength = 11; }
-
         /// <summary>Bit 7: auto-ranging.</summary>
         protected override byte DigitalExtra { get { return (byte)(RangeIndex == Auto ? 0x80 : 0); } }
 

@@ -16,8 +16,6 @@ namespace BoardSimulator
         public bool Gate, ActuatorA, ActuatorB;
         private uint lastCount;
 
-        public F100() { IoInputLength = 11; }
-
         public override float Reading { get { return base.Reading - TrimOffset; } }
 
         /// <summary>Bit 4: the gate input; bits 5 and 6: actuator inputs A and B; bit 7: a sample

@@ -54,6 +54,14 @@ namespace BoardSimulator
             return io.ToArray();
         }
 
+        /// <summary>An abort ends the run and resets the trigger count, which the host takes for idle.</summary>
+        public override Reply Handle(byte command, byte[] data)
+        {
+            Reply reply = base.Handle(command, data);
+            if (command == 0xD0 && Connected) TriggerCount = 0;
+            return reply;
+        }
+
         protected override Reply BoardSpecific(byte command, byte[] data)
         {
             switch (command)

@@ -1,7 +1,8 @@
 // Board simulator (stand-in for the devices): the I200, a two-channel current integrator with an
 // external high-voltage bias, an auxiliary output voltage (DAC) and a PID servo that can sweep a
 // profile. Input holds the currents on its two inputs (bench state a test sets); the calibration
-// source adds its current to the channel it names. The servo reads back its setup and the output
+// source adds its current to the channel it names, and a reading is the charge the current
+// integrates over the period. The servo reads back its setup and the output
 // voltage it drives, and a profile sweeps that voltage from the profile's low to high limit,
 // reading the current and the monitor (the output voltage) at each step.
 using System;
@@ -59,7 +60,7 @@ namespace BoardSimulator
             List<byte> io = new List<byte>(BitConverter.GetBytes(TriggerCount)) { Digital(), overrange, 0, 0 };
             io.AddRange(BitConverter.GetBytes(Period));
             for (int i = 0; i < 2; i++)
-                io.AddRange(BitConverter.GetBytes(Reading(i)));
+                io.AddRange(BitConverter.GetBytes(Reading(i) * Period));
             return io.ToArray();
         }
 

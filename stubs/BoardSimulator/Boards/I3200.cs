@@ -18,6 +18,8 @@ namespace BoardSimulator
         public float Period = 0.01f, Range = 1e-6f, TriggerDelay;
         public short ExternalBias, ExternalBiasMax = 500;
         public bool Relay, Continuity;
+        /// <summary>The gate and actuator inputs (bench state a test or the jig sets).</summary>
+        public bool Gate, ActuatorA, ActuatorB;
         public ushort[] ResetTime = { 100, 100 }, SettleTime = { 50, 50 };
         public ushort SetupTime = 20;
         public byte[] Sw1Time = { 25, 35 };
@@ -39,10 +41,11 @@ namespace BoardSimulator
         private byte Digital()
         {
             return (byte)((Measuring ? 0x01 : 0) | (Measuring && TriggerSource != 1 ? 0x02 : 0) | (Valid == uint.MaxValue ? 0x04 : 0)
-                | (ExternalBias != 0 ? 0x08 : 0) | (Relay ? 0x40 : 0));
+                | (ExternalBias != 0 ? 0x08 : 0) | (Gate ? 0x10 : 0) | (ActuatorA ? 0x20 : 0) | (ActuatorB ? 0x40 : 0));
         }
 
-        /// <summary>Trigger count, status, overrange mask, integration time, 32 currents.</summary>
+        /// <summary>Trigger count, status, overrange mask, integration time, the 32 charges
+        /// integrated over it (the host divides them by the time).</summary>
         protected override byte[] IoInput(byte[] output)
         {
             if (Measuring && TriggerSource == 1 && Period > 0)
@@ -54,7 +57,7 @@ namespace BoardSimulator
             io.AddRange(BitConverter.GetBytes(overrange));
             io.AddRange(BitConverter.GetBytes(Period));
             for (int i = 0; i < 32; i++)
-                io.AddRange(BitConverter.GetBytes(Reading(i)));
+                io.AddRange(BitConverter.GetBytes(Reading(i) * Period));
             return io.ToArray();
         }
 

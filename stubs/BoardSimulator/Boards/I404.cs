@@ -24,6 +24,8 @@ namespace BoardSimulator
         public byte[] Sw1Time = { 25, 35 };
         public readonly float[,] Gain = { { 1, 1, 1, 1 }, { 1, 1, 1, 1 } }, SavedGain = { { 1, 1, 1, 1 }, { 1, 1, 1, 1 } };
         public byte Valid, SavedValid;
+        /// <summary>The gate input (bench state a test or the jig sets).</summary>
+        public bool Gate;
 
         public I404()
         {
@@ -49,7 +51,7 @@ namespace BoardSimulator
         private byte Digital()
         {
             return (byte)((Measuring ? 0x01 : 0) | (Measuring && TriggerSource != 1 ? 0x02 : 0) | (Valid == 0x0F ? 0x04 : 0)
-                | (ExternalBias != 0 ? 0x08 : 0));
+                | (ExternalBias != 0 ? 0x08 : 0) | (Gate ? 0x10 : 0));
         }
 
         /// <summary>Trigger count, status, overrange mask, four currents, X and Y position.</summary>

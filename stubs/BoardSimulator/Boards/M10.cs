@@ -40,6 +40,9 @@ namespace BoardSimulator
         protected override byte[] IoInput(byte[] output)
         {
             if (Bench != null) Bench.Update();
+            // Unless it waits for external triggers, the board samples once a period while measuring.
+            if (Measuring && TriggerSource <= 1 && Period > 0)
+                TriggerCount = (uint)((DateTime.Now - measureStart).TotalSeconds / Period);
             List<byte> io = new List<byte>(BitConverter.GetBytes(TriggerCount));
             io.Add((byte)(Measuring ? 0x01 : 0));
             io.Add(Bits(DigitalIn));
@@ -92,7 +95,8 @@ namespace BoardSimulator
                     break;
                 default: return Reply.Error(UndefinedHeader);
             }
-            SetupChanged = true;
+            // Outputs (8 to 10) are not setup changes.
+            SetupChanged |= command < 8;
             if (Bench != null) Bench.Update();
             return Reply.Ok();
         }

@@ -24,6 +24,12 @@ namespace BoardSimulator
         public readonly float[] Zero = new float[16], SavedZero = new float[16];
         public uint Valid, SavedValid;
 
+        protected Picoammeter()
+        {
+            IoInputLength = 11;
+            TriggerSource = 1; // internal: a sample each period
+        }
+
         /// <summary>Range i: 10 V across feedback resistor i / 4 at amplifier gain i % 4.</summary>
         public static float Range(int index) { return 10f / (Resistors[index / 4] * Gains[index % 4]); }
 

@@ -23,7 +23,7 @@ namespace NationalInstruments.UI.WindowsForms
         protected XYGraph()
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint
-                | ControlStyles.OptimizedDoubleBuffer, true);
+                | ControlStyles.OptimizedDoubleBuffer | ControlStyles.SupportsTransparentBackColor, true);
             XAxes = new XAxisCollection(Join);
             YAxes = new YAxisCollection(Join);
             Size = new Size(280, 200);
