@@ -284,20 +284,20 @@ namespace PrivoVan
         {
             while (monitor)
             {
+                byte[] data = null;
                 try
                 {
                     int waiting = serial.BytesToRead;
                     Thread.Sleep(2);
                     if (waiting > 0 && waiting == serial.BytesToRead)
-                    {
-                        byte[] data = Read();
-                        ReceiveChannel.updateChannel(textProtocol ? (DataType)new StringData(serial.Encoding.GetString(data)) : new ByteArrayData(data));
-                    }
+                        data = Read();
                 }
                 catch (InvalidOperationException)
                 {
                     Thread.Sleep(2);                    //the port is closed, e.g. while it is reset
                 }
+                if (data != null)
+                    ReceiveChannel.updateChannel(textProtocol ? (DataType)new StringData(serial.Encoding.GetString(data)) : new ByteArrayData(data));
             }
         }
 

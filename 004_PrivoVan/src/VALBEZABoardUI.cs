@@ -442,6 +442,8 @@ namespace PrivoVan
             //Get initial values
             board.GetConfigurationSystem(true, PSIMessagePriority.MEDIUM);
             UpdateThread = new System.Threading.Thread(new System.Threading.ThreadStart(UpdateLoop));
+            // Nothing clears update when the program closes, so the poll must not keep it running.
+            UpdateThread.IsBackground = true;
             update = true;
             UpdateThread.Start();
         }

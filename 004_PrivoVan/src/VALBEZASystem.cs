@@ -51,15 +51,13 @@ namespace PrivoVan
         /// </summary>
         public void AddLoop(VALBEZALoop loop)
         {
-            if (loop == null)
-                return;
             loops.Add(loop);
             if (loop.UI != null)
             {
                 loop.UI.MdiParent = this;
                 HideMapped(loop.UI);
             }
-            VALBEZALoop[] boardLoops = (loop is VALBEZALoopController) ? (VALBEZALoop[])(((VALBEZALoopController)loop).loops ?? new VALBEZALoop9Bit[0]) : new VALBEZALoop[] { loop };
+            VALBEZALoop[] boardLoops = (loop is VALBEZALoopController) ? (VALBEZALoop[])((VALBEZALoopController)loop).loops : new VALBEZALoop[] { loop };
             foreach (VALBEZALoop boardLoop in boardLoops)
             {
                 if (boardLoop == null)
@@ -81,8 +79,7 @@ namespace PrivoVan
             {
                 valbezaForm.processException(new BririMexException("Could not start " + loop.Name + ": " + e.Message), false);
             }
-            if (IsHandleCreated)
-                ConfigureTreeControl();
+            ConfigureTreeControl();
         }
 
         /// <summary>
@@ -126,17 +123,10 @@ namespace PrivoVan
         {
             foreach (VALBEZALoop loop in loops)
             {
-                try
-                {
-                    loop.stopAcquisition();
-                    loop.Comms.stopAcquisition();
-                    loop.shutdownHardware();
-                    loop.Comms.shutdownHardware();
-                }
-                catch (Exception e)
-                {
-                    valbezaForm.processException(new BririMexException("Could not stop " + loop.Name + ": " + e.Message), false);
-                }
+                loop.stopAcquisition();
+                loop.Comms.stopAcquisition();
+                loop.shutdownHardware();
+                loop.Comms.shutdownHardware();
                 if (loop.UI != null)
                     loop.UI.Hide();
                 for (int i = 0; i < loop.VALBEZABoardCollection.Count; i++)
@@ -289,7 +279,7 @@ namespace PrivoVan
             Controls.Add(SystemTree);
             Controls.Add(MainMenu);
             MainMenuStrip = MainMenu;
-            ClientSize = new Size(1120, 760);
+            ClientSize = new Size(1160, 800);
             Name = "VALBEZASystem";
         }
     }

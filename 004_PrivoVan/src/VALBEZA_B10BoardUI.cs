@@ -149,6 +149,8 @@ namespace PrivoVan
 			// The poll thread starts before the first value and configuration requests; their
 			// replies arrive through the handlers subscribed in the constructor.
 			UpdateThread = new System.Threading.Thread(new System.Threading.ThreadStart(UpdateLoop));
+			// Nothing clears update when the program closes, so the poll must not keep it running.
+			UpdateThread.IsBackground = true;
 			update = true;
 			UpdateThread.Start();
 
@@ -234,10 +236,12 @@ namespace PrivoVan
 
 		public void ChannelReadback(VALBEZA_B10Board.DeviceDataOut io)
 		{
-			// A readback with a zero trigger count is dropped entirely, so inputs, encoders and
-			// counters keep their last shown values until the first trigger arrives.
-			if (io.triggerCount == 0)
+			// A readback with a zero trigger count, or the count already shown, is dropped
+			// entirely, so inputs, encoders and counters keep their last shown values until the
+			// next trigger arrives.
+			if (io.triggerCount == 0 || io.triggerCount == _LastTriggerCount)
 				return;
+			_LastTriggerCount = io.triggerCount;
 			this.Invoke(new System.Windows.Forms.MethodInvoker(delegate
 				{
 					// Guard set before touching the LEDs; the handlers on these controls check it

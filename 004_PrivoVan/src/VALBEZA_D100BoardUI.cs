@@ -3069,6 +3069,8 @@ namespace PrivoVan
 
                                 string[] st = c.Split(splitter);
 
+                                // The setups go out at medium priority: the high queue holds one
+                                // message, so a burst of high ones would keep only the first.
                                 if(OptionReadSetup.Checked)
                                 {
                                     switch (st[0])
@@ -3078,55 +3080,55 @@ namespace PrivoVan
                                             // Values are parsed as double first and then narrowed,
                                             // so "12.0" and "12" load alike.
                                             iKDT = (int)Convert.ToDouble(st[1]);
-                                            D100.SetKDT(iKDT, true, PSIMessagePriority.HIGH);
+                                            D100.SetKDT(iKDT, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "DerivativeDiscriminator":
                                             byte byteKDD;
                                             byteKDD = (byte)Convert.ToDouble(st[1]);
-                                            D100.SetKDD(byteKDD, true, PSIMessagePriority.HIGH);
+                                            D100.SetKDD(byteKDD, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "Gain":
                                             short shGain;
                                             shGain = (short)Convert.ToDouble(st[1]);
                                             // Offset and gain go in one command, so the other half
                                             // is taken from its current edit.
-                                            D100.SetKOG((short)OffsetEdit.Value, shGain, true, PSIMessagePriority.HIGH);
+                                            D100.SetKOG((short)OffsetEdit.Value, shGain, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "Offset":
                                             short shOffset;
                                             shOffset = (short)Convert.ToDouble(st[1]);
-                                            D100.SetKOG(shOffset, (short)GainEdit.Value, true, PSIMessagePriority.HIGH);
+                                            D100.SetKOG(shOffset, (short)GainEdit.Value, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "PeakWidthMaximum":
                                             byte byteKPW;
                                             byteKPW = (byte)Convert.ToDouble(st[1]);
                                             // Minimum and maximum width go together; the other
                                             // bound comes from its current edit.
-                                            D100.SetKPW((byte)KPWMinEdit.Value, byteKPW, true, PSIMessagePriority.HIGH);
+                                            D100.SetKPW((byte)KPWMinEdit.Value, byteKPW, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "PeakWidthMinimum":
                                             byteKPW = (byte)Convert.ToDouble(st[1]);
-                                            D100.SetKPW(byteKPW, (byte)KPWMaxEdit.Value, true, PSIMessagePriority.HIGH);
+                                            D100.SetKPW(byteKPW, (byte)KPWMaxEdit.Value, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "PileUpTime":
                                             byte byteKPU;
                                             byteKPU = (byte)Convert.ToDouble(st[1]);
-                                            D100.SetKPU(byteKPU, true, PSIMessagePriority.HIGH);
+                                            D100.SetKPU(byteKPU, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "PulseDiscriminator":
                                             byte byteKPD;
                                             byteKPD = (byte)Convert.ToDouble(st[1]);
-                                            D100.SetKPD(byteKPD, true, PSIMessagePriority.HIGH);
+                                            D100.SetKPD(byteKPD, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "PeakThreshold":
                                             byte byteKPT;
                                             byteKPT = (byte)Convert.ToDouble(st[1]);
-                                            D100.SetKPT(byteKPT, true, PSIMessagePriority.HIGH);
+                                            D100.SetKPT(byteKPT, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "SmoothingTime":
                                             byte byteKST;
                                             byteKST = (byte)Convert.ToDouble(st[1]);
-                                            D100.SetKST(byteKST, true, PSIMessagePriority.HIGH);
+                                            D100.SetKST(byteKST, true, PSIMessagePriority.MEDIUM);
                                             break;
                                     }
                                 }

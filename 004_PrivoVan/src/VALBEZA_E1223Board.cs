@@ -145,6 +145,8 @@ namespace PrivoVan
         }
 
         private bool _Calibrated = false;
+        private uint _lastTriggerCount;
+        private byte _lastDigital;
         [Browsable(false)]
         public bool Calibrated
         {
@@ -449,9 +451,15 @@ namespace PrivoVan
         {
             if (IOmessage.Error || IOmessage.Data.Length != 23)
                 return;
+            // A repeated poll of the same sample in the same state is not a new reading.
+            uint triggerCount = BitConverter.ToUInt32(IOmessage.Data, 12);
+            byte digital = IOmessage.Data[16];
+            if (triggerCount == _lastTriggerCount && digital == _lastDigital)
+                return;
+            _lastTriggerCount = triggerCount;
+            _lastDigital = digital;
             DeviceDataOut data = new DeviceDataOut();
-            int position = 16;
-            byte digital = IOmessage.Data[position++];
+            int position = 17;
             data.digital.measuring = (digital & 0x01) != 0;
             data.digital.triggering = (digital & 0x02) != 0;
             data.digital.calibrated = _Calibrated = (digital & 0x04) != 0;

@@ -361,8 +361,8 @@ namespace BoardSimulator
 
         /// <summary>
         /// Records every assigned input: a channel some output slot drives reads that waveform; any
-        /// other reads the board's Input (the bench state of its simulated inputs), if it has one.
-        /// Channel 255 records all channels of the board, interleaved.
+        /// other reads the bench state of the board's simulated inputs (see Inputs). Channel 255
+        /// records all channels of the board, interleaved.
         /// </summary>
         private void Trigger()
         {
@@ -390,10 +390,21 @@ namespace BoardSimulator
             }
         }
 
+        /// <summary>
+        /// The board's input channels as its simulator class keeps them: an Input or Inputs array,
+        /// encoder positions, or a single Reading; a board with none reads one channel of 0.
+        /// </summary>
         private static float[] Inputs(SimBoard board)
         {
-            FieldInfo input = board.GetType().GetField("Input");
-            return (input != null && input.FieldType == typeof(float[])) ? (float[])input.GetValue(board) : new float[1];
+            Type type = board.GetType();
+            FieldInfo inputs = type.GetField("Input") ?? type.GetField("Inputs");
+            if (inputs != null && inputs.FieldType == typeof(float[]))
+                return (float[])inputs.GetValue(board);
+            FieldInfo positions = type.GetField("EncoderPosition");
+            if (positions != null && positions.FieldType == typeof(int[]))
+                return Array.ConvertAll((int[])positions.GetValue(board), position => (float)position);
+            PropertyInfo reading = type.GetProperty("Reading");
+            return new float[] { reading != null && reading.PropertyType == typeof(float) ? (float)reading.GetValue(board, null) : 0 };
         }
 
         private short GateCounter(byte command, byte[] data, ref byte[] reply)

@@ -30,7 +30,7 @@ namespace Tests.HardwareDiagnostic
             usbLoop.Loop.AddBoard("M400", 1);
             Environment.SetEnvironmentVariable("FTD2XX_SIMULATOR", "127.0.0.1:" + usbLoop.Port);
             system = ui.Run(() => new VALBEZASystem());
-            ui.Run(() => system.Show());
+            ui.Post(() => system.Show());
             UiThread.Until(() => (detection = ui.Run(() => Application.OpenForms.OfType<DetectingLoops>().FirstOrDefault(form => form.Visible))) != null,
                 5000, "detection dialog shown");
         }
@@ -165,12 +165,22 @@ namespace Tests.HardwareDiagnostic
         {
             VALBEZABoard board = DetectUsbBoard();
             SimBoard simulated = usbLoop.Loop.Board(1);
-            byte[] read = null;
-            board.FpgaRegisterIn += data => read = data;
-            board.WriteFpgaRegister(5, 4, 0x12345678u, false, PSIMessagePriority.HIGH);
-            board.ReadFpgaRegister(5, 4, false, PSIMessagePriority.HIGH);
-            UiThread.Until(() => read != null, 3000, "register read");
-            Assert.Equal(0x12345678u, BitConverter.ToUInt32(read, 1));
+            Form window = board.UI;
+            ui.Run(() =>
+            {
+                UiThread.Field<NumericEdit>(window, "FpgaAddressWrite").Value = 5;
+                UiThread.Field<RadioButton>(window, "Register32").Checked = true;
+                UiThread.Field<TextBox>(window, "WriteRegisterValue").Text = "12345678";
+                UiThread.Click(UiThread.Field<Button>(window, "WriteRegister"));
+            });
+            UiThread.Until(() => simulated.FpgaRegisters.ContainsKey(5), 3000, "register written");
+            ui.Run(() =>
+            {
+                UiThread.Field<NumericEdit>(window, "FpgaAddressRead").Value = 5;
+                UiThread.Field<RadioButton>(window, "Register32Read").Checked = true;
+                UiThread.Click(UiThread.Field<Button>(window, "ReadRegister"));
+            });
+            UiThread.Until(() => UiThread.Field<TextBox>(window, "ReadRegisterValue").Text == "12345678", 3000, "register read");
 
             string hex = Path.GetTempFileName();
             try

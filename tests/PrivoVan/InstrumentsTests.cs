@@ -102,9 +102,10 @@ namespace Tests.PrivoVan
                 dmm.DC_Current = false;
                 dmm.resetAcquisition();
                 dmm.currentRange(1);
-                Assert.Equal(Keithley2000DMM.Keithley_Ranges.range10mA, range);
-                // A reading asked for before the change may still arrive first.
+                // A reading asked for before the change may still arrive first; the range reply
+                // comes before the readings asked for after it.
                 Assert.Equal(2000.0, (double)reading.Wait(reading.Count + 2, 5000), 6);
+                Assert.Equal(Keithley2000DMM.Keithley_Ranges.range10mA, range);
                 dmm.stopAcquisition();
                 port.stopAcquisition();
                 port.shutdownHardware();

@@ -52,6 +52,12 @@ namespace Tests.PrivoVan
             marshal.Invoke(work);
         }
 
+        /// <summary>Starts work on the window thread without waiting for it (a modal dialog, say).</summary>
+        public void Post(Action work)
+        {
+            marshal.BeginInvoke(work);
+        }
+
         public void Dispose()
         {
             VALBEZASystem.Shutdown = false;

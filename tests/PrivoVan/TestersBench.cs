@@ -153,6 +153,23 @@ namespace Tests.PrivoVan
             });
         }
 
+        /// <summary>A CSV file's header line and one data line, column by column.</summary>
+        public static System.Collections.Generic.Dictionary<string, string> Row(string header, string data)
+        {
+            string[] names = header.Split(','), values = data.Split(',');
+            Assert.Equal(names.Length, values.Length);
+            System.Collections.Generic.Dictionary<string, string> row = new System.Collections.Generic.Dictionary<string, string>();
+            for (int i = 0; i < names.Length; i++)
+                row[names[i]] = values[i];
+            return row;
+        }
+
+        /// <summary>The name the testers give a report: board, serial number and date without separators.</summary>
+        public string ReportName(VALBEZABoardTester tester, string board)
+        {
+            return board + "_SN42_" + UiThread.Field<TextBox>(tester, "DateInput").Text.Replace(" ", "").Replace("/", "");
+        }
+
         public void Dispose()
         {
             if (system != null)

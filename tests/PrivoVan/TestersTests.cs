@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -66,6 +67,120 @@ namespace Tests.PrivoVan
 
                 bench.Bench.Open.Add("I400 temperature");
                 Assert.Equal(Color.Red, bench.Run(tester, 7, 30000, "RunTemperatureButton_Click", null, System.EventArgs.Empty));
+            }
+        }
+    
+
+        [Fact]
+        public void F100ReportAndCsvRowCarryTheSetupAndEachTestsResult()
+        {
+            using (TesterBench bench = new TesterBench("F100:1", "M10:2"))
+            {
+                bench.Select("F100", "AvailableM10Combo", 1);
+                VALBEZA_F100BoardTester tester = bench.Tester<VALBEZA_F100BoardTester>("F100", "valbeZa_F100BoardTester1");
+                Assert.Equal(Color.Lime, bench.Run(tester, 1, 20000, "RunIndividualTest", 1));
+                Assert.True(bench.File(tester));
+
+                string name = bench.ReportName(tester, "F100");
+                string report = File.ReadAllText(Path.Combine(bench.Folder, "Reports", name + ".html"));
+                Assert.Contains("<title>F100 Test Report - serial number: SN42</title>", report);
+                Assert.Contains("IO: PASS", report);
+                Assert.Contains("Zero Noise: FAIL", report);
+                Assert.DoesNotContain("PUT_", report);
+                Assert.DoesNotContain("High Voltage", report);
+                Assert.Contains("src=\"" + name + "_images/IODataGrid.gif\"", report);
+                Assert.True(File.Exists(Path.Combine(bench.Folder, "Reports", name + "_images", "IODataGrid.gif")));
+
+                string[] csv = File.ReadAllLines(Path.Combine(bench.Folder, "F100Data.csv"));
+                Assert.Equal(2, csv.Length);
+                Dictionary<string, string> row = TesterBench.Row(csv[0], csv[1]);
+                Assert.Equal("SN42", row["serial_number"]);
+                Assert.Equal("1000", row["max_high_voltage"]);
+                Assert.Equal("PASS", row["IO_Gate"]);
+                Assert.Equal("PASS", row["IO_Result"]);
+            }
+        }
+
+        [Fact]
+        public void I3200ExternalCalibrationReadsTheKeithleyThroughTheMuxIntoReportAndCsv()
+        {
+            using (TesterBench bench = new TesterBench("I3200:1", "M10:2", "B10:3"))
+            {
+                VALBEZA_I3200BoardTester tester = bench.Tester<VALBEZA_I3200BoardTester>("I3200", "valbeZa_I3200BoardTester1");
+                Assert.Equal(Color.Lime, bench.Run(tester, 7, 60000, "RunIndividualTest", 7));
+                Assert.True(bench.File(tester));
+
+                string report = File.ReadAllText(Path.Combine(bench.Folder, "Reports", bench.ReportName(tester, "I3200") + ".html"));
+                Assert.Contains("External Calibration: PASS", report);
+                Assert.Contains("Continuity: FAIL", report);
+                Assert.DoesNotContain("PUT_", report);
+
+                string[] csv = File.ReadAllLines(Path.Combine(bench.Folder, "I3200Data.csv"));
+                Dictionary<string, string> row = TesterBench.Row(csv[0], csv[1]);
+                Assert.Equal("PASS", row["ExternalCalibration_BigCap_Result"]);
+                Assert.Equal(83.3e-9, double.Parse(row["ExternalCalibration_SmallCap_Channel32"]), 12);
+            }
+        }
+
+        [Fact]
+        public void I404ReportAndCsvRowCarryEachTestsResult()
+        {
+            using (TesterBench bench = new TesterBench("I404:1", "M10:2", "B10:3"))
+            {
+                VALBEZA_I404BoardTester tester = bench.Tester<VALBEZA_I404BoardTester>("I404", "valbeZa_I404BoardTester1");
+                Assert.Equal(Color.Lime, bench.Run(tester, 1, 20000, "RunIndividualTest", 1));
+                Assert.True(bench.File(tester));
+
+                string name = bench.ReportName(tester, "I404");
+                string report = File.ReadAllText(Path.Combine(bench.Folder, "Reports", name + ".html"));
+                Assert.Contains("Gates: PASS", report);
+                Assert.Contains("Pulse Rate: FAIL", report);
+                Assert.DoesNotContain("PUT_", report);
+                Assert.True(File.Exists(Path.Combine(bench.Folder, "Reports", name + "_images", "image001.gif")));
+
+                string[] csv = File.ReadAllLines(Path.Combine(bench.Folder, "I404Data.csv"));
+                Dictionary<string, string> row = TesterBench.Row(csv[0], csv[1]);
+                Assert.Equal("I404", row["device_type"]);
+                Assert.Equal("PASS", row["gates_result"]);
+                Assert.Equal("FAIL", row["pulserate_result"]);
+                Assert.False(row.ContainsKey("highvoltage_result"));
+            }
+        }
+
+        [Fact]
+        public void I400TextReportAndCsvRowCarryTheGridsAndResults()
+        {
+            using (TesterBench bench = new TesterBench("I400:1", "M400:2"))
+            {
+                bench.Select("I400", "AvailableM400Combo", 0);
+                // The board's value reply fills the setup tab (board type, date, features).
+                bench.Board("I400").GetValue(true, PSIMessagePriority.MEDIUM);
+                UiThread.Until(() => UiThread.Field<TextBox>(UiThread.Field<VALBEZA_I400BoardTester>(bench.Board("I400").UI, "valbeZa_I400BoardTester1"),
+                    "DeviceTypeInput").Text == "I400", 5000, "setup filled");
+                VALBEZA_I400BoardTester tester = bench.Tester<VALBEZA_I400BoardTester>("I400", "valbeZa_I400BoardTester1");
+                Assert.Equal(Color.Lime, bench.Run(tester, 7, 30000, "RunTemperatureButton_Click", null, System.EventArgs.Empty));
+                // The board's value replies refill the setup tab, so it is filled in again.
+                tester = bench.Tester<VALBEZA_I400BoardTester>("I400", "valbeZa_I400BoardTester1");
+                string path = Path.Combine(bench.Folder, "I400.txt"), data = Path.Combine(bench.Folder, "I400.csv");
+                bench.Ui.Run(() =>
+                {
+                    UiThread.Field<TextBox>(tester, "FileInput").Text = data;
+                    UiThread.Field<CheckBox>(tester, "HeadersCheck").Checked = true;
+                });
+                UiThread.Call(tester, "GenerateReport", path);
+                Assert.True(bench.File(tester));
+
+                string report = File.ReadAllText(path); File.WriteAllText("/tmp/i400report.txt", report);
+                Assert.Contains("Serial Number:      SN42", report);
+                Assert.Contains("---Temperature--- PASSED\r\nExpected Temperature,Readback,Result\r\n20 - 30,25,", report);
+                Assert.Contains("---Monitor--- FAILED", report);
+
+                string[] csv = File.ReadAllLines(data);
+                Dictionary<string, string> row = TesterBench.Row(csv[0], csv[1]);
+                Assert.Equal("SN42", row["serial_number"]);
+                Assert.Equal("50", row["Temperature 1 Readback"]);
+                Assert.Equal("PASS", row["Temperature Result"]);
+                Assert.Equal("FAIL", row["Monitor Result"]);
             }
         }
     }

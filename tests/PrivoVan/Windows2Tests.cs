@@ -54,12 +54,13 @@ namespace Tests.PrivoVan
         }
 
         /// <summary>
-        /// Waits until the board has no command waiting: its loop keeps one HIGH command at a
-        /// time (another is refused), and each setting is followed by a HIGH output read.
+        /// Waits until the board's loop has had no HIGH command waiting for 100 ms: it keeps one
+        /// at a time (another is refused), and a setting is followed by a HIGH output read.
         /// </summary>
         private static void Settle(Windows1Bench bench)
         {
-            UiThread.Until(() => bench.Board.Loop.ExplicitMessageCount(PSIMessagePriority.HIGH) == 0 && !UiThread.Field<bool>(bench.Board, "OutputPending"), 3000, "commands through (" + bench.Board.Loop.ExplicitMessageCount(PSIMessagePriority.HIGH) + " " + UiThread.Field<bool>(bench.Board, "OutputPending") + " " + bench.Board.Loop.ExplicitMessagePeek()?.CommandString + ")");
+            int quiet = 0;
+            UiThread.Until(() => (quiet = bench.Board.Loop.ExplicitMessageCount(PSIMessagePriority.HIGH) == 0 ? quiet + 1 : 0) >= 5, 3000, "commands through");
         }
 
         private static bool Near(double value, double expected)
@@ -263,6 +264,22 @@ namespace Tests.PrivoVan
                 Settle(bench);
                 Click(bench, "AbortButton");
                 UiThread.Until(() => !simulated.Measuring, 3000, "aborted");
+            }
+        }
+
+        [Fact]
+        public void I404OffersTheRangesAndPeriodsTheCapacitorInUseAllows()
+        {
+            using (Windows1Bench bench = Open("I404", board => ((VALBEZA_I404Board)board).output.resetTime != null))
+            {
+                valbezaCombo ranges = bench.Field<valbezaCombo>("RangeCombo");
+                valbezaCombo periods = bench.Field<valbezaCombo>("IntegrationPeriodCombo");
+                Func<ComboBox, string> span = combo => bench.Ui.Run(() => combo.Items.Count == 0 ? "" : combo.Items[0] + ".." + combo.Items[combo.Items.Count - 1]);
+                // 10 pF: 1 pA to 100 nA, 10 us to 1 s; 100 pF: ten times both.
+                UiThread.Until(() => span(ranges) == "1 pA..100 nA" && span(periods) == "10 us..1 s", 3000, "ranges of 10 pF");
+                Settle(bench);
+                bench.Ui.Run(() => bench.Field<ComboBox>("CapacitorCombo").SelectedIndex = 1);
+                UiThread.Until(() => span(ranges) == "10 pA..1 uA" && span(periods) == "100 us..10 s", 3000, "ranges of 100 pF");
             }
         }
     }

@@ -3,7 +3,7 @@
 // bench state a test or the jig it is wired to (Bench) sets (DigitalInput, EncoderPosition); the
 // inputs are inverted by the configured polarity, an encoder reads its position since the last
 // reset wrapped at its full scale. Unless it waits for external triggers, the board takes a sample
-// at each IO request while measuring, and an enabled counter counts the samples.
+// each SamplePeriod while measuring, and an enabled counter counts the samples.
 using System;
 using System.Collections.Generic;
 
@@ -15,6 +15,7 @@ namespace BoardSimulator
         public byte DigitalInput;
         public readonly int[] EncoderPosition = new int[2];
         public float Temperature = 25f;
+        public double SamplePeriod = 0.01;
 
         public byte DigitalOutput, Polarity, CounterChannels;
         public readonly bool[] IndexEnable = new bool[2], IndexInvert = new bool[2];
@@ -34,9 +35,10 @@ namespace BoardSimulator
             if (Bench != null) Bench.Update();
             if (Measuring && TriggerSource <= 1)
             {
-                TriggerCount++;
+                uint samples = (uint)((DateTime.Now - measureStart).TotalSeconds / SamplePeriod) - TriggerCount;
+                TriggerCount += samples;
                 for (int i = 0; i < 4; i++)
-                    if ((CounterChannels & (1 << i)) != 0) Counters[i]++;
+                    if ((CounterChannels & (1 << i)) != 0) Counters[i] += samples;
             }
             List<byte> io = new List<byte>(BitConverter.GetBytes(TriggerCount));
             io.Add((byte)((Measuring ? 0x01 : 0) | (Measuring && TriggerSource > 1 ? 0x02 : 0)));
