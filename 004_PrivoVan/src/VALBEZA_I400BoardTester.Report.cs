@@ -91,16 +91,15 @@ namespace PrivoVan
                 for (int t = 0; t < grids.Length; t++)
                 {
                     report += "\r\n---" + TesterTabControl.TabPages[t + 1].Text + "--- " + (TabColors[t + 1] == Color.Lime ? "PASSED" : "FAILED") + "\r\n";
-                    string line = "";
-                    foreach (DataGridViewColumn column in grids[t].Columns)
-                        line += column.HeaderText + ",";
-                    report += line.TrimEnd(',') + "\r\n";
+                    string[] line = new string[grids[t].Columns.Count];
+                    for (int c = 0; c < line.Length; c++)
+                        line[c] = grids[t].Columns[c].HeaderText;
+                    report += string.Join(",", line) + "\r\n";
                     foreach (DataGridViewRow row in grids[t].Rows)
                     {
-                        line = "";
-                        foreach (DataGridViewCell cell in row.Cells)
-                            line += CellText(cell) + ",";
-                        report += line.TrimEnd(',') + "\r\n";
+                        for (int c = 0; c < line.Length; c++)
+                            line[c] = CellText(row.Cells[c]);
+                        report += string.Join(",", line) + "\r\n";
                     }
                 }
             }));

@@ -607,6 +607,7 @@ namespace PrivoVan
                 System.IO.File.Copy(Application.StartupPath + "\\ReportTemplates\\ptclogo.gif", imagesFileDirectory + "\\ptclogo.gif", true);
                 string contents = System.IO.File.ReadAllText(Application.StartupPath + "\\ReportTemplates\\I404ReportTemplate" + (runHV ? "" : "_NOHV") + ".html");
                 contents = contents.Replace("ptclogo.gif", FileName + "_images/ptclogo.gif");
+                contents = contents.Replace("<title>I404 Test Report</title>", "<title>I404 Test Report - serial number: " + SerialNumberInput.Text + "</title>");
                 contents = contents.Replace("I404ReportTemplate_files", FileName + "_images");
                 contents = contents.Replace("PUT_SERIAL", SerialNumberInput.Text);
                 contents = contents.Replace("PUT_DATE", DateInput.Text + " " + TimeInput.Text);

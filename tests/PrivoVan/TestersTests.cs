@@ -170,7 +170,7 @@ namespace Tests.PrivoVan
                 UiThread.Call(tester, "GenerateReport", path);
                 Assert.True(bench.File(tester));
 
-                string report = File.ReadAllText(path); File.WriteAllText("/tmp/i400report.txt", report);
+                string report = File.ReadAllText(path);
                 Assert.Contains("Serial Number:      SN42", report);
                 Assert.Contains("---Temperature--- PASSED\r\nExpected Temperature,Readback,Result\r\n20 - 30,25,", report);
                 Assert.Contains("---Monitor--- FAILED", report);

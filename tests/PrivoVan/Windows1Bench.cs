@@ -88,7 +88,7 @@ namespace Tests.PrivoVan
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (sender, e) =>
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.GetType().Name == "DialogForm");
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.Visible && form.GetType().Name == "DialogForm");
                     ComboBox name = dialog == null ? null : Controls(dialog).OfType<ComboBox>().FirstOrDefault(box => !box.Text.Contains("(*.") && box.GetType().Name != "DirComboBox");
                     Button accept = dialog == null ? null : Controls(dialog).OfType<Button>().FirstOrDefault(button => button.Text == "Save" || button.Text == "Open");
                     if (name == null || accept == null)
