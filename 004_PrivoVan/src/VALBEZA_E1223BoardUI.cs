@@ -158,6 +158,10 @@ namespace PrivoVan
 
 		private void DisplayCalibration()
 		{
+			// Until the calibration has been read there is nothing to show; an output reply may
+			// come first.
+			if (E1223.calibration.gain == null)
+				return;
 			// om marks changes made by the program, so the control change handlers return early
 			// and do not send the device the values it has just reported.
 			om = true;

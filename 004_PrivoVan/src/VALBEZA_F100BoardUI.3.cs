@@ -451,6 +451,10 @@ namespace PrivoVan
 
         private void UpdateCalibrationDisplay()
         {
+            // Until the calibration has been read there is nothing to show; a range change may
+            // come first.
+            if (F100.calibration.gain == null)
+                return;
             // om stays set for the whole refresh, so assigning these values does not fire handlers
             // that would send them back to the board.
             om = true;

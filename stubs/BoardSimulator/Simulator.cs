@@ -81,8 +81,14 @@ namespace BoardSimulator
                     for (int i = 1; i < args.Length; i++)
                         server.Loop.AddBoard(args[i].Split(':')[0], byte.Parse(args[i].Split(':')[1]));
                 }
+                // Jig boards are wired to the board under test, with the Keithley on GPIB board 0.
+                List<SimBoard> boards = new List<SimBoard>();
+                simulator.servers.ForEach(server => boards.AddRange(server.Loop.Boards));
+                controllers.ForEach(controller => Array.ForEach(controller.Controller.Loops, boards.AddRange));
+                Bench bench = boards.Exists(b => b is M10 || b is B10 || b is M400) ? new Bench(boards, Gpib.BoardPort(0)) : null;
                 Console.WriteLine("Board simulator running; press Enter to stop.");
                 Console.ReadLine();
+                if (bench != null) bench.Dispose();
                 controllers.ForEach(controller => controller.Dispose());
             }
         }

@@ -78,13 +78,15 @@ namespace Tests.PrivoVan
         }
 
         /// <summary>
-        /// Answers the next file dialog the window opens with this path, as a user types it and
-        /// presses Save or Open (a window timer runs inside the dialog's modal loop).
+        /// Answers the window's file dialog when it next opens with this file, as a user picks
+        /// its folder, types its name and presses Save or Open (a window timer runs inside the
+        /// dialog's modal loop; a short name keeps Mono's text box from scrolling).
         /// </summary>
-        public void AnswerFileDialog(string path)
+        public void AnswerFileDialog(FileDialog fileDialog, string path)
         {
             Ui.Run(() =>
             {
+                fileDialog.InitialDirectory = Path.GetDirectoryName(path);
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (sender, e) =>
                 {
@@ -94,7 +96,7 @@ namespace Tests.PrivoVan
                     if (name == null || accept == null)
                         return;
                     timer.Dispose();
-                    name.Text = path;
+                    name.Text = Path.GetFileName(path);
                     accept.PerformClick();
                 };
                 timer.Start();

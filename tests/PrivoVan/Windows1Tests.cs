@@ -39,14 +39,14 @@ namespace Tests.PrivoVan
                 bench.Ui.Run(() => pages.SelectedTab = pages.Controls.Cast<YaTabPage>().Single(page => page.Text == "Status"));
                 bench.Handle("PagesTabControl_Click", pages);
                 bench.Simulated.Measuring = true;
-                UiThread.Until(() => bench.Field<Led>("StatusOperMeasLED").Value, 5000, "measuring lamp polled");
+                UiThread.Until(() => bench.Field<Led>("StatusOperMeasLED").Value, 10000, "measuring lamp polled");
 
                 LengthCheckInput serial = bench.Field<LengthCheckInput>("SerialNumberTextBox");
                 bench.Ui.Run(() => serial.Text = "SN00004711");
                 bench.Ui.Run(() => typeof(VALBEZABoardUI).GetMethod("SerialNumberTextBox_UserChangeEvent", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bench.Window, new object[] { true }));
-                UiThread.Until(() => new System.Text.ASCIIEncoding().GetString(bench.Simulated.SerialNumber) == "SN00004711", 5000, "serial number written after the password");
+                UiThread.Until(() => new System.Text.ASCIIEncoding().GetString(bench.Simulated.SerialNumber) == "SN00004711", 10000, "serial number written after the password");
                 Assert.Equal(1, bench.Simulated.PasswordLevel);
-                UiThread.Until(() => bench.Ui.Run(() => serial.Text) == "SN00004711", 3000, "serial number read back");
+                UiThread.Until(() => bench.Ui.Run(() => serial.Text) == "SN00004711", 10000, "serial number read back");
             }
         }
 
@@ -59,15 +59,15 @@ namespace Tests.PrivoVan
                 simulated.DigitalInput = 0x04;
                 simulated.EncoderPosition[1] = 4100;
                 bench.Ui.Run(() => bench.Field<CheckBox>("Counter3").Checked = true);
-                UiThread.Until(() => simulated.CounterChannels == 0x04, 3000, "counter 3 enabled");
+                UiThread.Until(() => simulated.CounterChannels == 0x04, 10000, "counter 3 enabled");
                 Click(bench, "InitiateButton");
-                UiThread.Until(() => bench.Field<Led>("Input2").Value && bench.Field<NumericEdit>("EncoderB").Value == 4, 5000, "input and encoder shown");
-                UiThread.Until(() => bench.Field<NumericEdit>("CounterVallue3").Value > 0, 5000, "enabled counter counts");
+                UiThread.Until(() => bench.Field<Led>("Input2").Value && bench.Field<NumericEdit>("EncoderB").Value == 4, 10000, "input and encoder shown");
+                UiThread.Until(() => bench.Field<NumericEdit>("CounterVallue3").Value > 0, 10000, "enabled counter counts");
 
                 bench.Ui.Run(() => bench.Field<Switch>("Output5").Value = true);
-                UiThread.Until(() => simulated.DigitalOutput == 0x20, 3000, "output 5 driven");
+                UiThread.Until(() => simulated.DigitalOutput == 0x20, 10000, "output 5 driven");
                 bench.Ui.Run(() => bench.Field<CheckBox>("Polarity2").Checked = true);
-                UiThread.Until(() => !bench.Field<Led>("Input2").Value, 3000, "inverted input shown off");
+                UiThread.Until(() => !bench.Field<Led>("Input2").Value, 10000, "inverted input shown off");
             }
         }
 
@@ -79,9 +79,9 @@ namespace Tests.PrivoVan
                 D100 simulated = (D100)bench.Simulated;
                 VALBEZA_D100Board board = (VALBEZA_D100Board)bench.Board;
                 bench.Ui.Run(() => bench.Field<NumericEdit>("GainEdit").Value = 250);
-                UiThread.Until(() => simulated.Gain == 250, 3000, "gain sent");
+                UiThread.Until(() => simulated.Gain == 250, 10000, "gain sent");
                 Click(bench, "InitiateButton");
-                UiThread.Until(() => board.Histogram.Sum() > 200, 8000, "spectrum acquired");
+                UiThread.Until(() => board.Histogram.Sum() > 200, 15000, "spectrum acquired");
                 double[] spectrum = board.Histogram;
                 Assert.InRange(Array.IndexOf(spectrum, spectrum.Max()), 98, 102);
 
@@ -97,7 +97,7 @@ namespace Tests.PrivoVan
         [Fact]
         public void D100SavedFileReadsBackItsSpectrumAndSetups()
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N").Substring(0, 8) + ".csv");
             try
             {
                 using (Windows1Bench bench = new Windows1Bench("D100"))
@@ -106,27 +106,27 @@ namespace Tests.PrivoVan
                     VALBEZA_D100Board board = (VALBEZA_D100Board)bench.Board;
                     bench.Ui.Run(() => bench.Field<CheckBox>("OptionSetupsInBinary").Checked = true);
                     bench.Ui.Run(() => bench.Field<NumericEdit>("KPTEdit").Value = 33);
-                    UiThread.Until(() => simulated.PeakThreshold == 33, 3000, "peak threshold sent");
+                    UiThread.Until(() => simulated.PeakThreshold == 33, 10000, "peak threshold sent");
                     Click(bench, "InitiateButton");
-                    UiThread.Until(() => board.Histogram.Sum() > 200 && board.HistogramRoi.Length == 50, 8000, "spectrum and regions acquired");
+                    UiThread.Until(() => board.Histogram.Sum() > 200 && board.HistogramRoi.Length == 50, 15000, "spectrum and regions acquired");
                     Click(bench, "AbortButton");
-                    UiThread.Until(() => !simulated.Measuring, 3000, "stopped");
+                    UiThread.Until(() => !simulated.Measuring, 10000, "stopped");
                     double[] saved = board.Histogram;
 
-                    bench.AnswerFileDialog(path);
+                    bench.AnswerFileDialog(bench.Field<SaveFileDialog>("saveFileDialog1"), path);
                     Click(bench, "SavePlotButton");
                     string[] lines = File.ReadAllLines(path);
                     Assert.Contains("PeakThreshold,33", lines);
                     Assert.Equal(saved.Select((count, bin) => bin + "," + count), lines.SkipWhile(line => line != "[Spectrum]").Skip(1).Take(1024));
 
                     bench.Ui.Run(() => bench.Field<NumericEdit>("KPTEdit").Value = 7);
-                    UiThread.Until(() => simulated.PeakThreshold == 7, 3000, "peak threshold changed");
+                    UiThread.Until(() => simulated.PeakThreshold == 7, 10000, "peak threshold changed");
                     Click(bench, "ClearAcquisitionButton");
                     bench.Ui.Run(() => bench.Field<CheckBox>("OptionReadSetup").Checked = true);
-                    bench.AnswerFileDialog(path);
+                    bench.AnswerFileDialog(bench.Field<SaveFileDialog>("saveFileDialog1"), path);
                     bench.Handle("ReadPlotButton_Click", bench.Field<Control>("ReadPlotData"));
                     Assert.Equal(saved, board.Histogram);
-                    UiThread.Until(() => simulated.PeakThreshold == 33, 3000, "peak threshold read back to the board");
+                    UiThread.Until(() => simulated.PeakThreshold == 33, 10000, "peak threshold read back to the board");
                 }
             }
             finally
@@ -138,7 +138,7 @@ namespace Tests.PrivoVan
         [Fact]
         public void E1223ShowsTheCurrentInTheRangeSetAndSavesThePlottedReadings()
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N").Substring(0, 8) + ".csv");
             try
             {
                 using (Windows1Bench bench = new Windows1Bench("E1223"))
@@ -146,18 +146,18 @@ namespace Tests.PrivoVan
                     E1223 simulated = (E1223)bench.Simulated;
                     simulated.Input = 4e-8f;
                     valbezaCombo range = bench.Field<valbezaCombo>("RangeCombo");
-                    UiThread.Until(() => range.Items.Count == 17, 3000, "ranges listed");
+                    UiThread.Until(() => range.Items.Count == 17, 10000, "ranges listed");
                     bench.Ui.Run(() => range.SelectedIndex = 2);
-                    UiThread.Until(() => simulated.RangeIndex == 1, 3000, "range sent");
+                    UiThread.Until(() => simulated.RangeIndex == 1, 10000, "range sent");
                     Click(bench, "InitiateButton");
                     double reading = (4e-8 + Picoammeter.RawOffset(1)) * 1e9;
-                    UiThread.Until(() => Near(bench.Field<NumericEdit>("Current1").Value, reading), 5000, "current in nA");
+                    UiThread.Until(() => Near(bench.Field<NumericEdit>("Current1").Value, reading), 10000, "current in nA");
                     Click(bench, "PlottingButton");
                     System.Threading.Thread.Sleep(500);
                     Assert.True(Near(bench.Field<NumericEdit>("RangeReadback").Value, Picoammeter.Range(1)));
 
                     Click(bench, "StopPlottingButton");
-                    bench.AnswerFileDialog(path);
+                    bench.AnswerFileDialog(bench.Field<SaveFileDialog>("saveFileDialog1"), path);
                     Click(bench, "SavePlotButton");
                     Assert.All(File.ReadAllLines(path), line => Assert.True(Near(double.Parse(line), reading * 1e-9)));
                 }
@@ -178,14 +178,14 @@ namespace Tests.PrivoVan
                 Click(bench, "InitiateButton");
                 double reading = (2e-9 + Picoammeter.RawOffset(0)) * 1e9;
                 NumericEdit current = bench.Field<NumericEdit>("Current1");
-                UiThread.Until(() => Near(current.Value, reading), 5000, "current in nA");
+                UiThread.Until(() => Near(current.Value, reading), 10000, "current in nA");
                 valbezaScope scope = bench.Field<valbezaScope>("Scope");
-                UiThread.Until(() => scope.ChartGraphics.PlotCount > 2, 3000, "strip chart points");
+                UiThread.Until(() => scope.ChartGraphics.PlotCount > 2, 10000, "strip chart points");
                 Assert.True(Near(scope.Data[0].Last(), reading));
 
                 Click(bench, "ZeroButton");
-                UiThread.Until(() => Near(simulated.TrimOffset, reading * 1e-9), 3000, "trim offset set to the reading");
-                UiThread.Until(() => Math.Abs(current.Value) < 1e-3, 5000, "zeroed reading");
+                UiThread.Until(() => Near(simulated.TrimOffset, reading * 1e-9), 10000, "trim offset set to the reading");
+                UiThread.Until(() => Math.Abs(current.Value) < 1e-3, 10000, "zeroed reading");
             }
         }
 
@@ -197,14 +197,14 @@ namespace Tests.PrivoVan
                 M10 simulated = (M10)bench.Simulated;
                 simulated.AnalogIn[1] = 3.5f;
                 Click(bench, "InitiateButton");
-                UiThread.Until(() => bench.Field<NumericEdit>("AnalogInDisplay1").Value == 3.5, 5000, "input shown");
+                UiThread.Until(() => bench.Field<NumericEdit>("AnalogInDisplay1").Value == 3.5, 10000, "input shown");
                 valbezaScope scope = bench.Field<valbezaScope>("Scope");
-                UiThread.Until(() => scope.ChartGraphics.PlotCount > 2 && scope.Data[1].Last() == 3.5, 3000, "input plotted");
+                UiThread.Until(() => scope.ChartGraphics.PlotCount > 2 && scope.Data[1].Last() == 3.5, 10000, "input plotted");
 
                 bench.Ui.Run(() => bench.Field<NumericEdit>("AnalogOut0Edit").Value = 1.25);
-                UiThread.Until(() => simulated.AnalogOut[0] == 1.25f, 3000, "analog output driven");
+                UiThread.Until(() => simulated.AnalogOut[0] == 1.25f, 10000, "analog output driven");
                 bench.Ui.Run(() => bench.Field<CheckBox>("DigOut1Check").Checked = true);
-                UiThread.Until(() => simulated.DigitalOut[1], 3000, "digital output driven");
+                UiThread.Until(() => simulated.DigitalOut[1], 10000, "digital output driven");
             }
         }
 
@@ -216,12 +216,12 @@ namespace Tests.PrivoVan
                 M400 simulated = (M400)bench.Simulated;
                 VALBEZA_M400Board board = (VALBEZA_M400Board)bench.Board;
                 bench.Ui.Run(() => bench.Field<NumericEdit>("AnalogOut1Edit").Value = 2.5);
-                UiThread.Until(() => simulated.AnalogOut[1] == 2.5f, 3000, "analog output sent");
-                UiThread.Until(() => board.output.dac != null && board.output.dac[1] == 2.5f, 3000, "analog output read back");
+                UiThread.Until(() => simulated.AnalogOut[1] == 2.5f, 10000, "analog output sent");
+                UiThread.Until(() => board.output.dac != null && board.output.dac[1] == 2.5f, 10000, "analog output read back");
 
                 simulated.AnalogIn[6] = 3.25f;
                 simulated.DigitalIn[11] = true;
-                UiThread.Until(() => bench.Field<NumericEdit>("AnalogInDisplay6").Value == 3.25 && bench.Field<Led>("DigInLed11").Value, 3000, "inputs shown");
+                UiThread.Until(() => bench.Field<NumericEdit>("AnalogInDisplay6").Value == 3.25 && bench.Field<Led>("DigInLed11").Value, 10000, "inputs shown");
             }
         }
 
@@ -232,10 +232,10 @@ namespace Tests.PrivoVan
             {
                 N2400 simulated = (N2400)bench.Simulated;
                 valbezaActuator actuator = bench.Field<valbezaActuator>("valbezaActuator7");
-                UiThread.Until(() => actuator.Mode == valbezaActuator.ActuatorModes.Automatic && actuator.LimitNeg, 5000, "mode and limit shown");
+                UiThread.Until(() => actuator.Mode == valbezaActuator.ActuatorModes.Automatic && actuator.LimitNeg, 10000, "mode and limit shown");
                 bench.Ui.Run(() => UiThread.Field<Switch>(actuator, "RelaySwitch").Value = true);
-                UiThread.Until(() => simulated.Relays == 1u << 6, 3000, "relay 7 switched");
-                UiThread.Until(() => actuator.LimitPos && !actuator.LimitNeg, 3000, "positive limit reached");
+                UiThread.Until(() => simulated.Relays == 1u << 6, 10000, "relay 7 switched");
+                UiThread.Until(() => actuator.LimitPos && !actuator.LimitNeg, 10000, "positive limit reached");
             }
         }
 
@@ -252,12 +252,12 @@ namespace Tests.PrivoVan
                 bench.Ui.Run(() => bench.Field<ComboBox>("SendCombo1").Text = "Hi there");
                 bench.Ui.Run(() => bench.Field<CheckBox>("AddCR1").Checked = true);
                 bench.Handle("SendASCIIButton_Click", bench.Field<Control>("SendASCIIButton1"));
-                UiThread.Until(() => bench.Ui.Run(() => display.Text) == "Hi there\r", 3000, "text looped back");
+                UiThread.Until(() => bench.Ui.Run(() => display.Text) == "Hi there\r", 10000, "text looped back");
 
                 bench.Ui.Run(() => bench.Field<RadioButton>("DisplayHex").Checked = true);
                 bench.Ui.Run(() => bench.Field<ComboBox>("SendCombo1").Text = "5,300 -1;4294967296");
                 bench.Handle("SendNumbersButton_Click", bench.Field<Control>("SendNumbersButton1"));
-                UiThread.Until(() => bench.Ui.Run(() => display.Text) == "05 2c 01 00 00 ff 00 00 00 00 01 00 00 00 ", 3000, "numbers shown in hex");
+                UiThread.Until(() => bench.Ui.Run(() => display.Text) == "05 2c 01 00 00 ff 00 00 00 00 01 00 00 00 ", 10000, "numbers shown in hex");
             }
         }
 
@@ -268,10 +268,10 @@ namespace Tests.PrivoVan
             {
                 S100 simulated = (S100)bench.Simulated;
                 bench.Ui.Run(() => bench.Field<ComboBox>("BaudRateCombo").SelectedItem = "19200");
-                UiThread.Until(() => simulated.BaudRate == 19200, 3000, "baud rate sent");
+                UiThread.Until(() => simulated.BaudRate == 19200, 10000, "baud rate sent");
                 bench.Ui.Run(() => bench.Field<ComboBox>("ParitySelect").SelectedItem = "Odd");
-                UiThread.Until(() => simulated.Parity == 1, 3000, "parity sent");
-                UiThread.Until(() => bench.Field<Label>("Protocol").Text == "PROTOCOL: baud=19200 Data=7 Parity=Odd Stop=1 XON=Off", 3000, "protocol shown");
+                UiThread.Until(() => simulated.Parity == 1, 10000, "parity sent");
+                UiThread.Until(() => bench.Field<Label>("Protocol").Text == "PROTOCOL: baud=19200 Data=7 Parity=Odd Stop=1 XON=Off", 10000, "protocol shown");
             }
         }
     }

@@ -23,7 +23,7 @@ namespace NationalInstruments.NI4882
             this.primaryAddress = primaryAddress;
         }
 
-        public static int BoardPort(int boardNumber)
+        private static int BoardPort(int boardNumber)
         {
             string port = Environment.GetEnvironmentVariable("GPIB" + boardNumber + "_PORT");
             return string.IsNullOrEmpty(port) ? 48820 + boardNumber : int.Parse(port);
