@@ -1014,9 +1014,8 @@ namespace PrivoVan
 		{
 			VALBEZALoopOutMessage message = Loop.GetLoopOutMessage( this, priority, VALBEZALoopOutMessage.MessageType.EXPLICITBOARDLEVEL, (int)StandardBLMessageCodes.GETOUTPUT, new byte[2], StandardBLMessageCodes.GETOUTPUT.ToString() );
 			message.BackgroundMessage = background;
-			ExplicitBLMessageOut( message );
-
-			OutputPending = true;
+			// Only a request the loop accepted is pending; a refused one may be asked again.
+			OutputPending = Loop.ExplicitMessageEnqueue( message );
 		}
 		// This request delivers the output data
 		// of the instrument i.e. the measured value

@@ -3346,14 +3346,20 @@ namespace PrivoVan
             }
         }
 
+        /// <summary>
+        /// Like the edits, the switches send only user changes (`om` clear), not the state the
+        /// output readback sets.
+        /// </summary>
         private void PulseLEDSwitch_StateChanged(object sender, NationalInstruments.UI.ActionEventArgs e)
         {
-            D100.PulseLED(PulseLEDSwitch.Value, false, PSIMessagePriority.HIGH);
+            if (!om)
+                D100.PulseLED(PulseLEDSwitch.Value, false, PSIMessagePriority.HIGH);
         }
 
         private void GateSwitch_StateChanged(object sender, NationalInstruments.UI.ActionEventArgs e)
         {
-            D100.SetGate(GateSwitch.Value, false, PSIMessagePriority.HIGH);
+            if (!om)
+                D100.SetGate(GateSwitch.Value, false, PSIMessagePriority.HIGH);
         }
 
         private void GainEdit_AfterChangeValue(object sender, NationalInstruments.UI.AfterChangeNumericValueEventArgs e)

@@ -145,8 +145,7 @@ namespace PrivoVan
         }
 
         private bool _Calibrated = false;
-        private uint _lastTriggerCount;
-        private byte _lastDigital;
+        private byte[] _lastFrame;
         [Browsable(false)]
         public bool Calibrated
         {
@@ -451,15 +450,15 @@ namespace PrivoVan
         {
             if (IOmessage.Error || IOmessage.Data.Length != 23)
                 return;
-            // A repeated poll of the same sample in the same state is not a new reading.
-            uint triggerCount = BitConverter.ToUInt32(IOmessage.Data, 12);
-            byte digital = IOmessage.Data[16];
-            if (triggerCount == _lastTriggerCount && digital == _lastDigital)
+            // A repeated poll that brings the same sample, state and reading is not news.
+            byte[] frame = new byte[11];
+            Array.Copy(IOmessage.Data, 12, frame, 0, frame.Length);
+            if (_lastFrame != null && System.Linq.Enumerable.SequenceEqual(frame, _lastFrame))
                 return;
-            _lastTriggerCount = triggerCount;
-            _lastDigital = digital;
+            _lastFrame = frame;
             DeviceDataOut data = new DeviceDataOut();
-            int position = 17;
+            int position = 16;
+            byte digital = IOmessage.Data[position++];
             data.digital.measuring = (digital & 0x01) != 0;
             data.digital.triggering = (digital & 0x02) != 0;
             data.digital.calibrated = _Calibrated = (digital & 0x04) != 0;

@@ -566,6 +566,15 @@ namespace PrivoVan {
         }
 
         /// <summary>
+        /// The board's setup is its outputs and its input configuration, so a setup read asks for
+        /// both.
+        /// </summary>
+        public override void GetSetup(bool background) {
+            GetOutput(background, PSIMessagePriority.MEDIUM);
+            GetConfiguration(background, PSIMessagePriority.MEDIUM);
+        }
+
+        /// <summary>
         /// Board-specific hooks for timeout, echo, checksum and success take no action on this
         /// board.
         /// </summary>

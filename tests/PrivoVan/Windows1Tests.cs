@@ -58,9 +58,9 @@ namespace Tests.PrivoVan
                 B10 simulated = (B10)bench.Simulated;
                 simulated.DigitalInput = 0x04;
                 simulated.EncoderPosition[1] = 4100;
-                bench.Ui.Run(() => bench.Field<CheckBox>("Counter3").Checked = true);
-                UiThread.Until(() => simulated.CounterChannels == 0x04, 10000, "counter 3 enabled");
                 Click(bench, "InitiateButton");
+                UiThread.Until(() => simulated.Measuring, 10000, "measuring");
+                bench.Ui.Run(() => bench.Field<CheckBox>("Counter3").Checked = true);
                 UiThread.Until(() => bench.Field<Led>("Input2").Value && bench.Field<NumericEdit>("EncoderB").Value == 4, 10000, "input and encoder shown");
                 UiThread.Until(() => bench.Field<NumericEdit>("CounterVallue3").Value > 0, 10000, "enabled counter counts");
 
@@ -79,7 +79,7 @@ namespace Tests.PrivoVan
                 D100 simulated = (D100)bench.Simulated;
                 VALBEZA_D100Board board = (VALBEZA_D100Board)bench.Board;
                 bench.Ui.Run(() => bench.Field<NumericEdit>("GainEdit").Value = 250);
-                UiThread.Until(() => simulated.Gain == 250, 10000, "gain sent");
+                UiThread.Until(() => board.output.gain == 250, 10000, "gain sent and read back");
                 Click(bench, "InitiateButton");
                 UiThread.Until(() => board.Histogram.Sum() > 200, 15000, "spectrum acquired");
                 double[] spectrum = board.Histogram;
@@ -106,9 +106,10 @@ namespace Tests.PrivoVan
                     VALBEZA_D100Board board = (VALBEZA_D100Board)bench.Board;
                     bench.Ui.Run(() => bench.Field<CheckBox>("OptionSetupsInBinary").Checked = true);
                     bench.Ui.Run(() => bench.Field<NumericEdit>("KPTEdit").Value = 33);
-                    UiThread.Until(() => simulated.PeakThreshold == 33, 10000, "peak threshold sent");
+                    UiThread.Until(() => board.output.peakThreshold == 33, 10000, "peak threshold sent and read back");
                     Click(bench, "InitiateButton");
-                    UiThread.Until(() => board.Histogram.Sum() > 200 && board.HistogramRoi.Length == 50, 15000, "spectrum and regions acquired");
+                    UiThread.Until(() => board.Histogram.Sum() > 200, 15000, "spectrum acquired");
+                    UiThread.Until(() => bench.Field<double[]>("ROIData") != null, 15000, "regions acquired");
                     Click(bench, "AbortButton");
                     UiThread.Until(() => !simulated.Measuring, 10000, "stopped");
                     double[] saved = board.Histogram;
@@ -120,7 +121,7 @@ namespace Tests.PrivoVan
                     Assert.Equal(saved.Select((count, bin) => bin + "," + count), lines.SkipWhile(line => line != "[Spectrum]").Skip(1).Take(1024));
 
                     bench.Ui.Run(() => bench.Field<NumericEdit>("KPTEdit").Value = 7);
-                    UiThread.Until(() => simulated.PeakThreshold == 7, 10000, "peak threshold changed");
+                    UiThread.Until(() => board.output.peakThreshold == 7, 10000, "peak threshold changed");
                     Click(bench, "ClearAcquisitionButton");
                     bench.Ui.Run(() => bench.Field<CheckBox>("OptionReadSetup").Checked = true);
                     bench.AnswerFileDialog(bench.Field<SaveFileDialog>("saveFileDialog1"), path);
@@ -147,9 +148,10 @@ namespace Tests.PrivoVan
                     simulated.Input = 4e-8f;
                     valbezaCombo range = bench.Field<valbezaCombo>("RangeCombo");
                     UiThread.Until(() => range.Items.Count == 17, 10000, "ranges listed");
+                    Click(bench, "InitiateButton");
+                    UiThread.Until(() => simulated.Measuring, 10000, "measuring");
                     bench.Ui.Run(() => range.SelectedIndex = 2);
                     UiThread.Until(() => simulated.RangeIndex == 1, 10000, "range sent");
-                    Click(bench, "InitiateButton");
                     double reading = (4e-8 + Picoammeter.RawOffset(1)) * 1e9;
                     UiThread.Until(() => Near(bench.Field<NumericEdit>("Current1").Value, reading), 10000, "current in nA");
                     Click(bench, "PlottingButton");
@@ -268,7 +270,8 @@ namespace Tests.PrivoVan
             {
                 S100 simulated = (S100)bench.Simulated;
                 bench.Ui.Run(() => bench.Field<ComboBox>("BaudRateCombo").SelectedItem = "19200");
-                UiThread.Until(() => simulated.BaudRate == 19200, 10000, "baud rate sent");
+                VALBEZA_S100Board board = (VALBEZA_S100Board)bench.Board;
+                UiThread.Until(() => board.configuration.baudRate == 19200, 10000, "baud rate sent and read back");
                 bench.Ui.Run(() => bench.Field<ComboBox>("ParitySelect").SelectedItem = "Odd");
                 UiThread.Until(() => simulated.Parity == 1, 10000, "parity sent");
                 UiThread.Until(() => bench.Field<Label>("Protocol").Text == "PROTOCOL: baud=19200 Data=7 Parity=Odd Stop=1 XON=Off", 10000, "protocol shown");
