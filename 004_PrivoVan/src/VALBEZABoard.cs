@@ -842,9 +842,11 @@ namespace PrivoVan
 			ExplicitMessagePending = message.Pending;
 
 			// A setup change reported in any reply requests the output once. OutputPending blocks
-			// repeat requests until GETOUTPUT answers or the connection drops.
+			// repeat requests until GETOUTPUT answers or the connection drops. The request goes
+			// at MEDIUM: the HIGH queue holds a single message (the windows' set commands), which
+			// this readback would otherwise take from the command that follows.
 			if (message.SetupChanged && !OutputPending)
-				GetOutput( true, PSIMessagePriority.HIGH );
+				GetOutput( true, PSIMessagePriority.MEDIUM );
 
 			// Clearing OutputPending on disconnect lets a later setup change ask for output again
 			// even though no GETOUTPUT reply arrived.

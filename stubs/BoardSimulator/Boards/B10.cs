@@ -61,11 +61,10 @@ namespace BoardSimulator
                     Polarity = Bit(Polarity, data[0], data[1] != 0);
                     break;
                 case 2: return Reply.Ok(BitConverter.GetBytes(Temperature)); // FetchTemperature
-                case 3: // OutputDigital: output, on (an output, not a setup change)
+                case 3: // OutputDigital: output, on
                     if (data[0] > 7) return Reply.Error(DataOutOfRange);
                     DigitalOutput = Bit(DigitalOutput, data[0], data[1] != 0);
-                    if (Bench != null) Bench.Update();
-                    return Reply.Ok();
+                    break;
                 case 4: // EncoderReset: channel
                     if (data[0] > 1) return Reply.Error(DataOutOfRange);
                     encoderZero[data[0]] = EncoderPosition[data[0]];

@@ -95,8 +95,7 @@ namespace BoardSimulator
                     break;
                 default: return Reply.Error(UndefinedHeader);
             }
-            // Outputs (8 to 10) are not setup changes.
-            SetupChanged |= command < 8;
+            SetupChanged = true;
             if (Bench != null) Bench.Update();
             return Reply.Ok();
         }

@@ -55,18 +55,16 @@ namespace BoardSimulator
                     if (data[0] > 15) return Reply.Error(DataOutOfRange);
                     Polarity[data[0]] = data[1] != 0;
                     break;
-                case 3: // OUTPUTDIGITAL: output, on (an output, not a setup change)
+                case 3: // OUTPUTDIGITAL: output, on
                     if (data[0] > 15) return Reply.Error(DataOutOfRange);
                     DigitalOut[data[0]] = data[1] != 0;
-                    if (Bench != null) Bench.Update();
-                    return Reply.Ok();
-                case 4: // OUTPUTVOLTAGE: channel, float volts (an output, not a setup change)
+                    break;
+                case 4: // OUTPUTVOLTAGE: channel, float volts
                     {
                         float volts = BitConverter.ToSingle(data, 1);
                         if (data[0] > 3 || Math.Abs(volts) > 10f) return Reply.Error(DataOutOfRange);
                         AnalogOut[data[0]] = volts;
-                        if (Bench != null) Bench.Update();
-                        return Reply.Ok();
+                        break;
                     }
                 default: return Reply.Error(UndefinedHeader);
             }
