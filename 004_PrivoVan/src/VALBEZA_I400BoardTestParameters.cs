@@ -8,7 +8,7 @@ namespace PrivoVan
     /// <summary>
     /// The I400 tester's limits, read from the [I400] section of testparameters.ini beside the
     /// executable (one key per property, same name) and shown for editing by the Parameters
-    /// button. Closing the window only hides it.
+    /// button. Closing the window by hand only hides it.
     /// </summary>
     public class VALBEZA_I400BoardTestParameters : Form
     {
@@ -42,6 +42,8 @@ namespace PrivoVan
             Controls.Add(grid);
             FormClosing += delegate(object sender, FormClosingEventArgs e)
             {
+                if (e.CloseReason != CloseReason.UserClosing)
+                    return;
                 e.Cancel = true;
                 Hide();
             };

@@ -46,19 +46,25 @@ namespace Tests.PrivoVan
             Server = Simulator.AddLoop(0);
             foreach (string board in boards)
                 Server.Loop.AddBoard(board.Split(':')[0], byte.Parse(board.Split(':')[1]));
-            // The boards run firmware 1.1, which the version table lists as valid.
+            // The boards run a firmware the (process-wide) version table lists; types no test
+            // has listed yet are added, as version.xml lists them for the program.
             PSILib.DiagnosticVersion = "1.0";
             string versions = "";
             foreach (SimBoard board in Server.Loop.Boards)
-            {
-                board.VersionMinor = 1;
                 if (VersionCompatibility.GetValidVersions(board.DeviceType) == null)
-                    versions += "<board boardType=\"" + board.DeviceType + "\"><version><device>1.1</device><fpga>1.0</fpga></version></board>";
-            }
+                    versions += "<board boardType=\"" + board.DeviceType + "\"><version><device>1.0</device><fpga>1.0</fpga></version></board>";
             if (versions != "")
             {
                 System.IO.File.WriteAllText("version.xml", "<versions><diagnostic host=\"1.0\">" + versions + "</diagnostic></versions>");
                 VersionCompatibility.LoadDocument();
+            }
+            foreach (SimBoard board in Server.Loop.Boards)
+            {
+                VersionCompatibility.Compatible valid = VersionCompatibility.GetValidVersions(board.DeviceType)[0];
+                board.VersionMajor = byte.Parse(valid.device.Split('.')[0]);
+                board.VersionMinor = byte.Parse(valid.device.Split('.')[1]);
+                board.FpgaMajor = byte.Parse(valid.fpga.Split('.')[0]);
+                board.FpgaMinor = byte.Parse(valid.fpga.Split('.')[1]);
             }
             Bench = new Bench(Server.Loop.Boards, 0);
             Environment.SetEnvironmentVariable("GPIB0_PORT", Bench.Gpib.Port.ToString());
@@ -122,12 +128,12 @@ namespace Tests.PrivoVan
         /// </summary>
         public Color Run(VALBEZABoardTester tester, int tab, int timeoutMs, string method, params object[] args)
         {
-            Color[] colors = UiThread.Field<Color[]>(tester, "TabColors");
-            colors[tab] = SystemColors.Control;
+            Func<Color> color = () => UiThread.Field<Color[]>(tester, "TabColors")[tab];
+            UiThread.Field<Color[]>(tester, "TabColors")[tab] = SystemColors.Control;
             Ui.Run(() => UiThread.Call(tester, method, args));
-            UiThread.Until(() => colors[tab] == Color.Lime || colors[tab] == Color.Red, timeoutMs, "test " + tab);
+            UiThread.Until(() => color() == Color.Lime || color() == Color.Red, timeoutMs, "test " + tab);
             UiThread.Until(() => !UiThread.Field<Button>(tester, "CancelButton").Enabled, 2000, "test thread done");
-            return colors[tab];
+            return color();
         }
 
         /// <summary>
