@@ -25,6 +25,7 @@ namespace Tests.Gateway
     {
         public readonly GatewayDiagnosticGUI Window;
         public readonly RpcClient Client;
+        private readonly Thread thread;
 
         /// <summary>The files the program reads beside its executable, which for a test is the test host.</summary>
         public static readonly string[] Shipped = { "globals.ini", "sc_setup.ini", "sct.ini", "SCTCalibration.csv", "ReportTemplate.html" };
@@ -35,14 +36,14 @@ namespace Tests.Gateway
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file), true);
             GatewayDiagnosticGUI window = null;
             var created = new ManualResetEventSlim();
-            var ui = new Thread(() =>
+            thread = new Thread(() =>
             {
                 window = new GatewayDiagnosticGUI();
                 window.HandleCreated += (s, e) => created.Set();
                 Application.Run(window);
             }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
             Assert.True(created.Wait(30000), "the window did not open");
             Window = window;
             Client = Get<RpcClient>("client");
@@ -123,6 +124,9 @@ namespace Tests.Gateway
             Client.StopClient();
             RpcBDSServer.StopServer();
             RpcPBSDRServer.StopServer();
+            // Closing the window would end the program: it is disposed, which ends its thread.
+            Ui(() => Window.Dispose());
+            Assert.True(thread.Join(10000), "the window thread did not end");
         }
     }
 

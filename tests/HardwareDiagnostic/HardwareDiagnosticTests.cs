@@ -59,12 +59,9 @@ namespace Tests.HardwareDiagnostic
 
         public void Dispose()
         {
-            ui.Run(() =>
-            {
-                detection.Close();
-                if (!system.IsDisposed)
-                    system.ClearLoops();
-            });
+            ui.Run(() => detection.Close());
+            if (!ui.Run(() => system.IsDisposed))
+                ui.Stop(system);
             simulator.Dispose();
             ui.Dispose();
         }
@@ -103,6 +100,7 @@ namespace Tests.HardwareDiagnostic
                 Assert.Equal(new[] { "System", "USB SIM0", "M400(1)", "A500 127.0.0.1:" + controller.Port, "[Loop 2]", "D100(4)" },
                     Nodes().Select(node => node.Text));
                 UiThread.Until(() => system.Loops.All(loop => loop.VALBEZABoardCollection[0].Connected), 5000, "boards connected");
+                ui.Stop(system);
             }
         }
 
@@ -210,6 +208,7 @@ namespace Tests.HardwareDiagnostic
             File.Delete(Path.Combine(Application.StartupPath, "discover.xml"));
             Assert.True(VALBEZASystem.Shutdown);
             Assert.False(loop.IsActive());
+            UiThread.Join(loop);
             Assert.Empty(system.Loops);
             Assert.True(board.UI.IsDisposed || !board.UI.Visible);
         }

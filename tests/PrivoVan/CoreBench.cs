@@ -109,6 +109,10 @@ namespace Tests.PrivoVan
 
         public void Dispose()
         {
+            // The loop's thread ends after its pass, which may still read the port: it is
+            // waited for before the port closes.
+            Loop.stopAcquisition();
+            UiThread.Join(Loop);
             PsiSystem.Stop();
             if (socat != null)
             {

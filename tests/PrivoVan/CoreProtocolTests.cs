@@ -112,9 +112,6 @@ namespace Tests.PrivoVan
                 bench.Start(1);
                 CoreBench.Await(raised);
                 Assert.False(bench.Board(9).Connected);
-                // The loop thread may be waiting out a timeout: let it finish before the socket closes.
-                bench.Loop.stopAcquisition();
-                System.Threading.Thread.Sleep(300);
             }
         }
     }

@@ -51,7 +51,7 @@ namespace Tests.PrivoVan
         public void Dispose()
         {
             if (system != null)
-                ui.Run(() => system.ClearLoops());
+                ui.Stop(system);
             simulator.Dispose();
             ui.Dispose();
         }

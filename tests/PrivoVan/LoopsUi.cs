@@ -31,10 +31,12 @@ namespace Tests.PrivoVan
             ManualResetEvent ready = new ManualResetEvent(false);
             thread = new Thread(() =>
             {
-                marshal = new Form();
+                marshal = new HiddenForm();
                 IntPtr handle = marshal.Handle;
                 ready.Set();
-                Application.Run();
+                // With a main form the thread's quit message goes to its own queue (without one,
+                // Mono posts it to the queue of the process's first window thread).
+                Application.Run(new ApplicationContext(marshal));
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -58,12 +60,57 @@ namespace Tests.PrivoVan
             marshal.BeginInvoke(work);
         }
 
+        /// <summary>
+        /// Stops the system's loops as its window does when it closes, then waits until the
+        /// loops' and boards' threads have ended: they end after their current pass, which may
+        /// still report to the windows.
+        /// </summary>
+        public void Stop(VALBEZASystem system)
+        {
+            VALBEZALoop[] loops = system.Loops.ToArray();
+            Run(() => system.ClearLoops());
+            Join(loops);
+        }
+
+        /// <summary>Waits until the threads of stopped loops and of their boards have ended.</summary>
+        public static void Join(params VALBEZALoop[] loops)
+        {
+            foreach (VALBEZALoop loop in loops)
+            {
+                VALBEZALoop[] boardLoops = loop is VALBEZALoopController ? ((VALBEZALoopController)loop).loops : new[] { loop };
+                Join(Field<Thread>(loop, "Monitor"), loop.Name);
+                foreach (VALBEZALoop boardLoop in boardLoops.Where(boardLoop => boardLoop != null))
+                    for (int i = 0; i < boardLoop.VALBEZABoardCollection.Count; i++)
+                        Join(Field<Thread>(boardLoop.VALBEZABoardCollection[i], "monitorThread"), boardLoop.VALBEZABoardCollection[i].Name);
+            }
+        }
+
+        private static void Join(Thread thread, string name)
+        {
+            Assert.True(thread == null || thread.Join(20000), "the thread of " + name + " did not end");
+        }
+
+        /// <summary>Closes the windows made on the thread and ends it.</summary>
         public void Dispose()
         {
+            Run(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form != marshal && !form.InvokeRequired).ToArray())
+                    form.Dispose();
+                Application.ExitThread();
+            });
+            Assert.True(thread.Join(10000), "the window thread did not end");
             VALBEZASystem.Shutdown = false;
-            Run(() => Application.ExitThread());
-            thread.Join(2000);
             VALBEZABoard.DiagnosticMode = false;
+        }
+
+        /// <summary>The thread's main form, which marshals calls to it and is never shown.</summary>
+        private sealed class HiddenForm : Form
+        {
+            protected override void SetVisibleCore(bool value)
+            {
+                base.SetVisibleCore(false);
+            }
         }
 
         /// <summary>

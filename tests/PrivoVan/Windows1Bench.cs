@@ -115,7 +115,7 @@ namespace Tests.PrivoVan
 
         public void Dispose()
         {
-            Ui.Run(() => System.ClearLoops());
+            Ui.Stop(System);
             Simulator.Dispose();
             Ui.Dispose();
         }
