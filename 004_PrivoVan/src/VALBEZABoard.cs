@@ -1412,6 +1412,15 @@ namespace PrivoVan
 			return true;
 		}
 
+		/// <summary>
+		/// Tells the user from an upload thread. The box is shown on the board window's thread: Mono
+		/// runs a window only on the thread that made it.
+		/// </summary>
+		void Tell(string text, string caption)
+		{
+			UI.Invoke((MethodInvoker)(() => MessageBox.Show(text, caption)));
+		}
+
 		void ULCode()
 		{
 			explicitError=false;
@@ -1435,7 +1444,7 @@ namespace PrivoVan
 			{
 				((VALBEZABoardUI)UI).FileUploadActive(false);
 				((VALBEZABoardUI)UI).SetFileUploadProgress(0);
-				MessageBox.Show("Code Upload Error - Timeout on ResetNoBoot","Error");
+				Tell("Code Upload Error - Timeout on ResetNoBoot","Error");
 				sendIO = true;
 				return;
 			}
@@ -1458,7 +1467,7 @@ namespace PrivoVan
 			{
 				((VALBEZABoardUI)UI).FileUploadActive(false);
 				((VALBEZABoardUI)UI).SetFileUploadProgress(0);
-				MessageBox.Show("Code Upload Error - Timeout on DLStart","Error");
+				Tell("Code Upload Error - Timeout on DLStart","Error");
 				sendIO = true;
 				return;
 			}
@@ -1480,7 +1489,7 @@ namespace PrivoVan
 				{
 					((VALBEZABoardUI)UI).FileUploadActive(false);
 					((VALBEZABoardUI)UI).SetFileUploadProgress(0);
-					MessageBox.Show("Code Upload Error - Timeout on DLData","Error");
+					Tell("Code Upload Error - Timeout on DLData","Error");
 					sendIO = true;
 					return;
 				}
@@ -1625,7 +1634,7 @@ namespace PrivoVan
 			{
 				((VALBEZABoardUI)UI).FileUploadActive(false);
 				((VALBEZABoardUI)UI).SetFileUploadProgress(0);
-				MessageBox.Show("FPGA Upload Error - Timeout on Erase","Error");
+				Tell("FPGA Upload Error - Timeout on Erase","Error");
 				sendIO = true;
 				hexProgram.Clear();
 				return;
@@ -1645,7 +1654,7 @@ namespace PrivoVan
 			{
 				((VALBEZABoardUI)UI).FpgaUploadActive(false);
 				((VALBEZABoardUI)UI).SetFpgaUploadProgress(0);
-				MessageBox.Show("Code Upload Error - Never got Pending flag on FPGA Erase","Error");
+				Tell("Code Upload Error - Never got Pending flag on FPGA Erase","Error");
 				sendIO = true;
 				hexProgram.Clear();
 				return;
@@ -1663,7 +1672,7 @@ namespace PrivoVan
 			{
 				((VALBEZABoardUI)UI).FpgaUploadActive(false);
 				((VALBEZABoardUI)UI).SetFpgaUploadProgress(0);
-				MessageBox.Show("Code Upload Error - Device stuck in Pending during Erase","Error");
+				Tell("Code Upload Error - Device stuck in Pending during Erase","Error");
 				sendIO = true;
 				hexProgram.Clear();
 				return;
@@ -1690,7 +1699,7 @@ namespace PrivoVan
 				{
 					((VALBEZABoardUI)UI).FpgaUploadActive(false);
 					((VALBEZABoardUI)UI).SetFpgaUploadProgress(0);
-					MessageBox.Show("FPGA Upload Error - Timeout on FPGA Upload","Error");
+					Tell("FPGA Upload Error - Timeout on FPGA Upload","Error");
 					sendIO = true;
 					hexProgram.Clear();
 					return;
@@ -1719,7 +1728,7 @@ namespace PrivoVan
 				((VALBEZABoardUI)UI).SetFpgaUploadProgress((int)progress);	
 			}
 			
-			MessageBox.Show("FPGA Upload Successful - Please repower board to start new FPGA","Info");
+			Tell("FPGA Upload Successful - Please repower board to start new FPGA","Info");
 			((VALBEZABoardUI)UI).FpgaUploadActive(false);
 			((VALBEZABoardUI)UI).SetFpgaUploadProgress(0);
 			sendIO=true;
@@ -1746,7 +1755,7 @@ namespace PrivoVan
 				System.Threading.Thread.Sleep(1);
 			if(!DLDataIn)
 			{
-				MessageBox.Show("FPGA Verify Error - No reply to Read Data command","Error");
+				Tell("FPGA Verify Error - No reply to Read Data command","Error");
 				return false;
 			}
 
@@ -1761,7 +1770,7 @@ namespace PrivoVan
 				byte readByte=Message[5+i];
 				if(hexByte != readByte)
 				{
-					MessageBox.Show("FPGA Verify Error - Got bad data","Error");
+					Tell("FPGA Verify Error - Got bad data","Error");
 					return false;
 				}
 			}		
@@ -1826,7 +1835,7 @@ namespace PrivoVan
 				{
 					((VALBEZABoardUI)UI).FpgaDownloadActive(false);
 					((VALBEZABoardUI)UI).SetFpgaDownloadProgress(0);
-					MessageBox.Show("FPGA read Error - Timeout on FPGA read","Error");
+					Tell("FPGA read Error - Timeout on FPGA read","Error");
 					FileFPGA.Close();
 					sendIO = true;
 					return;
@@ -1862,7 +1871,7 @@ namespace PrivoVan
 				}
 				catch
 				{
-					MessageBox.Show("Error writing FPGA file","Error");
+					Tell("Error writing FPGA file","Error");
 					FileFPGA.Close();
 				}
 

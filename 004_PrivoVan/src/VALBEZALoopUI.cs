@@ -145,7 +145,7 @@ namespace PrivoVan
         private void ResetCountersButton_Click(object sender, EventArgs e)
         {
             messages = checksumErrors = tagErrors = timeoutErrors = 0;
-            RefreshTimer_Tick(sender, e);
+            ShowState();
         }
         #endregion
 
@@ -194,19 +194,33 @@ namespace PrivoVan
         }
 
         // The controller reports every message from its messaging thread; the lamps and counters
-        // keep the latest state here and the window shows it on each refresh tick.
+        // keep the latest state here and the window shows it once per pass of its thread (one
+        // refresh waits in its queue at a time: the board windows keep that queue busy, and a
+        // window timer only ticks on an idle queue under Mono).
         private bool connected, error, communicating;
-        private int messages, checksumErrors, tagErrors, timeoutErrors, shownMessages;
+        private int messages, checksumErrors, tagErrors, timeoutErrors, shownMessages, refreshPending;
+
+        private void RefreshLater()
+        {
+            if (IsHandleCreated && System.Threading.Interlocked.Exchange(ref refreshPending, 1) == 0)
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    refreshPending = 0;
+                    ShowState();
+                });
+        }
 
         public virtual void Connected(bool connected)
         {
             this.connected = connected;
+            RefreshLater();
         }
 
         public virtual void MessageSuccess()
         {
             communicating = true;
             System.Threading.Interlocked.Increment(ref messages);
+            RefreshLater();
         }
 
         public virtual void TimeoutError(bool error)
@@ -218,6 +232,7 @@ namespace PrivoVan
                 System.Threading.Interlocked.Increment(ref timeoutErrors);
                 System.Threading.Interlocked.Increment(ref messages);
             }
+            RefreshLater();
         }
 
         public virtual void ChecksumError(bool error)
@@ -228,6 +243,7 @@ namespace PrivoVan
                 System.Threading.Interlocked.Increment(ref checksumErrors);
                 System.Threading.Interlocked.Increment(ref messages);
             }
+            RefreshLater();
         }
 
         public virtual void TagError(bool error)
@@ -238,9 +254,10 @@ namespace PrivoVan
                 System.Threading.Interlocked.Increment(ref tagErrors);
                 System.Threading.Interlocked.Increment(ref messages);
             }
+            RefreshLater();
         }
 
-        private void RefreshTimer_Tick(object sender, EventArgs e)
+        private void ShowState()
         {
             ConnectedLED.Value = connected;
             TimeoutErrorLED.Value = error;
@@ -357,10 +374,6 @@ namespace PrivoVan
             CommVersionLabel = Add(CommVersionBox, new Label(), 8, 20, 152, 20, "");
 
             ErrorLabel = Add(this, new Label(), 9, 433, 850, 20, "");
-            Timer refreshTimer = new Timer();
-            refreshTimer.Interval = 200;
-            refreshTimer.Tick += new EventHandler(RefreshTimer_Tick);
-            refreshTimer.Start();
             ClientSize = new Size(872, 466);
             Text = "VALBEZALoopUI";
         }

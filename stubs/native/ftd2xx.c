@@ -2,9 +2,12 @@
  * connection to the board simulator (stubs/BoardSimulator). The environment variable
  * FTD2XX_SIMULATOR lists the devices as host:port[,host:port...]; they are named SIM0, SIM1, ...
  * in that order. A write goes out as one datagram; the bytes that come back wait in the device's
- * receive queue for FT_GetQueueStatus and FT_Read. Only the functions USBPort calls are here. */
+ * receive queue for FT_GetQueueStatus and FT_Read. Only the functions USBPort calls are here.
+ * A device is used from several threads at once (the loop's reader, its writers, a reconnect), as the
+ * driver allows, so each call on it holds the device's lock. */
 #include <arpa/inet.h>
 #include <netinet/in.h>
+#include <pthread.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -22,6 +25,7 @@ enum { FT_OK = 0, FT_INVALID_HANDLE = 1, FT_DEVICE_NOT_FOUND = 2, FT_IO_ERROR = 
 #define QUEUE_SIZE 65536
 
 typedef struct {
+    pthread_mutex_t lock;
     int fd;
     size_t length;
     unsigned char queue[QUEUE_SIZE];
@@ -72,6 +76,7 @@ FT_STATUS FT_Open(int index, device **handle)
     *handle = NULL;
     if (!endpoint(index, &addr)) return FT_DEVICE_NOT_FOUND;
     device *d = calloc(1, sizeof *d);
+    pthread_mutex_init(&d->lock, NULL);
     d->fd = socket(AF_INET, SOCK_DGRAM, 0);
     if (d->fd < 0 || connect(d->fd, (struct sockaddr *)&addr, sizeof addr) != 0) {
         if (d->fd >= 0) close(d->fd);
@@ -94,10 +99,13 @@ FT_STATUS FT_OpenEx(const char *serial, DWORD flags, device **handle)
 /* A closed device keeps its memory (USBPort resets the handle after closing it) but no socket. */
 FT_STATUS FT_Close(device *d)
 {
-    if (!d || d->fd < 0) return FT_INVALID_HANDLE;
-    close(d->fd);
+    if (!d) return FT_INVALID_HANDLE;
+    pthread_mutex_lock(&d->lock);
+    FT_STATUS status = d->fd < 0 ? FT_INVALID_HANDLE : FT_OK;
+    if (d->fd >= 0) close(d->fd);
     d->fd = -1;
-    return FT_OK;
+    pthread_mutex_unlock(&d->lock);
+    return status;
 }
 
 /* Moves what the simulator sent into the receive queue. */
@@ -111,22 +119,32 @@ static void receive(device *d)
 
 FT_STATUS FT_GetQueueStatus(device *d, intptr_t *rx)
 {
-    if (!d || d->fd < 0) return FT_INVALID_HANDLE;
-    receive(d);
-    *rx = (intptr_t)d->length;
-    return FT_OK;
+    if (!d) return FT_INVALID_HANDLE;
+    pthread_mutex_lock(&d->lock);
+    FT_STATUS status = d->fd < 0 ? FT_INVALID_HANDLE : FT_OK;
+    if (status == FT_OK) {
+        receive(d);
+        *rx = (intptr_t)d->length;
+    }
+    pthread_mutex_unlock(&d->lock);
+    return status;
 }
 
 FT_STATUS FT_Read(device *d, unsigned char *buffer, int count, intptr_t *read)
 {
-    if (!d || d->fd < 0) return FT_INVALID_HANDLE;
-    receive(d);
-    size_t n = count < 0 ? 0 : ((size_t)count < d->length ? (size_t)count : d->length);
-    memcpy(buffer, d->queue, n);
-    memmove(d->queue, d->queue + n, d->length - n);
-    d->length -= n;
-    *read = (intptr_t)n;
-    return FT_OK;
+    if (!d) return FT_INVALID_HANDLE;
+    pthread_mutex_lock(&d->lock);
+    FT_STATUS status = d->fd < 0 ? FT_INVALID_HANDLE : FT_OK;
+    if (status == FT_OK) {
+        receive(d);
+        size_t n = count < 0 ? 0 : ((size_t)count < d->length ? (size_t)count : d->length);
+        memcpy(buffer, d->queue, n);
+        memmove(d->queue, d->queue + n, d->length - n);
+        d->length -= n;
+        *read = (intptr_t)n;
+    }
+    pthread_mutex_unlock(&d->lock);
+    return status;
 }
 
 FT_STATUS FT_Write(device *d, const unsigned char *buffer, int count, intptr_t *written)
@@ -140,19 +158,25 @@ FT_STATUS FT_Write(device *d, const unsigned char *buffer, int count, intptr_t *
 /* Mask bit 1 empties the receive queue; the transmit side holds nothing. */
 FT_STATUS FT_Purge(device *d, int mask)
 {
-    if (!d || d->fd < 0) return FT_INVALID_HANDLE;
-    if (mask & 1) {
+    if (!d) return FT_INVALID_HANDLE;
+    pthread_mutex_lock(&d->lock);
+    FT_STATUS status = d->fd < 0 ? FT_INVALID_HANDLE : FT_OK;
+    if (status == FT_OK && (mask & 1)) {
         receive(d);
         d->length = 0;
     }
-    return FT_OK;
+    pthread_mutex_unlock(&d->lock);
+    return status;
 }
 
 FT_STATUS FT_ResetDevice(device *d)
 {
-    if (!d || d->fd < 0) return FT_INVALID_HANDLE;
-    d->length = 0;
-    return FT_OK;
+    if (!d) return FT_INVALID_HANDLE;
+    pthread_mutex_lock(&d->lock);
+    FT_STATUS status = d->fd < 0 ? FT_INVALID_HANDLE : FT_OK;
+    if (status == FT_OK) d->length = 0;
+    pthread_mutex_unlock(&d->lock);
+    return status;
 }
 
 /* Line settings mean nothing on a datagram link; they are accepted on an open device. */

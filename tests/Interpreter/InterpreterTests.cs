@@ -163,7 +163,13 @@ namespace Tests.Interpreter
             UiThread.Until(() => Shown(volts) == -200 && ui.Run(() => UiThread.Field<NumericEdit>(volts, "numericEdit1").BackColor) == System.Drawing.Color.Red, 3000, "error -200 shown");
             UiThread.Until(() => currentIn, 3000, "listed F100 read");
             Assert.True(reconnect.Invoke());
-            UiThread.Until(() => refused, 3000, "connect refused");
+            // A reply in the same millisecond as the error of an IO reply is dropped by the
+            // variable's update rate: the command goes again (once answered) until one is seen.
+            UiThread.Until(() =>
+            {
+                reconnect.Invoke();
+                return refused;
+            }, 3000, "connect refused");
         }
 
         [Fact]

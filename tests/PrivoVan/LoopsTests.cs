@@ -68,8 +68,8 @@ namespace Tests.PrivoVan
             UiThread.Until(() => controller.VALBEZABoardCollection.GetValues().All(board => board.Connected), 5000, "boards connected");
             uint polls = simulator.Controller.LoopPollMessages[1];
             UiThread.Until(() => simulator.Controller.LoopPollMessages[1] > polls + 5, 3000, "loop 2 polled");
-            Assert.True(UiThread.Field<Led>(window, "ConnectedLED").Value);
-            Assert.True(UiThread.Field<NumericEdit>(window, "MessagesSentCounter").Value > 0);
+            // The window shows what the controller reported on its next refresh.
+            UiThread.Until(() => UiThread.Field<Led>(window, "ConnectedLED").Value && UiThread.Field<NumericEdit>(window, "MessagesSentCounter").Value > 0, 3000, "connection shown");
 
             simulator.Dispose();
             UiThread.Until(() => UiThread.Field<NumericEdit>(window, "TimeoutErrorCounter").Value > 0, 8000, "timeout counted");

@@ -119,6 +119,24 @@ namespace NationalInstruments.UI.WindowsForms
             Invalidate();
         }
 
+        /// <summary>
+        /// Redraws the graph. Plots and axes may be set from any thread, as the real graph allows; Mono's
+        /// window driver takes a redraw request only from the window's own thread, so it is handed there.
+        /// </summary>
+        public new void Invalidate()
+        {
+            if (!InvokeRequired)
+                base.Invalidate();
+            else if (IsHandleCreated && System.Threading.Interlocked.Exchange(ref redrawPending, 1) == 0)
+                BeginInvoke((MethodInvoker)(() =>
+                {
+                    redrawPending = 0;
+                    base.Invalidate();
+                }));
+        }
+
+        private int redrawPending;
+
         internal void OnPlotDataChanged(XYPlot plot)
         {
             Invalidate();
