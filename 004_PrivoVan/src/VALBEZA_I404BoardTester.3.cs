@@ -169,7 +169,6 @@ namespace PrivoVan
             I404.SetPasswordIn += new PSIElement.CommandReceived(I404_ResponseIn);
             I404.CalibrateIn += new PSIElement.CommandReceived(I404_ResponseIn);
             I404.DeviceCalibrationIn += delegate { ResponseIn = true; };
-            I404.DeviceValueIn += delegate { ResponseIn = true; };
             I404.GetExternalBiasIn += delegate(VALBEZABoard.ErrorCodes errorCode, float data)
             {
                 if (errorCode == VALBEZABoard.ErrorCodes.None)
@@ -255,9 +254,19 @@ namespace PrivoVan
             return I404Command(delegate { I404.SetIntegrationPeriod(period, true, PSIMessagePriority.MEDIUM); }) && InitiateI404();
         }
 
+        /// <summary>
+        /// The value reply fills I404.value, its capacitors marking it received, as on the I3200:
+        /// the window asks for the value too, so its replies must not answer the commands'
+        /// waits on ResponseIn.
+        /// </summary>
         bool GetI404Value()
         {
-            return I404Command(delegate { I404.GetValue(true, PSIMessagePriority.MEDIUM); });
+            if (I404.value.capacitor == null)
+                I404.GetValue(true, PSIMessagePriority.MEDIUM);
+            long T = HighResClock.TicksToMs(HighResClock.NowTicks);
+            while (I404.value.capacitor == null && HighResClock.TicksToMs(HighResClock.NowTicks) - T < VALBEZALoop.MasterTimeout * 10)
+                Thread.Sleep(10);
+            return I404.value.capacitor != null;
         }
 
         bool GetI404Voltage()

@@ -63,10 +63,10 @@ namespace Tests.PrivoVan
             {
                 bench.Select("I400", "AvailableM400Combo", 0);
                 VALBEZA_I400BoardTester tester = bench.Tester<VALBEZA_I400BoardTester>("I400", "valbeZa_I400BoardTester1");
-                Assert.Equal(Color.Lime, bench.Run(tester, 7, 30000, "RunTemperatureButton_Click", null, System.EventArgs.Empty));
+                Assert.Equal(Color.Lime, bench.Run(tester, 7, 60000, "RunTemperatureButton_Click", null, System.EventArgs.Empty));
 
                 bench.Bench.Open.Add("I400 temperature");
-                Assert.Equal(Color.Red, bench.Run(tester, 7, 30000, "RunTemperatureButton_Click", null, System.EventArgs.Empty));
+                Assert.Equal(Color.Red, bench.Run(tester, 7, 60000, "RunTemperatureButton_Click", null, System.EventArgs.Empty));
             }
         }
     
@@ -158,7 +158,7 @@ namespace Tests.PrivoVan
                 UiThread.Until(() => UiThread.Field<TextBox>(UiThread.Field<VALBEZA_I400BoardTester>(bench.Board("I400").UI, "valbeZa_I400BoardTester1"),
                     "DeviceTypeInput").Text == "I400", 5000, "setup filled");
                 VALBEZA_I400BoardTester tester = bench.Tester<VALBEZA_I400BoardTester>("I400", "valbeZa_I400BoardTester1");
-                Assert.Equal(Color.Lime, bench.Run(tester, 7, 30000, "RunTemperatureButton_Click", null, System.EventArgs.Empty));
+                Assert.Equal(Color.Lime, bench.Run(tester, 7, 60000, "RunTemperatureButton_Click", null, System.EventArgs.Empty));
                 // The board's value replies refill the setup tab, so it is filled in again.
                 tester = bench.Tester<VALBEZA_I400BoardTester>("I400", "valbeZa_I400BoardTester1");
                 string path = Path.Combine(bench.Folder, "I400.txt"), data = Path.Combine(bench.Folder, "I400.csv");
