@@ -28,25 +28,10 @@ namespace Tests.PrivoVan
             return path;
         }
 
-        /// <summary>The version table the boards and uploads are checked against: M400 devices 1.0 and 1.1, FPGA 1.0.</summary>
-        private static void VersionTable()
-        {
-            PSILib.DiagnosticVersion = "1.0";
-            if (VersionCompatibility.GetValidVersions(2) != null)
-                return;
-            string directory = Environment.CurrentDirectory, temporary = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(temporary);
-            File.WriteAllText(Path.Combine(temporary, "version.xml"),
-                "<versions><diagnostic host=\"1.0\"><board boardType=\"2\"><version><device>1.0</device><fpga>1.0</fpga></version><version><device>1.1</device><fpga>1.0</fpga></version></board></diagnostic></versions>");
-            Environment.CurrentDirectory = temporary;
-            VersionCompatibility.LoadDocument();
-            Environment.CurrentDirectory = directory;
-            Directory.Delete(temporary, true);
-        }
-
         private static void Upload(Func<VALBEZABoard, bool> upload, Func<VALBEZABoard, SimBoard, bool> done)
         {
-            VersionTable();
+            // The boards and uploads are checked against M400 devices 1.0 and 1.1, FPGA 1.0.
+            UiThread.VersionTable(2);
             using (UiThread ui = new UiThread())
             using (CoreBench bench = ui.Run(() => new CoreBench(new byte[] { 1 }, new byte[] { 1 }, CoreBench.Transport.Ethernet, "M400")))
             {

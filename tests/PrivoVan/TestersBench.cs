@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using BoardSimulator;
@@ -48,16 +49,7 @@ namespace Tests.PrivoVan
                 Server.Loop.AddBoard(board.Split(':')[0], byte.Parse(board.Split(':')[1]));
             // The boards run a firmware the (process-wide) version table lists; types no test
             // has listed yet are added, as version.xml lists them for the program.
-            PSILib.DiagnosticVersion = "1.0";
-            string versions = "";
-            foreach (SimBoard board in Server.Loop.Boards)
-                if (VersionCompatibility.GetValidVersions(board.DeviceType) == null)
-                    versions += "<board boardType=\"" + board.DeviceType + "\"><version><device>1.0</device><fpga>1.0</fpga></version></board>";
-            if (versions != "")
-            {
-                System.IO.File.WriteAllText("version.xml", "<versions><diagnostic host=\"1.0\">" + versions + "</diagnostic></versions>");
-                VersionCompatibility.LoadDocument();
-            }
+            UiThread.VersionTable(Server.Loop.Boards.Select(board => (int)board.DeviceType).ToArray());
             foreach (SimBoard board in Server.Loop.Boards)
             {
                 VersionCompatibility.Compatible valid = VersionCompatibility.GetValidVersions(board.DeviceType)[0];

@@ -47,18 +47,7 @@ namespace Tests.PrivoVan
         /// </summary>
         private static void RunValidFirmware(SimBoard board)
         {
-            PSILib.DiagnosticVersion = "1.0";
-            if (VersionCompatibility.GetValidVersions(board.DeviceType) == null)
-            {
-                string directory = Environment.CurrentDirectory, temporary = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(temporary);
-                File.WriteAllText(Path.Combine(temporary, "version.xml"), "<versions><diagnostic host=\"1.0\"><board boardType=\""
-                    + board.DeviceType + "\"><version><device>1.0</device><fpga>1.0</fpga></version></board></diagnostic></versions>");
-                Environment.CurrentDirectory = temporary;
-                VersionCompatibility.LoadDocument();
-                Environment.CurrentDirectory = directory;
-                Directory.Delete(temporary, true);
-            }
+            UiThread.VersionTable(board.DeviceType);
             VersionCompatibility.Compatible valid = VersionCompatibility.GetValidVersions(board.DeviceType)[0];
             board.VersionMajor = byte.Parse(valid.device.Split('.')[0]);
             board.VersionMinor = byte.Parse(valid.device.Split('.')[1]);

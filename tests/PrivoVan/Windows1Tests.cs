@@ -217,6 +217,11 @@ namespace Tests.PrivoVan
             {
                 M400 simulated = (M400)bench.Simulated;
                 VALBEZA_M400Board board = (VALBEZA_M400Board)bench.Board;
+                // The window ignores its controls while it lists the ranges of a value reply (its
+                // start-up requests ask twice), so the output is set once those requests are through.
+                UiThread.Until(() => bench.Field<ComboBox>("AnaIn1RangeCombo").Items.Count == 4, 10000, "ranges listed");
+                int quiet = 0;
+                UiThread.Until(() => (quiet = board.Loop.ExplicitMessageCount(PSIMessagePriority.MEDIUM) == 0 ? quiet + 1 : 0) >= 5, 3000, "start-up requests through");
                 bench.Ui.Run(() => bench.Field<NumericEdit>("AnalogOut1Edit").Value = 2.5);
                 UiThread.Until(() => simulated.AnalogOut[1] == 2.5f, 10000, "analog output sent");
                 UiThread.Until(() => board.output.dac != null && board.output.dac[1] == 2.5f, 10000, "analog output read back");
