@@ -82,7 +82,11 @@ namespace Tests.PrivoVan
                 system.AddLoop(loop);
                 return loop;
             });
-            UiThread.Until(() => Board(boards[0].Split(':')[0]).Connected, 5000, "board connected");
+            UiThread.Until(() => boards.All(board => Board(board.Split(':')[0]).Connected), 5000, "boards connected");
+            // The windows ask for their boards' settings as they connect; the operator starts a
+            // test once those requests are through.
+            int quiet = 0;
+            UiThread.Until(() => (quiet = Loop.ExplicitMessageCount(PSIMessagePriority.MEDIUM) == 0 ? quiet + 1 : 0) >= 5, 5000, "start-up requests through");
         }
 
         /// <summary>The board of this type, named as detection names it ("F100(1)").</summary>
