@@ -221,7 +221,7 @@ namespace PrivoVan
             InitializeComponent();
         }
         /// <summary>
-        /// Tabs start disabled and are enabled through EnableTabs. The Factory and Test tabs are
+        /// Tabs start disabled until ValidVersionAction finds a valid version. The Factory and Test tabs are
         /// taken out of the control unless PSILib.FactoryMode is set, so their handlers cannot be
         /// reached in normal use.
         /// </summary>
@@ -720,6 +720,7 @@ namespace PrivoVan
         private void ValidVersionAction(bool valid)
         {
             this.Invoke((MethodInvoker)delegate {
+                PagesTabControl.EnableTabs(valid);
                 if (valid)
                 {
                     board.ValidVersion = true;

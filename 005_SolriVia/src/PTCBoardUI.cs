@@ -63,7 +63,7 @@ namespace SolriVia
             InitializeComponent();
             this.board = board;
 
-            // Tabs start disabled. The caller is expected to enable them once the link is usable.
+            // Tabs start disabled. Connected enables them while the link is connected.
             EnableTabs(false);
 
             //If not in factory mode, remove the Factory tab page
@@ -231,6 +231,7 @@ namespace SolriVia
 			this.Invoke((MethodInvoker) delegate
 			{
 				ConnectedLED.Value = connected;
+				PagesTabControl.EnableTabs(connected);
 			});
         }
 

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BoardSimulator;
+using GrayIris.Utilities.UI.Controls;
 using NationalInstruments.UI.WindowsForms;
 using PrivoVan;
 using Tests.PrivoVan;
@@ -156,6 +157,19 @@ namespace Tests.HardwareDiagnostic
             UiThread.Until(() => simulated.TimeoutSec == 7, 3000, "timeout sent");
             ui.Run(() => UiThread.Click(UiThread.Field<Button>(window, "SafeOnTimeoutButton")));
             UiThread.Until(() => simulated.SafeOnTimeout != 0 && UiThread.Field<Led>(window, "SafeOnTimeoutLED").Value, 3000, "safe-on-timeout read back");
+        }
+
+        [Fact]
+        public void SetupTabOpensOnceTheBoardHasConnected()
+        {
+            YaTabControl pages = UiThread.Field<YaTabControl>(DetectUsbBoard().UI, "PagesTabControl");
+            ui.Run(() =>
+            {
+                int setup = pages.Controls.OfType<YaTabPage>().ToList().FindIndex(page => page.Text == "Setup");
+                System.Drawing.Rectangle tab = ((System.Collections.Generic.List<System.Drawing.Rectangle>)UiThread.Call(pages, "TabBounds"))[setup];
+                UiThread.Call(pages, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, tab.X + 4, tab.Y + 4, 0));
+            });
+            Assert.Equal("Setup", ui.Run(() => pages.SelectedTab.Text));
         }
 
         [Fact]
