@@ -400,6 +400,14 @@ namespace PrivoVan
 		{
 			this.Invoke(new MethodInvoker(delegate
 				{
+					om = true;
+					this.CapacitorCombo.Items.Clear();
+					this.CapacitorCombo.Items.Add(value.capacitor[0].ToString());
+					this.CapacitorCombo.Items.Add(value.capacitor[1].ToString());
+					this.CapacitorCombo.SelectedIndex = I400.output.capacitor;
+					this.SmallCapGainLabel.Text = this.SmallCapGainLabel2.Text = value.capacitor[0].ToString() + " pF";
+					this.BigCapGainLabel.Text = this.BigCapGainLabel2.Text = value.capacitor[1].ToString() + " pF";
+					om = false;
 				}));
 			if(PSILib.FactoryMode)
 			{
@@ -434,6 +442,24 @@ namespace PrivoVan
 					this.DataPointsInput.Value = output.dataPoints;
 					this.ExternalBias.Value = output.externalBias;
 					this.SignalBias.Value = output.signalBias;
+					this.IntegrationPeriodCombo.Text = String.Format("{0:E3}", output.period);
+					this.RangeCombo.Text = String.Format("{0:E3}", output.range);
+					// The capacitor list is only there once the device values have arrived.
+					if (I400.value.capacitor != null)
+						this.CapacitorCombo.SelectedIndex = output.capacitor;
+					// The board counts trigger sources from 1, the combo from 0, as its handler sends them.
+					this.TriggerSourceCombo.SelectedIndex = output.triggerSource - 1;
+					this.RisingEdgeRadioButton.Checked = output.triggerPolarity;
+					this.FallingEdgeRadioButton.Checked = !output.triggerPolarity;
+					this.ResetTimeReadback0.Value = output.resetTime[0];
+					this.ResetTimeReadback1.Value = output.resetTime[1];
+					this.SettleTimeReadback0.Value = output.settleTime[0];
+					this.SettleTimeReadback1.Value = output.settleTime[1];
+					this.SetupTimeReadback.Value = output.setupTime;
+					// The inputs show the times of the capacitor in use, as SetResetTime sends them.
+					this.ResetTimeInput.Value = output.resetTime[output.capacitor];
+					this.SettleTimeInput.Value = output.settleTime[output.capacitor];
+					this.SetupTimeInput.Value = output.setupTime;
 					om = false;
 				}
 			)
@@ -447,6 +473,10 @@ namespace PrivoVan
 			
 			this.Invoke(new MethodInvoker(delegate
 				{
+					om = true;
+					this.ExternalBiasMax.Value = configuration.externalBiasMax;
+					this.SignalBiasMax.Value = configuration.signalBiasMax;
+					om = false;
 				}
 				)
 				);
@@ -573,7 +603,7 @@ namespace PrivoVan
                     case 0: // Strip chart.
                         this.Scope.Visible = true;
                         break;
-                    case 1:
+                    case 2:
                         this.Scope.Visible = false;
                         // Quadrant position needs all four channels and both X and Y values
                         // enabled. Otherwise the error box is shown instead of the plot.
@@ -612,7 +642,7 @@ namespace PrivoVan
                             }
                         }
                         break;
-                    case 2:
+                    case 3:
                         this.Scope.Visible = false;
                         if (!this.XValEdit.IsDisposed && !this.YValEdit.IsDisposed)
                         {
@@ -864,6 +894,7 @@ namespace PrivoVan
 
             this.Invoke(new MethodInvoker(delegate
                 {
+                    Scope.Add(I400.GetTime(data.triggerCount, data.time), (float)divisor, data.data, data.triggerCount, data.overrangeMask);
                 }
                 ));
 			

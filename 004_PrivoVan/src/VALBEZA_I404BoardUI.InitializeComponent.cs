@@ -88,6 +88,8 @@ namespace PrivoVan
 				readback.InteractionMode = NumericEditInteractionModes.Indicator;
 			XGainVal.Value = YGainVal.Value = 1;
 			Graph(QuadrantGraph, scatterPlot1, xAxis2, yAxis2); Graph(XSplitGraph, scatterPlot2, xAxis3, yAxis3); Graph(YSplitGraph, scatterPlot3, xAxis4, yAxis4);
+			scatterPlot1.PointStyle = PointStyle.Plus; scatterPlot1.PointSize = new Size(130, 130);
+			scatterPlot2.PointStyle = scatterPlot3.PointStyle = PointStyle.SolidDiamond; scatterPlot2.PointSize = scatterPlot3.PointSize = new Size(30, 30);
 			Graph(scatterGraph1, scatterPlot4, xAxis1, yAxis1); Graph(scatterGraph2, scatterPlot5, xAxis5, yAxis5); Graph(scatterGraph3, scatterPlot6, xAxis6, yAxis6);
 
 			// Data page: readbacks, averaging, zero and acquisition on the left, plots on the right.
