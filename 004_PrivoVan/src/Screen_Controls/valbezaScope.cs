@@ -10,7 +10,8 @@ namespace PrivoVan.Screen_Controls
     /// <summary>
     /// Multi-channel chart of the board windows, drawn by the control itself. Strip mode appends
     /// one sample per channel on each Add and keeps the last SetPlotXCount samples; Scope mode takes
-    /// whole records through AddList; Histogram mode counts each channel's samples into bins.
+    /// whole records through AddList; Histogram mode draws the strip traces over each channel's samples
+    /// counted into bins along the value axis.
     /// Samples are divided by the divisor given with them, and in FullScalePercentage mode are
     /// shown as a percentage of their channel's full scale.
     /// </summary>
@@ -253,8 +254,7 @@ namespace PrivoVan.Screen_Controls
                     g.DrawString(min.ToString("G4"), Font, text, 2, area.Bottom - Font.Height);
                     if (_plotMode == PlotMode.Histogram)
                         DrawHistograms(g, area, min, max);
-                    else
-                        DrawTraces(g, area, text, min, max);
+                    DrawTraces(g, area, text, min, max);
                 }
             }
         }
@@ -304,7 +304,7 @@ namespace PrivoVan.Screen_Controls
 
         private void DrawHistograms(Graphics g, Rectangle area, double min, double max)
         {
-            float binWidth = (float)area.Width / HistogramBins;
+            float binHeight = (float)area.Height / HistogramBins;
             for (int i = 0; i < _y.Length; i++)
             {
                 if (!_histogramVisible[i] || _y[i].Count == 0) continue;
@@ -315,8 +315,8 @@ namespace PrivoVan.Screen_Controls
                 using (Pen pen = new Pen(Palette[_color[i] % Palette.Length]))
                     for (int b = 0; b < HistogramBins; b++)
                     {
-                        float x = area.Left + b * binWidth + binWidth / 2;
-                        g.DrawLine(pen, x, area.Bottom, x, area.Bottom - (float)bins[b] / peak * area.Height);
+                        float y = area.Bottom - b * binHeight - binHeight / 2;
+                        g.DrawLine(pen, area.Left, y, area.Left + (float)bins[b] / peak * area.Width, y);
                     }
             }
         }

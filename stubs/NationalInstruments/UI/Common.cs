@@ -115,9 +115,9 @@ namespace NationalInstruments.UI
         Text = 2,
         EditOnSingleClick = 2,
         UseMouseWheel = 4,
-        AutoIncrementMouseDown = 8,
+        AutoIncrementMouseDown = Buttons | TextInput | 8,
         CommitOnValueChanged = 16,
-        AdjustNumericValueOnly = 32,
+        AdjustNumericValueOnly = TextInput | 32,
         Automatic = Buttons | TextInput | UseMouseWheel,
     }
 

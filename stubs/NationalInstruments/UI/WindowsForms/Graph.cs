@@ -172,6 +172,11 @@ namespace NationalInstruments.UI.WindowsForms
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
+            // A graph given no axes draws its plots against default ones, as the real graph has.
+            if (XAxes.Count == 0)
+                XAxes.Add(new XAxis());
+            if (YAxes.Count == 0)
+                YAxes.Add(new YAxis());
             AutoScaleAxes();
             Rectangle area = PlotAreaBounds;
             if (Caption.Length > 0)

@@ -250,9 +250,9 @@ namespace NationalInstruments.UI.WindowsForms
             box.SetBounds(left, Math.Max(1, (Height - box.Height) / 2), width, box.Height);
         }
 
-        protected override void OnResize(EventArgs e)
+        protected override void OnLayout(LayoutEventArgs e)
         {
-            base.OnResize(e);
+            base.OnLayout(e);
             LayoutBox();
         }
 
