@@ -5,8 +5,10 @@
 //   reply    loop, address, status,  state,       tag (4), size (4), data..., checksum (2)
 // The checksum is the 16-bit sum of every byte before it; a reply carries the tag of its command.
 // Loop 0 is the controller itself; loops 1 to 5 (10 on an A500 R5T5) hold SimBoards, which answer
-// the board commands as on an 8-bit loop. The controller keeps program counters, a scope of ten
-// waveform slots (inputs record their board channel, outputs drive it with an uploaded waveform),
+// the board commands as on an 8-bit loop; the controller puts its 12-byte header (its time in 100 us
+// ticks, its and the board's SENDIO sample counts) in front of each SENDIO answer, and answers the
+// DLEND a board leaves unanswered as it restarts. The controller keeps program counters, a scope of
+// ten waveform slots (inputs record their board channel, outputs drive it with an uploaded waveform),
 // the gate counter of the A500 GC and a flash image for code upload. Started with the simulator:
 //   mono BoardSimulator.exe A500:100 1/I400:1 1/M400:2 2/B10:1 A300:101 1/I400:1
 // (TYPE:PORT starts a controller on that UDP port of 127.0.0.1, LOOP/TYPE:ADDRESS adds a board).
@@ -65,6 +67,9 @@ namespace BoardSimulator
         private uint scalerRead;
 
         private uint lastTag = uint.MaxValue;
+        /// <summary>The controller's clock, and the SENDIO samples it took of all its boards.</summary>
+        private readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+        public uint IoSamples;
 
         public LoopController9Bit(byte deviceType)
         {
@@ -181,11 +186,19 @@ namespace BoardSimulator
                 }
                 Reply answer = board.Handle(command, data);
                 if (answer == null)
-                    return null;
+                    return command == 0xF5 ? Frame(loop, address, board.Status(false), State, tag, new byte[0]) : null;
                 if (answer.ErrorCode != 0)
                 {
                     LoopPollErrors[loop - 1]++;
                     LastError[loop - 1] = (byte)(-answer.ErrorCode);
+                }
+                else if (command == 0xF0) // SENDIO
+                {
+                    List<byte> io = new List<byte>(BitConverter.GetBytes((uint)(clock.Elapsed.Ticks / 1000)));
+                    io.AddRange(BitConverter.GetBytes(++IoSamples));
+                    io.AddRange(BitConverter.GetBytes(board.IoSamples));
+                    io.AddRange(answer.Data);
+                    answer.Data = io.ToArray();
                 }
                 return Frame(loop, address, board.Status(answer.ErrorCode != 0), State, tag, answer.Data);
             }

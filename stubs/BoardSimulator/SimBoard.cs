@@ -70,6 +70,8 @@ namespace BoardSimulator
         public byte VersionMajor = 1, VersionMinor = 0, VersionDebug = (byte)'a';
         public byte FpgaMajor = 1, FpgaMinor = 0, FpgaBuild = 0, HardwareVersion = 1;
         public byte IoInputLength, IoOutputLength;
+        /// <summary>The SENDIO samples the board answered.</summary>
+        public uint IoSamples;
 
         public uint TriggerCount;
         public byte TriggerSource, DataPoints, DataFeed;
@@ -119,6 +121,7 @@ namespace BoardSimulator
             switch (command)
             {
                 case 0xF0: // SENDIO
+                    IoSamples++;
                     return Reply.Ok(IoInput(data));
                 case 0xD4: // DATASTREAM: a 12-byte header (time in us, sample counts) and the IO data
                     {

@@ -77,6 +77,23 @@ namespace Tests.PrivoVan
             Assert.True(UiThread.Field<Led>(window, "TimeoutErrorLED").Value);
         }
 
+        /// <summary>
+        /// A board's IO reply reaches it behind the 12-byte header the controller puts in front,
+        /// which is where the board's decoding looks for its reading.
+        /// </summary>
+        [Fact]
+        public void BoardOnA500LoopGetsItsReading()
+        {
+            UiThread.VersionTable(11);
+            VALBEZALoopController controller = Start(LoopController9Bit.TypeA500, "1/N2400:1");
+            VALBEZA_N2400Board board = (VALBEZA_N2400Board)controller.loops[0].VALBEZABoardCollection[0];
+            UiThread.Until(() => board.Connected, 5000, "board connected");
+            ((N2400)simulator.Controller.Board(1, 1)).Relays = 0x04;
+            bool[] relays = null;
+            board.DeviceIOIn += io => relays = io.relaySwitch;
+            UiThread.Until(() => relays != null && relays[2] && !relays[1], 5000, "reading delivered");
+        }
+
         [Fact]
         public void A300WindowShowsConfigurationSetsIpBootsAndResetsCounters()
         {

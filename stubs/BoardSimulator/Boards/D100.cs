@@ -23,7 +23,7 @@ namespace BoardSimulator
         public float Bias, BiasMax = 1200, BiasScale = 1, CurrentScale = 1;
         public bool PulseLed, Gate = true;
         public int DecayTime = 4000;
-        public ushort Gain = 1000, Offset, OffsetAverage = 16, CurrentDenominator = 1, CurrentTime = 100;
+        public ushort Gain = 200, Offset, OffsetAverage = 16, CurrentDenominator = 1, CurrentTime = 100;
         public ushort[] Roi = new ushort[0];
 
         private readonly double[] pending = new double[Bins];
