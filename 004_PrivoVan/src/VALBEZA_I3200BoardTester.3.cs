@@ -404,6 +404,7 @@ namespace PrivoVan {
                         Pass = false;
                     }
                 }
+                GatesDataString += (gatesPass ? "PASS," : "FAIL,");
 
                 if (gatesPass)
                 {

@@ -27,14 +27,24 @@ namespace PSISystemExample
                     return 1;
                 }
                 PSIContainer container = null;
-                system.GetLoop("Loop1", ref container);
+                if (!system.GetLoop("Loop1", ref container))
+                {
+                    Console.WriteLine("No loop Loop1.");
+                    system.Stop();
+                    return 1;
+                }
                 VALBEZALoop8Bit loop = container.GetLoop8Bit();
 
                 bool ok = true;
                 foreach (string name in new[] { "Detector A", "Detector B" })
                 {
                     PSIContainer boardContainer = null;
-                    loop.GetBoard(name, ref boardContainer);
+                    if (!loop.GetBoard(name, ref boardContainer))
+                    {
+                        Console.WriteLine("No board " + name + ".");
+                        ok = false;
+                        continue;
+                    }
                     VALBEZA_I400Board board = boardContainer.GetI400();
                     if (!WaitFor(() => board.Connected))
                     {

@@ -108,6 +108,7 @@ namespace Tests.PrivoVan
             {
                 VALBEZA_I3200BoardTester tester = bench.Tester<VALBEZA_I3200BoardTester>("I3200", "valbeZa_I3200BoardTester1");
                 Assert.Equal(Color.Lime, bench.Run(tester, 7, 60000, "RunIndividualTest", 7));
+                Assert.Equal(Color.Lime, bench.Run(tester, 4, 20000, "RunIndividualTest", 4));
                 Assert.True(bench.File(tester));
 
                 string report = File.ReadAllText(Path.Combine(bench.Folder, "Reports", bench.ReportName(tester, "I3200") + ".html"));
@@ -117,6 +118,7 @@ namespace Tests.PrivoVan
 
                 string[] csv = File.ReadAllLines(Path.Combine(bench.Folder, "I3200Data.csv"));
                 Dictionary<string, string> row = TesterBench.Row(csv[0], csv[1]);
+                Assert.Equal("PASS", row["Gates_BNC_Result"]);
                 Assert.Equal("PASS", row["ExternalCalibration_BigCap_Result"]);
                 Assert.Equal(83.3e-9, double.Parse(row["ExternalCalibration_SmallCap_Channel32"]), 12);
             }
