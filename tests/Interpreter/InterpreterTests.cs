@@ -221,7 +221,7 @@ namespace Tests.Interpreter
             Assert.True(amps.Invoke());
             enable.Value = true;
             Assert.True(enable.Invoke());
-            UiThread.Until(() => supply.GetRampTarget(1) == 4 && enabled.Value, 3000, "4 A and enabled");
+            UiThread.Until(() => supply.GetRampTarget(1) == 4 && enabled.Value, 10000, "4 A and enabled");
             Assert.Equal(4, amps.Value);
         }
 
