@@ -39,6 +39,7 @@ namespace PrivoVan
 		bool b10IOCollected = false;
 		bool Collecti3200IO = false;
 		bool i3200IOCollected = false;
+		bool B10ResponseIn = false;
 		float i3200BiasReadback = 0;
 
 		// output strings
@@ -383,6 +384,7 @@ namespace PrivoVan
 		{
 			ResponseError = errorCode;
 			ResponseIn = true;
+			B10ResponseIn = true;
 		}
 		
 		void HookB10Events()
@@ -429,20 +431,22 @@ namespace PrivoVan
 	    /// and ResponseError flags, sends the command, then polls every 10 ms until an event
 	    /// handler sets ResponseIn or MasterTimeout * 10 ms pass. Only one command may be
 	    /// outstanding at a time, because a late reply to an earlier command would satisfy this
-	    /// wait.
+	    /// wait. The B10 write waits for the B10's own reply (B10ResponseIn): the loop's HIGH queue
+	    /// holds one message, so a write sent while the last one is still queued is dropped, and
+	    /// the I3200 replies that set ResponseIn include the window's once-a-second bias reads.
 	    /// </summary>
 	    bool SetB10Digital(byte channel, bool data) {
 			// This must be cleared before the command is sent, or a reply that arrives early would
 			// be wiped out and the wait would run to its timeout.
-			ResponseIn = false;
+			B10ResponseIn = false;
 			ResponseError = VALBEZABoard.ErrorCodes.None;
 			b10.SetDigital(channel, data, true, PSIMessagePriority.HIGH);
 	    	long startTime = HighResClock.TicksToMs(HighResClock.NowTicks);
-	    	while (!ResponseIn && HighResClock.TicksToMs(HighResClock.NowTicks) - startTime < VALBEZALoop.MasterTimeout * 10)
+	    	while (!B10ResponseIn && HighResClock.TicksToMs(HighResClock.NowTicks) - startTime < VALBEZALoop.MasterTimeout * 10)
 				Thread.Sleep(10);
     		// Both a reply and a clean error code are required. A timeout returns false even if
     		// ResponseError is still None.
-    		return ResponseIn && ResponseError == VALBEZABoard.ErrorCodes.None;
+    		return B10ResponseIn && ResponseError == VALBEZABoard.ErrorCodes.None;
 	    }
 	    
 	    /// <summary>

@@ -107,7 +107,13 @@ namespace Tests.PrivoVan
             using (TesterBench bench = new TesterBench("I3200:1", "M10:2", "B10:3"))
             {
                 VALBEZA_I3200BoardTester tester = bench.Tester<VALBEZA_I3200BoardTester>("I3200", "valbeZa_I3200BoardTester1");
-                Assert.Equal(Color.Lime, bench.Run(tester, 7, 60000, "RunIndividualTest", 7));
+                // The window reads the external bias once a second, and its replies may come while
+                // the tester waits for a mux write: here they come every 20 ms.
+                VALBEZA_I3200Board i3200 = (VALBEZA_I3200Board)bench.Board("I3200");
+                bool polling = true;
+                new System.Threading.Thread(() => { while (polling) { i3200.ReadExternalBias(true, PSIMessagePriority.LOW); System.Threading.Thread.Sleep(20); } }) { IsBackground = true }.Start();
+                try { Assert.Equal(Color.Lime, bench.Run(tester, 7, 60000, "RunIndividualTest", 7)); }
+                finally { polling = false; }
                 Assert.Equal(Color.Lime, bench.Run(tester, 4, 20000, "RunIndividualTest", 4));
                 Assert.True(bench.File(tester));
 
