@@ -174,11 +174,14 @@ namespace PrivoVan
 						}
 						if (turn)
 						{
-							cnmc.sendRaw(currentOutMessage[outPtr].ToString());
+							// The character is read once: its echo may move outPtr on before the
+							// check below.
+							string outChar = currentOutMessage[outPtr].ToString();
+							cnmc.sendRaw(outChar);
 
 							// The carriage return is sent without waiting for its echo. By this
 							// point the comm state has already switched to receiving.
-							if (currentOutMessage[outPtr].ToString() == "\r")
+							if (outChar == "\r")
 							{
 								resetOutBuffers();
 								sending = false;

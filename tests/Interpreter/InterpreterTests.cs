@@ -217,8 +217,14 @@ namespace Tests.Interpreter
             system.StartSystem();
             M10Link supply = (M10Link)system.GetHardwareLink("Supply");
 
+            bool ampsReplied = false;
+            supply.OutputEvent += output => ampsReplied = supply.GetRampTarget(1) == 4;
+
             amps.Value = 4;
             Assert.True(amps.Invoke());
+            // The reply's output record puts the board's command variables back to its outputs, enable
+            // among them, so enable is set once that reply is in.
+            UiThread.Until(() => ampsReplied, 10000, "amps reply");
             enable.Value = true;
             Assert.True(enable.Invoke());
             UiThread.Until(() => supply.GetRampTarget(1) == 4 && enabled.Value, 10000, "4 A and enabled");
