@@ -169,8 +169,11 @@ namespace PrivoVan
 						bool turn;
 						lock (sendTurn)
 						{
+							// Only a thread that takes the turn clears the flag: the echo raises it
+							// outside this lock, and a clear on every pass could undo that raise.
 							turn = sendNext;
-							sendNext = false;
+							if (turn)
+								sendNext = false;
 						}
 						if (turn)
 						{

@@ -570,14 +570,8 @@ namespace PrivoVan
 		public override void Initialize()
 		{
 			base.Initialize ();
-			// update is set before either thread starts, because both loops exit as soon as they
-			// see it false.
-			UpdateThread = new Thread(new ThreadStart(UpdateLoop));
-			update = true;
-			UpdateThread.Start();
-
-			PlotThread = new Thread(new ThreadStart(PlotLoop));
-			PlotThread.Start();
+			// The tester gets its board before the update thread asks for the board's values:
+			// in factory mode the value reply fills the tester's setup, which reads that board.
 			if(PSILib.FactoryMode)
 			{
 				var M400s = VALBEZASystem.GetAllBoards(VALBEZABoard.PSIDeviceTypes.DEVICE_TYPE_M400);
@@ -591,6 +585,14 @@ namespace PrivoVan
 				)
 				);
 			}
+			// update is set before either thread starts, because both loops exit as soon as they
+			// see it false.
+			UpdateThread = new Thread(new ThreadStart(UpdateLoop));
+			update = true;
+			UpdateThread.Start();
+
+			PlotThread = new Thread(new ThreadStart(PlotLoop));
+			PlotThread.Start();
 		}
 
 		public void PlotLoop()
