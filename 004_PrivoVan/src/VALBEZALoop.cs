@@ -259,6 +259,8 @@ namespace PrivoVan
         protected bool monitorActive = false;
         protected Thread Monitor;
 
+        // Callers' threads enqueue while the messaging thread dequeues, and Queue<T> is not safe for
+        // that (a dequeue during a grow can drop a message), so each queue call locks the array.
         Queue<VALBEZALoopOutMessage>[] ExplicitMessages;
         uint[] QueueLimits;
 	
@@ -558,7 +560,7 @@ namespace PrivoVan
                 {
                     try
                     {
-                        ExplicitMessages[i].Clear();
+                        lock (ExplicitMessages) ExplicitMessages[i].Clear();
                     }
                     catch
                     {
@@ -590,7 +592,7 @@ namespace PrivoVan
                     // throws, because the exception is swallowed before the return.
                     try
                     {
-                        ExplicitMessages[(byte)message.Priority].Enqueue(message);
+                        lock (ExplicitMessages) ExplicitMessages[(byte)message.Priority].Enqueue(message);
                     }
                     catch (Exception)
                     {
@@ -623,7 +625,7 @@ namespace PrivoVan
                 {
                     if (ExplicitMessages[i].Count > 0)
                     {
-                        return ExplicitMessages[i].Dequeue();
+                        lock (ExplicitMessages) return ExplicitMessages[i].Dequeue();
                     }
                 }
             }
@@ -631,7 +633,7 @@ namespace PrivoVan
             {
                 if (ExplicitMessages[(byte)PSIMessagePriority.HIGH].Count > 0)
                 {
-                    return ExplicitMessages[(byte)PSIMessagePriority.HIGH].Dequeue();
+                    lock (ExplicitMessages) return ExplicitMessages[(byte)PSIMessagePriority.HIGH].Dequeue();
                 }
             }
             return null;
@@ -650,7 +652,8 @@ namespace PrivoVan
                 {
                     if (ExplicitMessages[i].Count > 0)
                     {
-                        VALBEZALoopOutMessage message = ExplicitMessages[i].Peek();
+                        VALBEZALoopOutMessage message;
+                        lock (ExplicitMessages) message = ExplicitMessages[i].Peek();
 
                         // A null entry is dequeued here so it cannot block its queue forever, yet
                         // null is still returned, so callers must treat null as "nothing to send
@@ -658,7 +661,7 @@ namespace PrivoVan
                         if (message == null)
                         {
                             //Fail-safe added to dequeue empty stream messages
-                            ExplicitMessages[i].Dequeue();
+                            lock (ExplicitMessages) ExplicitMessages[i].Dequeue();
                         }
 
                         return message;
@@ -669,7 +672,7 @@ namespace PrivoVan
             {
                 if (ExplicitMessages[(byte)PSIMessagePriority.HIGH].Count > 0)
                 {
-                    return ExplicitMessages[(byte)PSIMessagePriority.HIGH].Peek();
+                    lock (ExplicitMessages) return ExplicitMessages[(byte)PSIMessagePriority.HIGH].Peek();
                 }
             }
             return null;
