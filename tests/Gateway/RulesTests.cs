@@ -130,6 +130,21 @@ namespace Tests.Gateway
             manager.DeleteModifiedMap();
             Assert.False(File.Exists(modified));
             Assert.Null(manager.GenerateModifiedMap(map, 2, "NO_SUCH_FIELD", -1));
+
+            // A culture with a decimal comma still writes the value as one field.
+            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                changed = File.ReadAllLines(manager.GenerateModifiedMap(map, 2, "X_CURRENT_MAX_PRIM_FB", -1.5f));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                manager.DeleteModifiedMap();
+            }
+            Assert.Equal(original[4].Split(',').Length, changed[4].Split(',').Length);
+            Assert.Equal("-1.5", changed[4].Split(',')[28]);
         }
 
         [Fact]

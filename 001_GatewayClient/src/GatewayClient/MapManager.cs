@@ -3,6 +3,7 @@ namespace GatewayClient
     using System;
     using System.IO;
     using System.Collections.Generic;
+    using System.Globalization;
 
     public class MapManager
     {
@@ -92,7 +93,7 @@ namespace GatewayClient
                                 }
                                 // The column position comes from the enum value, so a row with
                                 // fewer columns than that throws and the method returns null.
-                                submapFields[fieldIndex] = Convert.ToString(valueToSet);
+                                submapFields[fieldIndex] = Convert.ToString(valueToSet, CultureInfo.InvariantCulture);
                                 line = "";
                                 for (num = 0; num < (submapFields.Length); num++)
                                 {
