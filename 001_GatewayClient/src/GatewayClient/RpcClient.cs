@@ -131,15 +131,17 @@ namespace GatewayClient
 
         public unsafe RpcClient(string caller)
         {
-            // The constructor sets timesliceDuration to 250 here and again after ReadGlobals.
-            // Because of that second assignment, the ini value that ReadGlobals loads is
-            // overwritten.
+            // The constructor sets timesliceDuration to 250 here, before ReadGlobals, so the ini
+            // value that ReadGlobals loads replaces it.
             this.timesliceDuration = 250;
+            this.linuxPath = "/home/scanuser/maps/";
+            this.linux = false;
 
             // Four bytes of unmanaged memory hold one float. This memory must exist before
             // ReadGlobals runs, because ReadGlobals writes the ini value through this pointer.
             // SC_SetIntegrationPeriod is later given the pointer itself, not a copy of the value.
             this.tuningIntegrationTime = (float*)Marshal.AllocHGlobal(4).ToPointer();
+            *this.tuningIntegrationTime = 0;
 
             // ReadGlobals must run before the host string is marshalled below. It is what sets
             // host from globals.ini, and host_cstr is built once from whatever host holds at that
@@ -157,9 +159,6 @@ namespace GatewayClient
             caller_cstr = (sbyte*)caller_cstr_ptr.ToPointer();
 
             running = false;
-            this.timesliceDuration = 250;
-            this.linuxPath = "/home/scanuser/maps/";
-            this.linux = false;
 
             lockObject = new Object();
             mapProcessingLockObject = new Object();
@@ -587,8 +586,7 @@ namespace GatewayClient
             }
 
             // The lock keeps native RPC calls from different threads from running at the same
-            // time. Every method that talks to the controller uses the same lockObject, with the
-            // exception of GetVersion.
+            // time. Every method that talks to the controller uses the same lockObject.
             lock (lockObject)
             {
                 cause = Module1_Client.SC_GetFailureCause();
@@ -742,18 +740,21 @@ namespace GatewayClient
                 return;
             }
 
-            result = Module1_Client.SC_GetVersion();
+            lock (lockObject)
+            {
+                result = Module1_Client.SC_GetVersion();
 
-            if (result != null)
-            {
-                // Only the first string of the returned array is shown. It is read as
-                // null-terminated ANSI bytes through the sbyte* string constructor.
-                result_ = result[0];
-                MessageBox.Show(new string(result_));
-            }
-            else
-            {
-                MessageBox.Show("RPC Communications Error");
+                if (result != null)
+                {
+                    // Only the first string of the returned array is shown. It is read as
+                    // null-terminated ANSI bytes through the sbyte* string constructor.
+                    result_ = result[0];
+                    MessageBox.Show(new string(result_));
+                }
+                else
+                {
+                    MessageBox.Show("RPC Communications Error");
+                }
             }
         }
 
