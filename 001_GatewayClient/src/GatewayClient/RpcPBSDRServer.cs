@@ -37,13 +37,19 @@ namespace GatewayClient
             // The lock serialises appends to the shared log file, since events may arrive on more
             // than one thread.
             Module1.LockSynchLock(updateLock);
+            try
+            {
             using (StreamWriter sw = new StreamWriter("updatelog.log", true))
             {
                 sEvent = new string(Event);
                 sw.WriteLine(sEvent);
                 sw.Close();
             }
-            Module1.UnlockSynchLock(updateLock);
+            }
+            finally
+            {
+                Module1.UnlockSynchLock(updateLock);
+            }
         }
 
         public static bool IsRunning()
