@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Globalization;
 
 namespace GatewayClient
 {
@@ -79,6 +80,7 @@ namespace GatewayClient
          
             // The lists are rebuilt on every read, so a failed read also discards lines kept from
             // an earlier one.
+            calibrationRead = false;
             fileLines = new List<String>();
             dataLines = new List<int>();
             data = new List<Single>();
@@ -92,8 +94,8 @@ namespace GatewayClient
                 FExcep1 = e;
                 FError.errorCode = SCTCalibrationManagerErrorCode._ErrorReadingFile;
                 FError.description = FExcep1.Message;
-                // A file that cannot be opened returns at once, and calibrationRead keeps its
-                // previous value.
+                // A file that cannot be opened returns at once, with calibrationRead left
+                // false.
                 return FError;
             }
 
@@ -125,7 +127,7 @@ namespace GatewayClient
                             if (temp[aux] == string.Empty)
                                 break;
                             else
-                                data.Add(Convert.ToSingle(temp[aux]));
+                                data.Add(Convert.ToSingle(temp[aux], CultureInfo.InvariantCulture));
                         }
                     }
                     catch (Exception e)
@@ -221,7 +223,7 @@ namespace GatewayClient
             /* AIN's k */
             fileLines[dataLines[t]] = "";
             for (int i = 0; i < 4; i++)
-                fileLines[dataLines[t]] += calibration_u->AINk[i].ToString() + ",";
+                fileLines[dataLines[t]] += calibration_u->AINk[i].ToString(CultureInfo.InvariantCulture) + ",";
             t++;
 
             /* AOUT's offset */
@@ -233,7 +235,7 @@ namespace GatewayClient
             /* AOUT's k */
             fileLines[dataLines[t]] = "";
             for (int i = 0; i < 16; i++)
-                fileLines[dataLines[t]] += calibration_u->AOUTk[i].ToString() + ",";
+                fileLines[dataLines[t]] += calibration_u->AOUTk[i].ToString(CultureInfo.InvariantCulture) + ",";
             t++;
 
             /* Digital in low */
@@ -245,7 +247,7 @@ namespace GatewayClient
             /* Digital in high */
             fileLines[dataLines[t]] = "";
             for (int i = 0; i < 32; i++)
-                fileLines[dataLines[t]] += calibration_u->DINThresholdHigh[i].ToString() + ",";
+                fileLines[dataLines[t]] += calibration_u->DINThresholdHigh[i].ToString(CultureInfo.InvariantCulture) + ",";
             t++;
 
             /* Digital outs */
@@ -257,7 +259,7 @@ namespace GatewayClient
             /* Digital outs' k */
             fileLines[dataLines[t]] = "";
             for (int i = 0; i < 32; i++)
-                fileLines[dataLines[t]] += calibration_u->DOUTk[i].ToString() + ",";
+                fileLines[dataLines[t]] += calibration_u->DOUTk[i].ToString(CultureInfo.InvariantCulture) + ",";
             t++;
 
             /* Try to write file */
