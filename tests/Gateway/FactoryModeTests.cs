@@ -136,6 +136,9 @@ namespace Tests.Gateway
             try
             {
                 Assert.True(manager.StartupTestManager());
+                // Once a list would be taken, an empty one is refused.
+                Assert.True(GatewayWindow.WaitFor(() => Tests.PrivoVan.UiThread.Field<object>(manager, "testManagerState").ToString() == "_Idle"));
+                Assert.False(manager.StartMapList(new List<string>(), false));
                 Assert.True(GatewayWindow.WaitFor(() => manager.StartMapList(new List<string> { first, second }, false)));
                 Assert.True(GatewayWindow.WaitFor(() => prepared.Count >= 3, 20000));
                 Assert.True(manager.StopMapRepeat());

@@ -311,10 +311,9 @@ namespace GatewayClient
 
                             if (mapListMode)
                             {
-                                // Wraps the list back to the first map. mapListSize is unsigned,
-                                // so an empty list makes mapListSize - 1 wrap to uint.MaxValue;
-                                // the index is then never reset, and mapList[0] throws.
-                                if (mapListIndex > (mapListSize - 1))
+                                // Wraps the list back to the first map. StartMapList refuses an
+                                // empty list, so the index always points at an entry here.
+                                if (mapListIndex >= mapListSize)
                                 {
                                     mapListIndex = 0;
                                 } // end if map is out of range
@@ -767,9 +766,9 @@ namespace GatewayClient
                             else
                             {
                                 gain = 1;
-                                // The offset is default minus data, truncated to short. Example:
-                                // default 0, data 3.7 gives offset -3.
-                                offset = (short)((float)(valueBeingModified - currentErrorTest.data));
+                                // The offset is data minus default, truncated to short. Example:
+                                // default 0, data 3.7 gives offset 3.
+                                offset = (short)((float)(currentErrorTest.data - valueBeingModified));
                             } // end else modified value with zero
 
                             //Start constructing the aggregate data types.
@@ -1330,6 +1329,11 @@ namespace GatewayClient
 
         public bool StartMapList(List<string> maps, bool xdr)
         {
+            if (maps != null && maps.Count == 0)
+            {
+                return false;
+            } // end if no maps to load
+
             lock (messageQueue)
             {
                 xdrMap = xdr;
