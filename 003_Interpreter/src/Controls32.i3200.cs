@@ -70,9 +70,8 @@ namespace Interpreter
         [return: MarshalAs(UnmanagedType.I1)]
         public override bool WiresSatisfied()
         {
-            // Always false, unlike the I200 and F100, so the I3200 always reports its wires as not
-            // satisfied.
-            bool satisfied = false;
+            // No wires are registered for the I3200, so its wires are always satisfied.
+            bool satisfied = true;
             return satisfied;
         }
 
