@@ -530,8 +530,13 @@ namespace PrivoVan
                     loop.Name = LoopName.Text;
 					
 					RS232SerialPort port = new RS232SerialPort();
-					// SelectedItem is null when no COM port was found, so ToString would throw
-					// here.
+					// SelectedItem is null when no COM port was found, so that is reported
+					// instead of calling ToString.
+					if(RS232ComPortsCombo.SelectedItem == null)
+					{
+						ErrorLabel.Text = "No COM ports detected";
+						return;
+					}
 					port.ComPort = RS232ComPortsCombo.SelectedItem.ToString();
 					port.BaudRate = Convert.ToInt32(RS232BaudRateCombo.SelectedItem);
                     SerialReadbackChannel channel = new SerialReadbackChannel();
