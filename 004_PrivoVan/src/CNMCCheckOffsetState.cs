@@ -59,6 +59,7 @@ namespace PrivoVan
                 catch (Exception)
                 {
                     valbezaForm.processException(new BririMexException("Corrupted CNMC message (offset)"), false);
+                    return;
                 }
                 incomingOffsetA = nBitTwosComp(Convert.ToInt32(msgA, 16), 24);
                 incomingOffsetB = nBitTwosComp(Convert.ToInt32(msgB, 16), 24);
