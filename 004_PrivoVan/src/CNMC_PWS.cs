@@ -50,8 +50,9 @@ namespace PrivoVan
 
         /// <summary>
         /// Raw dose counts are cumulative, so only the difference between two consecutive readings
-        /// is used. The first reading is compared against zero.
+        /// is used. The first reading only sets the baseline.
         /// </summary>
+        bool haveAccum = false;
         double lastAccumA;						//Cache of measurement for storing present and next measurement
         double lastAccumB;						//Used to find dose between measurements
 
@@ -135,6 +136,13 @@ namespace PrivoVan
             presentAccumA = rawDoseA;
             presentAccumB = rawDoseB;
 
+            if (!haveAccum)
+            {
+                lastAccumA = presentAccumA;
+                lastAccumB = presentAccumB;
+                haveAccum = true;
+            }
+
             //From the Raw dose find the net dose between measurements
             double deltaA = presentAccumA - lastAccumA;
             double deltaB = presentAccumB - lastAccumB;
@@ -155,8 +163,8 @@ namespace PrivoVan
             double deadTimeB = electrometerEEPROM.CH2DTCorrection * doseRateB * numShortsB;
 
             //Correct for factory and ADCL Calibrations
-            double finalDoseA = (deltaA - shortsA + deadTimeA) * electrometerEEPROM.CH1FactoryCal * electrometerEEPROM.CH1ADCLCal;
-            double finalDoseB = (deltaB - shortsB + deadTimeB) * electrometerEEPROM.CH2FactoryCal * electrometerEEPROM.CH2ADCLCal;
+            double finalDoseA = (deltaA - shortsA + deadTimeA) * electrometerEEPROM.CH1FactoryCal * (electrometerEEPROM.CH1ADCLCal == 0 ? 1.0 : electrometerEEPROM.CH1ADCLCal);
+            double finalDoseB = (deltaB - shortsB + deadTimeB) * electrometerEEPROM.CH2FactoryCal * (electrometerEEPROM.CH2ADCLCal == 0 ? 1.0 : electrometerEEPROM.CH2ADCLCal);
 
             double rateA = finalDoseA / intTimeA;
             double rateB = finalDoseB / intTimeB;
@@ -280,7 +288,8 @@ namespace PrivoVan
         public void initalizeCNMC()
         {
             // Whatever the current state is, this restarts the whole sequence at the baud-rate
-            // step.
+            // step, and the next reading sets the baseline again.
+            haveAccum = false;
             cnmcState.initializeCNMC();
         }
     }

@@ -63,7 +63,7 @@ namespace ComponentsExample
                 cnmc.InitializeHardware();
                 port.startAcquisition();
                 cnmc.initalizeCNMC();
-                // The first dose is taken against zero, so the second pair is the first measured one.
+                // The first dose only sets the baseline, so the second pair is the first measured one.
                 double currentA = Read(cnmc.CurrentA, 2, 60000);
                 Console.WriteLine("CNMC_PWS: model {0}, current A {1:G3} A, current B {2:G3} A", cnmc.electrometerEEPROM.model, currentA, currentB);
                 port.stopAcquisition();

@@ -62,7 +62,7 @@ namespace Tests.PrivoVan
                 port.startAcquisition();
                 cnmc.initalizeCNMC();
 
-                // The first dose is taken against zero; the second pair is measured.
+                // The first dose only sets the baseline; the second pair is measured.
                 Assert.Equal(2e-9, (double)currentA.Wait(2, 60000), 12);
                 Assert.Equal(-5e-9, (double)currentB.Wait(2, 1000), 12);
                 Assert.Equal(9600, port.BaudRate);
