@@ -154,11 +154,19 @@ namespace PrivoVan
 				}
 				this.packets[this.writePointer] = packets[i];
 				this.writePointer++;
+				if (this.writePointer > (this.bufferSize - 1))
+				{
+					this.writePointer = 0;
+				}
 				// When the writer lands on or just behind the reader, the reader is pushed on. The
 				// oldest unread packet is dropped instead of the buffer reading as empty.
 				if ((this.writePointer == (this.readPointer - 1)) || (this.writePointer == this.readPointer))
 				{
 					this.readPointer++;
+					if (this.readPointer > (this.bufferSize - 1))
+					{
+						this.readPointer = 0;
+					}
 				}
 			}
 		}

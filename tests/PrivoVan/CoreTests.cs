@@ -174,6 +174,25 @@ namespace Tests.PrivoVan
         }
 
         [Fact]
+        public void DataStreamKeepsItsNewestPacketsWhenItWraps()
+        {
+            DataStream stream = new DataStream(4);
+            for (int i = 1; i <= 5; i++)
+                stream.DataIn(i);
+            Assert.Equal(3, stream.AvailableData());
+            Assert.Equal(4.0, stream.GetData()[0], 6);
+
+            // The writer catching a reader at the last slot moves the reader round to the first.
+            stream = new DataStream(4);
+            for (int i = 1; i <= 3; i++)
+                stream.DataIn(i);
+            stream.ReadRange(3, 3);
+            for (int i = 4; i <= 6; i++)
+                stream.DataIn(i);
+            Assert.Equal(5f, stream.GetFirst().data[0]);
+        }
+
+        [Fact]
         public void DeviceIdsOfTheLoopBecomeItsBoards()
         {
             using (CoreBench bench = new CoreBench(new byte[] { 3, 5 }, new byte[0]))
