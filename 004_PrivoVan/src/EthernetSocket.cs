@@ -153,10 +153,10 @@ namespace PrivoVan
                     // device is silent instead of blocking.
                     sock.ReceiveTimeout = 100;
 
-                    // The socket is created as IPv4 only, so only the first resolved address is
+                    // The socket is created as IPv4 only, so the first resolved IPv4 address is
                     // used below.
                     sock.DontFragment = true;
-                    sock.Connect(new IPEndPoint(ipAdd[0], Port));
+                    sock.Connect(new IPEndPoint(Array.Find(ipAdd, a => a.AddressFamily == AddressFamily.InterNetwork) ?? ipAdd[0], Port));
                     sock.ReceiveTimeout = 100;
                     connected = true;
                 }
@@ -197,9 +197,9 @@ namespace PrivoVan
         public override bool Write(byte[] outBytes)
         {
             // A dropped link is rebuilt before sending, and the result of Connect is not checked.
-            if (!sock.Connected) //Simple check to verify connection is still active
+            if (sock == null || !sock.Connected) //Simple check to verify connection is still active
             {
-                sock.Close();
+                if (sock != null) sock.Close();
                 Connect();
             }
 
@@ -226,6 +226,8 @@ namespace PrivoVan
             // One call returns at most 5000 bytes, and any more stays queued for the next Read.
             byte[] readBuffer = new byte[5000];
 
+            if (sock == null)
+                return null;
             try
             {
                 // A receive timeout raises SocketException and yields null rather than an empty
