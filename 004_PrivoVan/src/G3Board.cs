@@ -197,9 +197,8 @@ namespace PrivoVan
                     }
                     catch (OverflowException)
                     {
-                        // On overflow the unchecked cast is used instead, and it does not clamp
-                        // the value.
-                        analogValue = (Int16)(double)data.data;
+                        // On overflow the value is clamped to the nearest end of the 16-bit range.
+                        analogValue = ((double)data.data > 0) ? Int16.MaxValue : Int16.MinValue;
                     }
 
                     this._g3_loop.setAnalog(this.board_type, this._di_addr, this._board_no, wire, analogValue);
