@@ -135,7 +135,8 @@ namespace PrivoVan {
 			}
 			// The transmit thread only exists when InitializeHardware found an F board, so this
 			// must run after initialization.
-			if (this.transmitSerial) {
+			if (this.transmitSerial || this.serialTransmitThread != null) {
+				this.transmitSerial = true;
 				// Create and start transmit serial port thread
 				this.serialTransmitThread = new Thread(new ThreadStart(processFBoardMessages));
 				this.serialTransmitThread.Start();
@@ -188,13 +189,12 @@ namespace PrivoVan {
 		public DataType getSerial(int board_no, int di_add, int port_no) {
 			G3_Error status;
 			IntPtr bytesReceived;
-			// The receive buffer holds at most 29 bytes. The whole buffer is decoded, not just
-			// bytesReceived bytes, so a short read carries trailing zero characters.
+			// The receive buffer holds at most 29 bytes. Only the bytesReceived bytes are decoded.
 			byte[] serialData = new byte[29];
 			ASCIIEncoding encoding;
 			string returnedString;
-			// Locking on this serializes native calls from the get and set methods, but the
-			// transmit thread does not take this lock.
+			// Locking on this serializes native calls from the get and set methods and the
+			// transmit thread.
 			lock(this) {
 				bytesReceived = new IntPtr(0);
 				status = SerialReceive(this._pci_lc_no, di_add, board_no, port_no, serialData, out bytesReceived);
@@ -203,7 +203,7 @@ namespace PrivoVan {
 				} else {
 					if (bytesReceived.ToInt32() > 0) {
 						encoding = new ASCIIEncoding();
-						returnedString = encoding.GetString(serialData);
+						returnedString = encoding.GetString(serialData, 0, bytesReceived.ToInt32());
 						return new StringData(returnedString);
 					} else {
 						// Returns null when nothing was received, rather than an empty string.
@@ -262,7 +262,9 @@ namespace PrivoVan {
 				if (this.serialTransmitQueue.Count > 0) {
 					status = G3_Error.g3e_success;
 					G3_FBoardMessage message = (G3_FBoardMessage)this.serialTransmitQueue.Dequeue();
-					status = SerialTransmit(this._pci_lc_no,message.di_add,message.board_no,message.port_no,message.message,message.message.Length); 
+					lock(this) {
+						status = SerialTransmit(this._pci_lc_no,message.di_add,message.board_no,message.port_no,message.message,message.message.Length); 
+					}
 					if (status != G3_Error.g3e_success) {
 						valbezaForm.processException(new Group3Exception(status),false);
 					}

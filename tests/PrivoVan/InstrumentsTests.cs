@@ -235,6 +235,29 @@ namespace Tests.PrivoVan
         }
 
         [Fact]
+        public void G3FBoardSendsQueuedTextAfterARestart()
+        {
+            G3Loop loop = new G3Loop { pci_lc_no = 2 };
+            loop.G3BoardCollection.Add(new G3_FBoard { di_addr = 4, board_no = 1, port = 1 });
+            loop.InitializeHardware();
+            loop.assignChannels();
+            loop.startAcquisition();
+            loop.stopAcquisition();
+            loop.startAcquisition();
+            loop.setSerial(new G3_FBoardMessage(4, 1, 1, "RANGE 2"));
+            DataType reply = null;
+            for (int waited = 0; reply == null && waited < 2000; waited += 10)
+            {
+                Thread.Sleep(10);
+                reply = loop.getSerial(1, 4, 1);
+            }
+            loop.stopAcquisition();
+            loop.shutdownHardware();
+            // The F board's port is looped back, so the text comes back as it was sent.
+            Assert.Equal("RANGE 2", (string)reply?.data);
+        }
+
+        [Fact]
         public void PowerSupplyShowsTheReadbackOfWhatItSet()
         {
             VirtualPowerSupply supply = new VirtualPowerSupply { VoltageOutChannel = new CommandChannel(), EnableChannel = new CommandChannel(), ResetChannel = new CommandChannel(),
