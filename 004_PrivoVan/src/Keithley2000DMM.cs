@@ -266,10 +266,11 @@ namespace PrivoVan
         /// </summary>
         public void resetAcquisition() {
             // Clearing updateControls before currentRange stops it from resuming the old thread,
-            // which is left suspended while a new one starts.
+            // which is ended before a new one starts.
             updateControls = false;
             updateThread.Suspend();
             currentRange(0);
+            endUpdateThread();
             updateControls = true;
             updateThread = new Thread(new ThreadStart(updateValueChannel));
             updateThread.Start();                                           
@@ -417,9 +418,9 @@ namespace PrivoVan
                                     charge += readVal * interval;
                                     _integratedValue.updateChannel(new AnalogData(charge));
                                     if (_avgValue != null && integrationTime > 0) {
-                                        // integrationTime counts polling cycles, not seconds, so
-                                        // this is charge per cycle.
-                                        _avgValue.updateChannel(new AnalogData(charge / integrationTime));
+                                        // integrationTime counts polling cycles, so it is scaled
+                                        // by interval to give the elapsed seconds.
+                                        _avgValue.updateChannel(new AnalogData(charge / (integrationTime * interval)));
                                     }
                                 }
                             }
@@ -512,7 +513,7 @@ namespace PrivoVan
         /// </summary>
         public override void shutdownHardware() {
             updateControls = false;
-            updateThread.Abort();
+            endUpdateThread();
         }
 
         /// <summary>
@@ -537,6 +538,16 @@ namespace PrivoVan
         /// </summary>
         public override void stopAcquisition() {
             updateControls = false;
+            endUpdateThread();
+        }
+
+        /// <summary>
+        /// Resumes the polling thread if it is suspended, then aborts it.
+        /// </summary>
+        private void endUpdateThread() {
+            if ((updateThread.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0) {
+                updateThread.Resume();
+            }
             updateThread.Abort();
         }
 
