@@ -108,9 +108,9 @@ namespace PrivoVan
             // they are.
             string cmd = "F" + Convert.ToString((byte)Mode);
             cmd += ",0O0P0Z0S1W1B";
-            // Formatted with the current culture, so a culture using a comma decimal separator
-            // would put a comma inside the level field.
-            cmd += Convert.ToString(_SourceLevel);
+            // Formatted with the invariant culture, so the level field always uses a period as
+            // decimal separator.
+            cmd += Convert.ToString(_SourceLevel, System.Globalization.CultureInfo.InvariantCulture);
             cmd += ",0,0L";
             // The compliance value depends on mode: "15" when sourcing current, "0.010" when
             // sourcing voltage.
