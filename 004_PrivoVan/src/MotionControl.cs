@@ -416,10 +416,13 @@ namespace PrivoVan
 		public bool SetServoState(bool stateIn, double positionActualIn)
 		{
 			// Set the target position to the current position so that the servo does not move
+			dataServo.positionActual = positionActualIn;
 			dataServo.positionTarget = dataServo.positionActual;
 			if (stateIn)
 			{
 				// Reset appropriate data
+				dataServo.positionActualLast = positionActualIn;
+				dataServo.positionDemand = positionActualIn;
 				dataServo.fSumOfErrors = 0.0;
 				// Clearing the integral and last-cycle values makes the first cycle's integral and
 				// derivative start from zero.
