@@ -430,8 +430,8 @@ namespace PrivoVan
                 interval = 1.0 / _UpdatesPerSecond;
                 pauseMs = interval * 1000;
                 updateControls = true;
-                // A foreground thread; nothing in this class clears updateControls, so the loop
-                // has no exit shown here.
+                // A foreground thread; stopAcquisition clears updateControls, which ends the
+                // loop.
                 updateThread = new Thread(new ThreadStart(updateValueChannel));
                 updateThread.Start();
             }
@@ -503,7 +503,7 @@ namespace PrivoVan
 
         public override void stopAcquisition()
         {
-            
+            updateControls = false;
         }
 
         public override bool setValue(int wire, DataType data)
