@@ -428,8 +428,8 @@ namespace PrivoVan
                                 break;
                         }
 
-                        //Only message with data for now
-                        if (response.Data != null)
+                        //Only message with data or an error for now
+                        if (response.Data != null || response.Error)
                         {
                             if (message8Bit.messageType == VALBEZALoopOutMessage.MessageType.EXPLICITBOARDLEVEL)
                             {
