@@ -437,7 +437,7 @@ namespace PrivoVan
         /// </summary>
         protected override void ProcessBoardValue(VALBEZALoopInMessage value)
         {
-            if (!(value.Error) && (value.Data.Length == 18))
+            if (!(value.Error) && (value.Data.Length == 1 + ANIN_COUNT * 4))
             {
                 int index = 0;
                 _value.jumper.unused = value.Data[index++];
