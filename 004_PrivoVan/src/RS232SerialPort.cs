@@ -122,13 +122,14 @@ namespace PrivoVan
                 XmlNode SecondChild = FirstChild.NextSibling;
                 this.BaudRate = Convert.ToInt32(SecondChild.FirstChild.Value);
                 XmlNode ThirdChild = SecondChild.NextSibling;
-                // The fifth and sixth elements, flowcontrol and parity, are reached but never
-                // applied, so Parity is not restored from XML.
+                // The fifth element, flowcontrol, is reached but never applied; the sixth,
+                // parity, restores Parity from its enum number.
                 this.DataBits = Convert.ToInt16(ThirdChild.FirstChild.Value);
                 XmlNode FourthChild = ThirdChild.NextSibling;
                 this.DiscardNull = Convert.ToBoolean(FourthChild.FirstChild.Value);
                 XmlNode FifthChild = FourthChild.NextSibling;
                 XmlNode SixthChild = FifthChild.NextSibling;
+                this.Parity = (Parity)Convert.ToInt32(SixthChild.FirstChild.Value);
             }
             catch (Exception ex)
             {
@@ -233,14 +234,17 @@ namespace PrivoVan
         {
             try
             {
-                // The caller's buffer must have room past bufferPtr for every waiting byte;
-                // otherwise Array.Copy throws and 0 is returned without moving the pointer.
+                // Every waiting byte is read; a buffer without room for them past bufferPtr is
+                // enlarged, as USBPort does, so none are lost.
                 if (serial.BytesToRead == 0)
                     return 0;
 
                 //-----------------------
                 byte[] bytes = new byte[serial.BytesToRead];
                 int bytesRead = serial.Read(bytes, 0, bytes.Length);
+
+                if (buffer.Length - (long)bufferPtr < bytesRead)
+                    Array.Resize(ref buffer, (int)bufferPtr + bytesRead);
 
                 Array.Copy(bytes, 0, buffer, bufferPtr, bytesRead);	//copy the bytes into the array
                 // For example, with bufferPtr 10 and 5 bytes read, bytes land at 10..14 and
@@ -261,7 +265,7 @@ namespace PrivoVan
         {
             uint buff = 0;
             // The 1000-byte scratch matches the default read buffer size; when more bytes are
-            // waiting, the copy fails and nothing is discarded.
+            // waiting, it is enlarged, so every waiting byte is read and discarded.
             byte[] bytes = new byte[1000];
             ReadInBuffer(ref bytes, ref buff);
         }
