@@ -23,12 +23,14 @@ namespace PrivoVan.Screen_Controls
         private uint _Value;
         public uint Value
         {
-            // Setting Value rewrites Text but leaves _previousValueText as it was.
+            // Setting Value rewrites Text and records it as the last accepted value.
             get { return _Value; }
             set
             {
                 _Value = value;
+                _previousValue = value;
                 Text = value.ToString();
+                _previousValueText = Text;
             }
         }
 
