@@ -100,7 +100,7 @@ namespace PrivoVan.Screen_Controls
 
         public void ValidateUserChange()
         {
-            _previousText = SelectedText;
+            _previousText = Text;
         }
 
         /// <summary>
