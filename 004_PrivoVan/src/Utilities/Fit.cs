@@ -140,9 +140,10 @@ namespace PrivoVan.Utilities
                     }
                 }
 
-                // Copies a window of up to maxPoints/2 samples on each side of the maximum,
+                // Copies a window of up to maxPoints samples around the maximum,
                 // clipped at the array ends.
-                for (int i = Math.Max(0, maxIdx - (maxPoints / 2)), j = Math.Min(ndata - 1, maxIdx + (maxPoints / 2)), idx = 0; i <= j; i++, idx++)
+                int idx = 0;
+                for (int i = Math.Max(0, maxIdx - (maxPoints / 2)), j = Math.Min(ndata - 1, maxIdx + ((maxPoints - 1) / 2)); i <= j; i++, idx++)
                 {
                     xnew[idx] = x[i];
                     ynew[idx] = y[i];
@@ -150,7 +151,7 @@ namespace PrivoVan.Utilities
 
 
                 // Order 3 means three terms, so coeff receives c0 + c1*x + c2*x².
-                if (ComputePolynomialCoeff(xnew, ynew, maxPoints, coeff, 3))
+                if (ComputePolynomialCoeff(xnew, ynew, idx, coeff, 3))
                 {
                     // Vertex of c0 + c1*x + c2*x²: for y = 1 + 4x - 2x² the peak is at -4 / (2 *
                     // -2) = 1. A zero c2 gives infinity or NaN in float arithmetic rather than an
