@@ -34,7 +34,7 @@ namespace PrivoVan
 		/// <summary>
 		/// Queue of received messages
 		/// </summary>
-		private System.Collections.Queue InBuffer = new System.Collections.Queue();
+		private System.Collections.Queue InBuffer = System.Collections.Queue.Synchronized(new System.Collections.Queue());
 		/// <summary>
 		/// Raw bytes from the bus accumulate here and are only ever appended to; the forming loop
 		/// rescans the whole list each pass.
@@ -69,6 +69,7 @@ namespace PrivoVan
 
 				// Every pass restarts at index zero, so a message already enqueued is decoded and
 				// enqueued again on the next pass.
+				lock (this)
 				for (int x = 0; x < buildMessage.Count; x++)
 				{
 					// A byte whose high nibble is 0x8 or 0x9 marks a candidate start of message.
@@ -97,7 +98,7 @@ namespace PrivoVan
 		/// <param name="data">Event arguments containing the parameters of the thread event.</param>
 		private void ProcessIncomingMessage(DataType data)
 		{
-			// Locks only the append; the forming thread reads the list without this lock.
+			// Locks the append; the forming thread scans the list under the same lock.
 			lock (this)
 			{			
 				byte[] msg = (byte[])data.data;				
@@ -111,7 +112,7 @@ namespace PrivoVan
 		{
 			while (monitor)
 			{
-				// Queue is not synchronized, yet the forming thread enqueues while this thread
+				// Queue is synchronized, since the forming thread enqueues while this thread
 				// dequeues.
 				if (InBuffer.Count > 0)
 				{					
