@@ -585,9 +585,12 @@ namespace PrivoVan
                                         break;
                                 }
 
-                                // The reply, or its error state, is routed on every inner pass,
-                                // including echo and tag errors, so a retry can queue more than
-                                // one result.
+                                // The reply, or its error state, is routed once, after the
+                                // request has finished and no further read or retry is due.
+                                if (messageLoop || RunLoop)
+                                {
+                                    continue;
+                                }
                                 if (ExplicitMsg.messageType == VALBEZALoopOutMessage.MessageType.EXPLICITBOARDLEVEL)
                                 {
                                     ExplicitMsg.SourceBoard.QueueExplicitBLMessage(IncomingMessage);

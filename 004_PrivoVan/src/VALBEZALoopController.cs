@@ -563,9 +563,14 @@ namespace PrivoVan
                                     break;
                             }
 
-                            // The reply is routed after every status, errors included, so callers
-                            // see timeout and checksum results too. Board-level and board-specific
-                            // replies go to the source board; everything else is handled here.
+                            // The reply is routed once, when no further read is due, errors
+                            // included, so callers see timeout and checksum results too.
+                            // Board-level and board-specific replies go to the source board;
+                            // everything else is handled here.
+                            if (retry)
+                            {
+                                continue;
+                            }
                             if (explicitMessage.messageType == VALBEZALoopOutMessage.MessageType.EXPLICITBOARDLEVEL)
                             {
                                 explicitMessage.SourceBoard.QueueExplicitBLMessage(messageIn);
