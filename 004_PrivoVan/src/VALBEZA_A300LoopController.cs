@@ -424,13 +424,19 @@ namespace PrivoVan
                         int nextUpdateIndex = updateIndex;
                         updateIndex = GetNextDataLine(programBytes, updateIndex);
                         if (updateIndex < 0)
+                        {
+                            dataValid = false;
                             break;
-                        // The offset 12 and the 16 subtracted here skip the fixed characters
+                        }
+                        // The offset 12 and the 14 subtracted here skip the fixed characters
                         // before and after the data field of each hex line, two text characters
-                        // per data byte. A 76-character line plus CRLF gives (80 - 16) / 2 = 32
-                        // bytes.
+                        // per data byte. A line of 78 characters before its line ending gives
+                        // (78 - 14) / 2 = 32 bytes.
                         int t = 12 + nextUpdateIndex;
-                        int len = (updateIndex - nextUpdateIndex - 16) / 2;
+                        int lineEnd = nextUpdateIndex;
+                        while (lineEnd < updateIndex && programBytes[lineEnd] != '\n' && programBytes[lineEnd] != '\r')
+                            lineEnd++;
+                        int len = (lineEnd - nextUpdateIndex - 14) / 2;
                         for (int count = 0; count < len; count++,t+=2)
                         {
                             updateInfo.program[index++] = DataToHex16(

@@ -122,6 +122,23 @@ namespace Tests.PrivoVan
         }
 
         [Fact]
+        public void A300FirmwareWhoseDataEndsOnAFullLineIsFlashedWhole()
+        {
+            VALBEZA_A300LoopController a300 = (VALBEZA_A300LoopController)Start(LoopController9Bit.TypeA300, "1/M400:1");
+            VALBEZA_A300LoopControllerUI window = (VALBEZA_A300LoopControllerUI)a300.UI;
+            // A header and seven full S3 lines, the first block's worth of data, and nothing after.
+            string line = "S32500000000" + string.Concat(Enumerable.Repeat("A5", 32)) + "00\r\n";
+            string file = "S00600004844521B\r\n" + string.Concat(Enumerable.Repeat(line, 7));
+            ui.Run(() => a300.UploadCode(System.Text.Encoding.ASCII.GetBytes(file)));
+            UiThread.Until(() => simulator.Controller.Flash.Length == 0x7800, 15000, "image flashed");
+            Assert.Equal(0xA5, simulator.Controller.Flash[32]);
+            Assert.Equal(0xFF, simulator.Controller.Flash[256]);
+            // The upload's thread still shows its fixed flash-writing progress; it ends at 99%.
+            UiThread.Until(() => ui.Run(() => UiThread.Field<Label>(window, "FileUploadProgressLabel").Text) == "99% complete", 30000, "upload ended");
+            System.Threading.Thread.Sleep(500);
+        }
+
+        [Fact]
         public void A500WindowUploadsWaveformCapturesItAndSavesCsv()
         {
             VALBEZA_A500LoopController a500 = (VALBEZA_A500LoopController)Start(LoopController9Bit.TypeA500, "1/M400:1");
