@@ -126,10 +126,11 @@ namespace PrivoVan
                 Int32 numBytesToSend = Math.Min((Int32)(stream.Length - (long)numBytesSent), (Int32)VALBEZA_A500LoopController.A35918_CHUNK_SIZE);
                 Int32 numBytesSentTo = this.deviceHandler.SendFileTransferChunk(bytes, numBytesSent, numBytesToSend);
                 // A short write ends the upload at once, before the offset advances, so no later
-                // chunk is sent at a wrong offset. OnFileUploadEnd is not called on this path.
+                // chunk is sent at a wrong offset. OnFileUploadEnd restores the upload controls.
                 if (numBytesSentTo != numBytesToSend)
                 {
                     this.OnFileUploadError("Transfer Failed");
+                    OnFileUploadEnd();
                     return;
                 }
                 // The device can reject or abort the transfer while chunks are in flight, so its
@@ -137,11 +138,13 @@ namespace PrivoVan
                 if (this.deviceHandler.FileTransferState == VALBEZA_A500LoopController.FileTransferState.Rejected)
                 {
                     this.OnFileUploadError("Transfer Rejected");
+                    OnFileUploadEnd();
                     return;
                 }
                 else if (this.deviceHandler.FileTransferState == VALBEZA_A500LoopController.FileTransferState.Aborted)
                 {
                     this.OnFileUploadError("Transfer Aborted");
+                    OnFileUploadEnd();
                     return;
                 }
                 else
@@ -158,12 +161,12 @@ namespace PrivoVan
 
         private void OnFileUploadStreamStart()
         {
-            ((MethodInvoker)delegate
+            this.Invoke((MethodInvoker)delegate
             {
                 this.FileUploadProgressBar.Visible = true;
                 this.FileUploadProgressLabel.Visible = true;
                 this.UploadCodeButton.Visible = false;
-            }).Invoke();
+            });
         }
 
         private void OnFileUploadPercentChanged(int percent)
@@ -187,20 +190,20 @@ namespace PrivoVan
 
         private void OnFileUploadError(string message)
         {
-            ((MethodInvoker)delegate
+            this.Invoke((MethodInvoker)delegate
             {
                 MessageBox.Show(this, message, "Error");
-            }).Invoke();
+            });
         }
 
         private void OnFileUploadEnd()
         {
-            ((MethodInvoker)delegate
+            this.Invoke((MethodInvoker)delegate
             {
                 this.FileUploadProgressBar.Visible = false;
                 this.FileUploadProgressLabel.Visible = false;
                 this.UploadCodeButton.Visible = true;
-            }).Invoke();
+            });
         }
 
         private void HandleFileTransferPercentComplete(Object sender, VALBEZA_A500LoopController.PercentCompleteEventArgs eventArgs)
@@ -345,8 +348,9 @@ namespace PrivoVan
         {
             if (SettingValues)
                 return;
-            // The control value is truncated to UInt32 when it is sent.
-            deviceHandler.SetDeviceTriggerPoints(LoopNumber, (UInt32)TriggerPointsInput.Value);
+            // The control value is truncated to UInt32 when it is sent; infinite is sent as
+            // uint.MaxValue.
+            deviceHandler.SetDeviceTriggerPoints(LoopNumber, double.IsInfinity(TriggerPointsInput.Value) ? uint.MaxValue : (UInt32)TriggerPointsInput.Value);
         }
 
         public delegate void DelegateUndateDeviceScopeOutput(VALBEZA_A500LoopController.DeviceScopeOutput output);
