@@ -332,12 +332,14 @@ namespace PrivoVan
         {
             get
             {
-                UInt32[] cpy = new UInt32[ROIData.Length];
-                ROIData.CopyTo(cpy, 0);
+                UInt32[] src = ROIData ?? new UInt32[0];
+                UInt32[] cpy = new UInt32[src.Length];
+                src.CopyTo(cpy, 0);
                 return cpy;
             }
             set
             {
+                if (ROIData == null) ROIData = new UInt32[value.Length];
                 value.CopyTo(ROIData, 0);
             }
         }
@@ -1200,7 +1202,7 @@ namespace PrivoVan
 				xs[i] = (float)_calibration.bin[i];
 				ys[i] = (float)_calibration.energy[i];
 			}
-			_calibration.valid = 1;
+			_calibration.valid = 0;
 			if (PrivoVan.Utilities.Fit.ComputePolynomialCoeff(xs, ys, _calibration.count, fitCoeffs, 3))
 			{
 				_calibration.valid = 1;
