@@ -218,14 +218,14 @@ namespace PrivoVan
         }
 
         /// <summary>
-        /// Only type, name and address are written. Name and Address are concatenated as they
-        /// stand, with no XML escaping.
+        /// Only type, name and address are written. Name is XML-escaped before being
+        /// concatenated; Address is a number.
         /// </summary>
         public override string SaveXML()
         {
             string saveString = "\t<board>\n";
             saveString += "\t<type>E1223</type>\n";
-            saveString += "\t<name>" + Name.ToString() + "</name>\n";
+            saveString += "\t<name>" + System.Security.SecurityElement.Escape(Name.ToString()) + "</name>\n";
             saveString += "\t<address>" + Address.ToString() + "</address>\n";
             saveString += "\t</board>\n";
             return saveString;
