@@ -486,12 +486,12 @@ namespace PrivoVan
 			if (this.E1223.Pending)
 				return;
 			
-			// Once ClearAverage has set userCalibration it is never cleared in this class, so from
-			// then on every accepted reading reseeds the average and smoothing no longer takes
-			// effect.
+			// After ClearAverage sets userCalibration, the next accepted reading reseeds the
+			// average and the flag is cleared, so smoothing resumes from that reading.
 			if (userCalibration)
 			{
                 ResetAverage = true;
+				userCalibration = false;
 			}
 
 			bool buffering=false;
