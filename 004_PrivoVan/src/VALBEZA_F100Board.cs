@@ -518,6 +518,7 @@ namespace PrivoVan
                 DataOut.digital.measuring = (byteHolder & 0x01) == 0x01;
                 DataOut.digital.triggering = (byteHolder & 0x02) == 0x02;
                 DataOut.digital.calibrated = (byteHolder & 0x04) == 0x04;
+                _Calibrated = DataOut.digital.calibrated;
                 DataOut.digital.hvEnable = (byteHolder & 0x08) == 0x08;
                 DataOut.digital.gate = (byteHolder & 0x10) == 0x10;
                 DataOut.digital.actuatorA = (byteHolder & 0x20) == 0x20;

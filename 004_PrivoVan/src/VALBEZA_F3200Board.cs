@@ -374,6 +374,7 @@ namespace PrivoVan{
             io.digital.measuring = ((tData & 0x01) == 0x01);
             io.digital.triggering = ((tData & 0x02) == 0x02);
             io.digital.calibrated = ((tData & 0x04) == 0x04);
+            _Calibrated = io.digital.calibrated;
             io.digital.hvEnable = ((tData & 0x08) == 0x08);
             io.digital.gate = ((tData & 0x10) == 0x10);
             io.digital.actuatorA = ((tData & 0x20) == 0x20);
