@@ -426,11 +426,14 @@ namespace PrivoVan
                 // A negative full scale marks a range that does not exist. It is skipped, so its
                 // entry stays false and its cell is drawn red.
                 if (F100.value.range[i] < 0)
+                {
+                    InternalCalibrationDataString += ",";
                     continue;
+                }
                 // The offset limit is a percentage of that range's full scale. For example, 0.5 %
-                // of 10 gives 0.05, and the stored zero must be below it.
+                // of 10 gives 0.05, and the magnitude of the stored zero must be below it.
                 double offsetValue = InternalCalibration_OffsetPct / 100 * F100.value.range[i];
-                validOffsets[i] = F100.calibration.zero[0, i] < offsetValue;
+                validOffsets[i] = Math.Abs(F100.calibration.zero[0, i]) < offsetValue;
                 InternalCalibrationDataString += F100.calibration.zero[0, i].ToString() + ",";
                 success &= validOffsets[i];
             }
