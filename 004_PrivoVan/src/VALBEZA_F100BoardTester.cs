@@ -534,9 +534,9 @@ namespace PrivoVan
                     FormPrint.Save(this.HighVoltageDataGrid, ImageFormat.Gif, dir + "\\HighVoltageDataGrid.gif");
                 }
                 
-                // File.Copy without overwrite throws if the logo is already in the folder, so
-                // saving twice with the same serial and date goes to the error message.
-                System.IO.File.Copy(Application.StartupPath + @"\ReportTemplates\ptclogo.gif", dir + "\\ptclogo.gif");
+                // File.Copy overwrites the logo if it is already in the folder, so saving twice
+                // with the same serial and date replaces it.
+                System.IO.File.Copy(Application.StartupPath + @"\ReportTemplates\ptclogo.gif", dir + "\\ptclogo.gif", true);
                 StreamReader file;
                 // The template without high voltage is used when that test was not run, so no
                 // image009 or result placeholder is left unfilled.
