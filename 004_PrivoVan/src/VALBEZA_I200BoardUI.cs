@@ -325,7 +325,7 @@ namespace PrivoVan
 			{
 				MethodInvoker methodInvokerDelegate = delegate
 					                                      {
-						                                      MonitorAdc.Value = data/scaleFactor;
+						                                      MonitorAdc.Value = data;
 					                                      };
 				Invoke(methodInvokerDelegate);
 			}
@@ -563,8 +563,11 @@ namespace PrivoVan
 		                                            PIDDacLimitHit.Value = (pidData.limitHit & 0x02) != 0;
                
 		                                        });
+			Invoke((MethodInvoker) delegate
+												{
 			ProfilePlot.Plots[0].PlotXY(time, error);
 			ProfilePlot.Plots[1].PlotXY(time, output);
+												});
 
 		}
 
@@ -746,16 +749,15 @@ namespace PrivoVan
 												string scale = ScalingSelectCombo.SelectedItem.ToString();
                                                 if (CurrentReadbacks[0].Visible)
                                                 {
-                                                    // The unit label follows mode and scale. "A/Q" or
-                                                    // "C/Q" shows base units and any other scale shows
-                                                    // the pico label.
-                                                    CurrentReadbacks[0].UnitLabel = (mode == "Current") ? ((scale == "A/Q") ? "A" : "pA") : ((scale == "C/Q") ? "C" : "pC");
+                                                    // The unit label is the selected scale entry, which
+                                                    // follows the mode (pA, nA, uA, A or pC, nC, uC, C).
+                                                    CurrentReadbacks[0].UnitLabel = scale;
                                                     CurrentReadbacks[0].Value = (AvgVal[0] - Zeroes[0])*scaleFactor;
                                                     outofranges[0] = data.overrange[0];
                                                 }
                                                 if (CurrentReadbacks[1].Visible)
                                                 {
-                                                    CurrentReadbacks[1].UnitLabel = (mode == "Current") ? ((scale == "A/Q") ? "A" : "pA") : ((scale == "C/Q") ? "C" : "pC");
+                                                    CurrentReadbacks[1].UnitLabel = scale;
                                                     CurrentReadbacks[1].Value = (AvgVal[1] - Zeroes[1])*scaleFactor;
                                                     outofranges[1] = data.overrange[1];
                                                 }
