@@ -86,6 +86,7 @@ namespace PrivoVan
                 if (!testRunning)
                 {
                     individualTestIndex = index;
+                    _Cancel = false;
                     Thread newThread = new Thread(RunIndividualTestThread);
                     newThread.Start();
                 }

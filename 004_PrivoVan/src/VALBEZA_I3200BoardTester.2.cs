@@ -637,6 +637,7 @@ namespace PrivoVan
             // The index is passed through a field because the thread entry point takes no
             // argument. The testRunning check above keeps two runs from sharing it.
             individualTestIndex = index;
+            _Cancel = false;
             Thread t = new Thread(RunIndividualTestThread);
             t.Start();
         }

@@ -405,6 +405,7 @@ namespace PrivoVan {
         /// responsive. RunTest numbers match the tab order in Test.
         /// </summary>
         private void RunZeroCurrentButton_Click(object sender, EventArgs e) {
+            _Cancel = false;
             Thread testThread = new Thread(new ThreadStart(this.RunZeroCurrent));
             testThread.Start();
         }
@@ -419,6 +420,7 @@ namespace PrivoVan {
             EnableControlButtons(true);
         }
         private void RunCurrentButton_Click(object sender, EventArgs e) {
+            _Cancel = false;
             Thread testThread = new Thread(new ThreadStart(this.RunCurrent));
             testThread.Start();
         }
@@ -433,6 +435,7 @@ namespace PrivoVan {
             EnableControlButtons(true);
         }
         private void RunExternalHVPSButton_Click(object sender, EventArgs e) {
+            _Cancel = false;
             Thread testThread = new Thread(new ThreadStart(this.RunExternalHVPS));
             testThread.Start();
         }
@@ -447,6 +450,7 @@ namespace PrivoVan {
             EnableControlButtons(true);
         }
         private void RunInternalHVPSButton_Click(object sender, EventArgs e) {
+            _Cancel = false;
             Thread testThread = new Thread(new ThreadStart(this.RunInternalHVPS));
             testThread.Start();
         }
@@ -461,6 +465,7 @@ namespace PrivoVan {
             EnableControlButtons(true);
         }
         private void RunHVZeroCurrentButton_Click(object sender, EventArgs e) {
+            _Cancel = false;
             Thread testThread = new Thread(new ThreadStart(this.RunHVZeroCurrent));
             testThread.Start();
         }
@@ -475,6 +480,7 @@ namespace PrivoVan {
             EnableControlButtons(true);
         }
         private void RunMonitorButton_Click(object sender, EventArgs e) {
+            _Cancel = false;
             Thread testThread = new Thread(new ThreadStart(this.RunMonitor));
             testThread.Start();
         }
@@ -489,6 +495,7 @@ namespace PrivoVan {
             EnableControlButtons(true);
         }
         private void RunTemperatureButton_Click(object sender, EventArgs e) {
+            _Cancel = false;
             Thread testThread = new Thread(new ThreadStart(this.RunTemperature));
             testThread.Start();
         }
@@ -503,6 +510,7 @@ namespace PrivoVan {
             EnableControlButtons(true);
         }
         private void RunCalibrationButton_Click(object sender, EventArgs e) {
+            _Cancel = false;
             Thread testThread = new Thread(new ThreadStart(this.RunCalibration));
             testThread.Start();
         }

@@ -296,6 +296,7 @@ namespace PrivoVan
                 if (!testRunning)
                 {
                     individualTestIndex = index;
+                    _Cancel = false;
                     Thread thread = new Thread(new ThreadStart(RunIndividualTestThread));
                     thread.Start();
                 }

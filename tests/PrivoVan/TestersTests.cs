@@ -38,6 +38,11 @@ namespace Tests.PrivoVan
 
                 bench.Bench.Open.Add("I3200 relay");
                 Assert.Equal(Color.Red, bench.Run(tester, 2, 20000, "RunIndividualTest", 2));
+
+                // A Cancel pressed in an earlier run does not stop a later single test.
+                bench.Bench.Open.Clear();
+                bench.Ui.Run(() => UiThread.Click(UiThread.Field<Button>(tester, "CancelButton")));
+                Assert.Equal(Color.Lime, bench.Run(tester, 2, 20000, "RunIndividualTest", 2));
             }
         }
 
