@@ -824,10 +824,11 @@ namespace PrivoVan
         protected override void ProcessExplicitBSResponse(VALBEZALoopInMessage BSmessage)
         {
             // Any exception while decoding a reply is absorbed here, so that reply raises no
-            // event. This includes a fetch reply shorter than four bytes, which makes BitConverter
-            // throw.
+            // event. A fetch reply without its float, such as the loop's timeout reply, passes
+            // NaN with its error code, so a blocking getter waiting for it is released.
             try
             {
+                float fetched = (BSmessage.Data != null && BSmessage.Data.Length >= 4) ? BitConverter.ToSingle(BSmessage.Data, 0) : float.NaN;
                 switch ((StandardBSMessageCodes)BSmessage.Command)
                 {
                     case StandardBSMessageCodes.CALIBRATIONCHARGEGAINEXTERNAL:
@@ -849,23 +850,23 @@ namespace PrivoVan
                     // Fetch replies carry a single float at offset 0 of the reply data.
                     case StandardBSMessageCodes.FETCHMONITOR:
                         if (__GetMonitorVoltageIn != null)
-                            __GetMonitorVoltageIn((ErrorCodes)BSmessage.ErrorCode, BitConverter.ToSingle(BSmessage.Data, 0));
+                            __GetMonitorVoltageIn((ErrorCodes)BSmessage.ErrorCode, fetched);
                         break;
                     case StandardBSMessageCodes.FETCHPRESSURE:
                         if (__GetPressureIn != null)
-                            __GetPressureIn((ErrorCodes)BSmessage.ErrorCode, BitConverter.ToSingle(BSmessage.Data, 0));
+                            __GetPressureIn((ErrorCodes)BSmessage.ErrorCode, fetched);
                         break;
                     case StandardBSMessageCodes.FETCHTEMPERATURE:
                         if (__GetTemperatureIn != null)
-                            __GetTemperatureIn((ErrorCodes)BSmessage.ErrorCode, BitConverter.ToSingle(BSmessage.Data, 0));
+                            __GetTemperatureIn((ErrorCodes)BSmessage.ErrorCode, fetched);
                         break;
                     case StandardBSMessageCodes.FETCHSIGNAL:
                         if (__GetSignalBiasIn != null)
-                            __GetSignalBiasIn((ErrorCodes)BSmessage.ErrorCode, BitConverter.ToSingle(BSmessage.Data, 0));
+                            __GetSignalBiasIn((ErrorCodes)BSmessage.ErrorCode, fetched);
                         break;
                     case StandardBSMessageCodes.FETCHEXTERNAL:
                         if (__GetExternalBiasIn != null)
-                            __GetExternalBiasIn((ErrorCodes)BSmessage.ErrorCode, BitConverter.ToSingle(BSmessage.Data, 0));
+                            __GetExternalBiasIn((ErrorCodes)BSmessage.ErrorCode, fetched);
                         break;
                     case StandardBSMessageCodes.CALIBRATIONCHARGEGAIN:
                         if (__CalibrateIn != null)
@@ -991,8 +992,8 @@ namespace PrivoVan
                     _value.jumper.pressure = Convert.ToBoolean((byte)(s & 0x40));
                     // Bits 8 and 9 are the negative-polarity jumpers. Bit 7 is not decoded, and
                     // sw1 is never set here.
-                    _value.jumper.hvExternalNeg = Convert.ToBoolean((byte)(s & 0x100));
-                    _value.jumper.hvSignalNeg = Convert.ToBoolean((byte)(s & 0x200));
+                    _value.jumper.hvExternalNeg = Convert.ToBoolean(s & 0x100);
+                    _value.jumper.hvSignalNeg = Convert.ToBoolean(s & 0x200);
                     _value.capacitor = new ushort[CAPACITOR_COUNT];
                     for (int j = 0; j < CAPACITOR_COUNT; j++)
                     {
@@ -1206,7 +1207,7 @@ namespace PrivoVan
             SendExplicitMessageBS(code, data, background, ((StandardBSMessageCodes)code).ToString(), priority);
         }
 
-        object TempIn = null;
+        volatile object TempIn = null;
         /// <summary>
         /// Sends the temperature fetch in the foreground and blocks until the temperature handler
         /// stores a reply in TempIn. TempIn is cleared first so a value from an earlier reply is
@@ -1305,7 +1306,7 @@ namespace PrivoVan
             pressure = GetPressureData;
             return GetPressureCode;
         }
-        bool GetPressureFlag=false;
+        volatile bool GetPressureFlag=false;
         /// <summary>
         /// Registered in the constructor. Runs when the FETCHPRESSURE reply is dispatched, and
         /// releases GetPressureI400 by clearing the flag last, after the data is stored.
@@ -1331,7 +1332,7 @@ namespace PrivoVan
             voltage = GetMonitorVoltageData;
             return GetMonitorVoltageCode;
         }
-        bool GetMonitorVoltageFlag = false;
+        volatile bool GetMonitorVoltageFlag = false;
         /// <summary>
         /// Data and code are stored before the flag is cleared, so the waiting caller reads the new
         /// values.
@@ -1356,7 +1357,7 @@ namespace PrivoVan
             temperature = GetTemperatureData;
             return GetTemperatureCode;
         }
-        bool GetTemperatureFlag = false;
+        volatile bool GetTemperatureFlag = false;
         private void VALBEZA_I400Board_TemperatureIn(VALBEZABoard.ErrorCodes errorCode, float data)
         {
             GetTemperatureCode = (short)errorCode;
@@ -1383,7 +1384,7 @@ namespace PrivoVan
             bias = GetSignalBiasData;
             return GetSignalBiasCode;
         }
-        bool GetSignalBiasFlag = false;
+        volatile bool GetSignalBiasFlag = false;
         private void VALBEZA_I400Board_SignalBiasIn(VALBEZABoard.ErrorCodes errorCode, float data)
         {
             GetSignalBiasCode = (short)errorCode;
@@ -1409,7 +1410,7 @@ namespace PrivoVan
             return GetExtBiasCode;
         }
 
-        bool GetExtBiasFlag = false;
+        volatile bool GetExtBiasFlag = false;
         private void VALBEZA_I400Board_ExternalBiasIn(VALBEZABoard.ErrorCodes errorCode, float data)
         {
             GetExtBiasCode = (short)errorCode;
@@ -1430,7 +1431,7 @@ namespace PrivoVan
             }
             return CalibrateCode;
         }
-        bool CalibrateFlag = false;
+        volatile bool CalibrateFlag = false;
         /// <summary>
         /// Registered in the constructor. Clearing the flag releases CalibrateI400.
         /// </summary>

@@ -114,5 +114,17 @@ namespace Tests.PrivoVan
                 Assert.False(bench.Board(9).Connected);
             }
         }
+
+        [Fact]
+        public void BlockingFetchFromABoardThatDoesNotAnswerReturnsTheTimeoutCode()
+        {
+            using (CoreBench bench = new CoreBench(new byte[] { 1 }, new byte[] { 1, 9 }))
+            {
+                bench.Loop.Timeout_ms = 200;
+                bench.Start(1);
+                float bias = 0;
+                Assert.Equal(-902, CoreBench.Within(() => bench.I400(9).GetSignalBiasI400(ref bias), 10000));
+            }
+        }
     }
 }
