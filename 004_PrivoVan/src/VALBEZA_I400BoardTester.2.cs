@@ -491,7 +491,7 @@ namespace PrivoVan
                                         {
                                             case 1:
                                                 {
-                                                    _range = (int)Math.Floor((double)(stats.Count * 0.8));
+                                                    _range = Math.Max(_range, (int)Math.Floor((double)(stats.Count * 0.8)));
                                                     // For range 1, flag is set only when the smaller
                                                     // extreme is within this threshold. For range 2 the
                                                     // test is reversed: flag is set only when the value
@@ -503,7 +503,7 @@ namespace PrivoVan
                                                 }
                                             case 2:
                                                 {
-                                                    _range = (int)Math.Floor((double)(stats.Count * 0.8));
+                                                    _range = Math.Max(_range, (int)Math.Floor((double)(stats.Count * 0.8)));
                                                     if (Math.Abs(Math.Min(stats.min(), stats.max())) < 3E-10)
                                                         break;
                                                     flag = true;
