@@ -826,10 +826,10 @@ namespace PrivoVan
                             HighVoltageDataGrid.Rows[j].Cells[3].Style.BackColor = externalPass ? System.Drawing.Color.Lime : System.Drawing.Color.Red;
                             HighVoltageDataGrid.Rows[j].Cells[4].Style.BackColor = internalPass ? System.Drawing.Color.Lime : System.Drawing.Color.Red;
 
-                            HighVoltageDataGrid.Rows[j].Cells[1].Value = (externalTolerance > 0.5f) ? "<0.5" : ((int)externalTolerance).ToString();
-                            HighVoltageDataGrid.Rows[j].Cells[2].Value = (internalTolerance > 0.5f) ? "<0.5" : ((int)internalTolerance).ToString();
-                            HighVoltageDataGrid.Rows[j].Cells[3].Value = (externalPctError > 0.5f) ? "<0.5" : ((int)externalPctError).ToString();
-                            HighVoltageDataGrid.Rows[j].Cells[4].Value = (internalPctError > 0.5f) ? "<0.5" : ((int)internalPctError).ToString();
+                            HighVoltageDataGrid.Rows[j].Cells[1].Value = (externalTolerance < 0.5f) ? "<0.5" : ((int)externalTolerance).ToString();
+                            HighVoltageDataGrid.Rows[j].Cells[2].Value = (internalTolerance < 0.5f) ? "<0.5" : ((int)internalTolerance).ToString();
+                            HighVoltageDataGrid.Rows[j].Cells[3].Value = (externalPctError * 100 < 0.5f) ? "<0.5" : ((int)(externalPctError * 100)).ToString();
+                            HighVoltageDataGrid.Rows[j].Cells[4].Value = (internalPctError * 100 < 0.5f) ? "<0.5" : ((int)(internalPctError * 100)).ToString();
                         }));
             }
 
