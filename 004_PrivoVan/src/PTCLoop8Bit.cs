@@ -674,11 +674,10 @@ namespace PrivoVan
 
         public override String SaveXML()
         {
-            // Built by plain concatenation without escaping, so a Name containing XML markup
-            // characters produces malformed output.
+            // Built by plain concatenation; the Name is XML-escaped.
             String xml = "\t<loop>\n";
             xml += "\t<type>8</type>\n";
-            xml += "\t<name>" + Name + "</name>\n";
+            xml += "\t<name>" + System.Security.SecurityElement.Escape(Name) + "</name>\n";
 
             xml += Comms.SaveXML();
 

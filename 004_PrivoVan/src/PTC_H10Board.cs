@@ -622,7 +622,7 @@ namespace PrivoVan
         {
             string XmlString = "\t<board>\n";
             XmlString += "\t<type>H10</type>\n";
-            XmlString += "\t<name>" + Name.ToString() + "</name>\n";
+            XmlString += "\t<name>" + System.Security.SecurityElement.Escape(Name.ToString()) + "</name>\n";
             XmlString += "\t<address>" + Address.ToString() + "</address>\n";
             XmlString += "\t</board>\n";
             return XmlString;

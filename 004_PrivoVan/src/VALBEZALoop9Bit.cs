@@ -660,7 +660,7 @@ namespace PrivoVan
             // produces a broken file.
             string fileText = "\t<loop>\n" +
             "\t<type>9</type>\n";
-            fileText += "\t<name>" + this.Name + "</name>\n"+
+            fileText += "\t<name>" + System.Security.SecurityElement.Escape(this.Name) + "</name>\n"+
             "\t<loopnumber>" + this.LoopNumber + "</loopnumber>\n";
 
             // The comms settings are written between the loop number and the board list, which

@@ -470,13 +470,12 @@ namespace PrivoVan {
 		} // LoadXML
 
 		/// <summary>
-		/// Builds the XML by string concatenation, so a Name that contains markup characters is
-		/// written without escaping.
+		/// Builds the XML by string concatenation, with the Name XML-escaped.
 		/// </summary>
 		public override string SaveXML() {
 			string result = "\t<board>\n";
 			result += "\t<type>B10</type>\n";
-			result += "\t<name>" + this.Name.ToString() + "</name>\n";
+			result += "\t<name>" + System.Security.SecurityElement.Escape(this.Name.ToString()) + "</name>\n";
 			result += "\t<address>" + this.Address.ToString() + "</address>\n";
 			result += "\t</board>\n";
 			return result;

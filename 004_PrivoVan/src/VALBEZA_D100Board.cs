@@ -1106,7 +1106,7 @@ namespace PrivoVan
 		{
 			string board = "\t<board>\n";
 			board += "\t<type>D100</type>\n";
-			board += "\t<name>" + Name.ToString() + "</name>\n";
+			board += "\t<name>" + System.Security.SecurityElement.Escape(Name.ToString()) + "</name>\n";
 			board += "\t<address>" + Address.ToString() + "</address>\n";
 			board += "\t</board>\n";
 			return board;

@@ -464,7 +464,7 @@ namespace PrivoVan
 			loopData = "\t<board>\n";
 			loopData += "\t<type>F100</type>\n";
 
-			loopData = loopData + "\t<name>" + Name.ToString() + "</name>\n";
+			loopData = loopData + "\t<name>" + System.Security.SecurityElement.Escape(Name.ToString()) + "</name>\n";
 			loopData = loopData + "\t<address>" + Address.ToString() + "</address>\n";
 
 			loopData += "\t</board>\n";

@@ -546,7 +546,7 @@ namespace PrivoVan{
             string s;
             s = "\t<board>\n";
             s += "\t<type>F3200</type>\n";
-            s += "\t<name>" + Name.ToString() + "</name>\n";
+            s += "\t<name>" + System.Security.SecurityElement.Escape(Name.ToString()) + "</name>\n";
             s += "\t<address>" + Address.ToString() + "</address>\n";
             s += "\t</board>\n";
             return s;

@@ -991,7 +991,7 @@ namespace PrivoVan
             // Name is inserted without XML escaping.
             string result = "\t<board>\n";
             result += "\t<type>I200</type>\n";
-            result += "\t<name>" + Name.ToString() + "</name>\n";
+            result += "\t<name>" + System.Security.SecurityElement.Escape(Name.ToString()) + "</name>\n";
             result += "\t<address>" + Address.ToString() + "</address>\n";
             result += "\t</board>\n";
             return result;

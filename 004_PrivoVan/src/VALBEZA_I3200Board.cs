@@ -666,7 +666,7 @@ namespace PrivoVan
 			// Only the type, name and address are written. LoadXML reads nothing back.
 			string str = "\t<board>\n";
 			str+= "\t<type>I3200</type>\n";
-			str+= "\t<name>" + this.Name.ToString() + "</name>\n";
+			str+= "\t<name>" + System.Security.SecurityElement.Escape(this.Name.ToString()) + "</name>\n";
 			str+= "\t<address>" + this.Address.ToString() + "</address>\n";
 			str += "\t</board>\n";
 			return str;

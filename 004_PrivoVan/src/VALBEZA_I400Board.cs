@@ -1253,7 +1253,7 @@ namespace PrivoVan
         {
             string xml = "\t<board>\n";
             xml += "\t<type>I400</type>\n";
-            xml += "\t<name>" + Name.ToString() + "</name>\n";
+            xml += "\t<name>" + System.Security.SecurityElement.Escape(Name.ToString()) + "</name>\n";
             xml += "\t<address>" + Address.ToString() + "</address>\n";
             xml += "\t</board>\n";
             return xml;

@@ -739,7 +739,7 @@ namespace PrivoVan
         {
             string result = "\t<board>\n";
             result += "\t<type>I404</type>\n";
-            result += "\t<name>" + Name.ToString() + "</name>\n";
+            result += "\t<name>" + System.Security.SecurityElement.Escape(Name.ToString()) + "</name>\n";
             result += "\t<address>" + Address.ToString() + "</address>\n";
             result += "\t</board>\n";
             return result;

@@ -845,7 +845,7 @@ namespace PrivoVan
         {
             string xml = "\t<board>\n";
             xml += "\t<type>M10</type>\n";
-            xml = xml + "\t<name>" + Name.ToString() + "</name>\n";
+            xml = xml + "\t<name>" + System.Security.SecurityElement.Escape(Name.ToString()) + "</name>\n";
             xml = xml + "\t<address>" + Address.ToString() + "</address>\n";
             xml += "\t</board>\n";
             return xml;

@@ -599,12 +599,12 @@ namespace PrivoVan {
 
         /// <summary>
         /// Returns an XML fragment with no declaration, meant to be placed inside an enclosing
-        /// document. Name and Address are written into it as they are.
+        /// document. Name is escaped for XML text; Address is written into it as it is.
         /// </summary>
         public override string SaveXML() {
             String boardXML = "\t<board>\n";
             boardXML += "\t<type>M400</type>\n";
-            boardXML += "\t<name>" + Name.ToString() + "</name>\n";
+            boardXML += "\t<name>" + System.Security.SecurityElement.Escape(Name.ToString()) + "</name>\n";
             boardXML += "\t<address>" + Address.ToString() + "</address>\n";
             boardXML += "\t</board>\n";
 

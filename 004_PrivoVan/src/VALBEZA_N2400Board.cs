@@ -270,7 +270,7 @@ namespace PrivoVan
 			// Only type, name and address are written; no channel state is saved.
 			string boardXML = "\t<board>\n";
             boardXML += "\t<type>N2400</type>\n";
-			boardXML += "\t<name>" + this.Name.ToString() + "</name>\n";
+			boardXML += "\t<name>" + System.Security.SecurityElement.Escape(this.Name.ToString()) + "</name>\n";
 			boardXML += "\t<address>" + this.Address.ToString() + "</address>\n";
 			boardXML += "\t</board>\n";
 			return boardXML;

@@ -327,7 +327,7 @@ namespace PrivoVan
 			string xmlString = "\t<board>\n";
 
 			xmlString += "\t<type>S100</type>\n";
-			xmlString += "\t<name>"+Name.ToString()+"</name>\n";
+			xmlString += "\t<name>"+System.Security.SecurityElement.Escape(Name.ToString())+"</name>\n";
 			xmlString += "\t<address>"+Address.ToString()+"</address>\n";
 
 			xmlString += "\t</board>\n";

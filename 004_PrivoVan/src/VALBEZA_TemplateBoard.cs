@@ -145,7 +145,7 @@ namespace PrivoVan
         {
             string xmlAppend = "\t<board>\n";
             xmlAppend += "\t<type>Template</type>\n";
-            xmlAppend += "\t<name>" + Name.ToString() + "</name>\n";
+            xmlAppend += "\t<name>" + System.Security.SecurityElement.Escape(Name.ToString()) + "</name>\n";
             xmlAppend += "\t<address>" + Address.ToString() + "</address>\n";
             xmlAppend += "\t</board>\n";
             return xmlAppend;
