@@ -224,19 +224,19 @@ namespace PrivoVan
 				string temp = SendCombos[index].Text;
 
 				//Add the CR and LFs if required.
-				if (AddCR1.Checked)
+				if (index == 0 && AddCR1.Checked)
 				{
 					temp = temp + "\r";
 				}
-				if (AddLF1.Checked)
+				if (index == 0 && AddLF1.Checked)
 				{
 					temp = temp + "\n";
 				}
-				if (AddCR2.Checked)
+				if (index == 1 && AddCR2.Checked)
 				{
 					temp = temp + "\r";
 				}
-				if (AddLF2.Checked)
+				if (index == 1 && AddLF2.Checked)
 				{
 					temp = temp + "\n";
 				}
@@ -255,7 +255,7 @@ namespace PrivoVan
 				string tempString = SendCombos[index].Text;
 
 				//Parse the numbers out of the string
-				string[] values = tempString.Split(new Char[] {' ', ',', ';'});
+				string[] values = tempString.Split(new Char[] {' ', ',', ';'}, StringSplitOptions.RemoveEmptyEntries);
 
 				ArrayList numbersArray = new ArrayList();
 
