@@ -285,7 +285,7 @@ namespace PrivoVan
         public const int COEFF_Count = 6;
 
         /// <summary>
-        /// Maps a screen x to one of 1024 bins spread evenly over the plot width, ignoring zoom.
+        /// Maps an unzoomed x to one of 1024 bins spread evenly over the plot width.
         /// With a 512-pixel plot, a point 256 pixels right of the left edge gives bin 512.
         /// </summary>
         private int GetX_Bin(int x)
@@ -342,7 +342,7 @@ namespace PrivoVan
         /// </summary>
         private void ComputeROI(ref RoiStruct roi, float[] x, float[] y)
         {
-            roi.valid = ((roi.x1 - roi.x0) > 15);
+            roi.valid = ((roi.x1 - roi.x0) > 15) && (x.Length > 0);
             if (roi.valid)
             {
                 roi.xData = x;
@@ -727,7 +727,7 @@ namespace PrivoVan
             // Cursor position is reported on every move, whether or not a drag is in progress.
             if (CursorComplete != null)
             {
-                CursorComplete(GetX_Energy(e.X), GetX_Bin(e.X));
+                CursorComplete(GetX_Energy(GetX_UnZoomed(e.X)), GetX_Bin(GetX_UnZoomed(e.X)));
             }
         }
 
