@@ -418,6 +418,7 @@ namespace PrivoVan
 		private void button1_Click(object sender, System.EventArgs e)
 		{
 			this.richTextBox1.Clear();
+			currentUserInput = "";
 		}
 	}
 }
