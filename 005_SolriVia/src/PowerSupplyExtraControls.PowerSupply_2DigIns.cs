@@ -451,7 +451,7 @@ namespace SolriVia
             tableLayoutPanel1.Controls.Add(SideLabel2, 4, 4);
             tableLayoutPanel1.Controls.Add(SideLabel1, 4, 3);
             tableLayoutPanel1.Controls.Add(tableLayoutPanel2, 0, 2);
-            tableLayoutPanel1.Controls.Add(Title, 3, 0);
+            tableLayoutPanel1.Controls.Add(Title, 0, 1);
             tableLayoutPanel1.Controls.Add(label1, 1, 2);
             tableLayoutPanel1.Controls.Add(CommandDecrementButton, 1, 6);
             tableLayoutPanel1.Controls.Add(CommandIncrementButton, 2, 6);
