@@ -385,9 +385,9 @@ namespace SolriVia
 
         public void SendCommand(double value)
         {
-            // && binds tighter than ||, so focus alone allows a send even while values are being
-            // set or a command is outstanding.
-            if (!SettingValues && !CommandOutstanding || ContainsFocus)
+            // Focus allows a send while a command is outstanding, but never while values are
+            // being set.
+            if (!SettingValues && (!CommandOutstanding || ContainsFocus))
             {
                 if (commandChannel != null)
                 {
