@@ -1,4 +1,4 @@
-// Names the parts use for one class each (PLAN.md section 2), declared once for the whole assembly.
+// Names the parts use for one class each, declared once for the whole assembly.
 global using VALBEZAHardwareLink = Interpreter.PTCHardwareLink;
 global using VALBEZABoardLink = Interpreter.PTCBoardLink;
 global using VALBEZA_ReturnLink = Interpreter.PTC_ReturnLink;
