@@ -2,7 +2,7 @@
 // names controls, members and states that exist nowhere. Each piece stands as it was; the consistent version the
 // window uses instead is named above it.
 
-// ---- from GatewayDiagnosticGUI.2.cs: EnableGroupBoxes (the consistent version is EnableSCTDisplay, GUI.6)
+// ---- from GatewayDiagnosticGUI.LiveData.cs: EnableGroupBoxes (the consistent version is EnableSCTDisplay, GUI.InvokeWrappers)
 		// Enables the group boxes which are only relevant when a non-error response is received from the SCT
         private void EnableGroupBoxes(bool enable)
         {
@@ -25,7 +25,7 @@
             }
         }
 
-// ---- from GatewayDiagnosticGUI.2.cs: the end of sct_StatusEvent (the consistent version is AppendSCTStatus, GUI.6)
+// ---- from GatewayDiagnosticGUI.LiveData.cs: the end of sct_StatusEvent (the consistent version is AppendSCTStatus, GUI.InvokeWrappers)
             // Uses sctStatusRead, which is replaced only on a non-error event. After an error, the
             // LEDs and check boxes keep showing the last good status.
             MethodInvoker mi = delegate
@@ -50,7 +50,7 @@
                 mi.Invoke();
             }
 
-// ---- from GatewayDiagnosticGUI.2.cs: the group boxes of EnableControls (the consistent version is EnableSCTDisplay, GUI.6)
+// ---- from GatewayDiagnosticGUI.LiveData.cs: the group boxes of EnableControls (the consistent version is EnableSCTDisplay, GUI.InvokeWrappers)
                 powerGroupBox.Enabled = enable;
                 DACGroupBox.Enabled = enable;
                 configurationGroupBox.Enabled = enable;
@@ -58,7 +58,7 @@
                 ioConfigurationGroupBox.Enabled = enable;
                 adcBatteryGroupBox.Enabled = enable;
 
-// ---- from GatewayDiagnosticGUI.2.cs: RpcBDSServer_BDSUpdateEvent (the consistent version is UpdateBeamSetDataControls, GUI.6)
+// ---- from GatewayDiagnosticGUI.LiveData.cs: RpcBDSServer_BDSUpdateEvent (the consistent version is UpdateBeamSetDataControls, GUI.InvokeWrappers)
             this.updateSet = updateSet;
             MethodInvoker mi = delegate
             {
@@ -78,7 +78,7 @@
 
         }
 
-// ---- from GatewayDiagnosticGUI.2.cs: RpcServer_UpdateEvent (the consistent version is UpdatePlotControls, GUI.6)
+// ---- from GatewayDiagnosticGUI.LiveData.cs: RpcServer_UpdateEvent (the consistent version is UpdatePlotControls, GUI.InvokeWrappers)
             this.updateSet = updateSet;
 
             MethodInvoker mi = delegate
@@ -133,7 +133,7 @@
             }
         }
 
-// ---- from GatewayDiagnosticGUI.2.cs: client_FailureCauseEvent (the consistent version is SetErrorCauseInvoke, GUI.6)
+// ---- from GatewayDiagnosticGUI.LiveData.cs: client_FailureCauseEvent (the consistent version is SetErrorCauseInvoke, GUI.InvokeWrappers)
 			MethodInvoker mi = delegate 
 			{
 				ErrorCauseLabel.Text = RpcClient.GetErrorDescription( cause );
@@ -150,7 +150,7 @@
             }
         }
 
-// ---- from GatewayDiagnosticGUI.2.cs: PlotInputs, XY mode (the window has no compare tab)
+// ---- from GatewayDiagnosticGUI.LiveData.cs: PlotInputs, XY mode (the window has no compare tab)
                     // On the third tab, the Y readback is drawn against its index on the compare
                     // line. On the other tabs, the graph is cleared and redrawn with the XY
                     // readback only.
@@ -164,7 +164,7 @@
                         CurrentReadbackPlotLine.PlotXY(xVals, yVals);
                     }
 
-// ---- from GatewayDiagnosticGUI.2.cs: RpcServer_DataEvent, live fields (the consistent version is BeamProfilePlotInvoke, GUI.6)
+// ---- from GatewayDiagnosticGUI.LiveData.cs: RpcServer_DataEvent, live fields (the consistent version is BeamProfilePlotInvoke, GUI.InvokeWrappers)
             MethodInvoker mi = delegate
             {
                 ElementEdit.Value = dataEntries[0].elementId;
@@ -185,7 +185,7 @@
                 mi.Invoke();
             }
 
-// ---- from GatewayDiagnosticGUI.2.cs: StatusUpdateTimer_Tick (the consistent versions are UpdateControls, FullUpdateCallback and ad, GUI.6)
+// ---- from GatewayDiagnosticGUI.LiveData.cs: StatusUpdateTimer_Tick (the consistent versions are UpdateControls, FullUpdateCallback and ad, GUI.InvokeWrappers)
 		private void StatusUpdateTimer_Tick(object sender, System.EventArgs e)
 		{
             // gettingStatus and clientInUse are plain flags with no lock. clientInUse keeps a
@@ -490,7 +490,7 @@
             }
         }
 
-// ---- from GatewayDiagnosticGUI.6.cs: ShowAllUpdatePlotsButton_CheckedChanged (the window has no such button; EnableTimePlots, GUI.2, does its job)
+// ---- from GatewayDiagnosticGUI.InvokeWrappers.cs: ShowAllUpdatePlotsButton_CheckedChanged (the window has no such button; EnableTimePlots, GUI.LiveData, does its job)
     void ShowAllUpdatePlotsButton_CheckedChanged(object sender, System.EventArgs e)
     {
       bool enabled = ShowAllUpdatePlotsButton.Checked;
@@ -504,7 +504,7 @@
       }
     }
 
-// ---- from GatewayDiagnosticGUI.6.cs: DumpPhysicsControllerLog (nothing calls it; the window has no SMPSFCUGroupBox)
+// ---- from GatewayDiagnosticGUI.InvokeWrappers.cs: DumpPhysicsControllerLog (nothing calls it; the window has no SMPSFCUGroupBox)
     private delegate void DumpPhysicsControllerLogProc(object sender);
     private void DumpPhysicsControllerLogInvoke(object sender)
     {
@@ -550,7 +550,7 @@
       sw.Close();
     }
 
-// ---- from GatewayDiagnosticGUI.cs: scTestManager_ErrorTestStateEvent and scTestManager_MapRepeatStateEvent (the consistent versions are AppendSCTLog and RepeatScanControl, GUI.6)
+// ---- from GatewayDiagnosticGUI.cs: scTestManager_ErrorTestStateEvent and scTestManager_MapRepeatStateEvent (the consistent versions are AppendSCTLog and RepeatScanControl, GUI.InvokeWrappers)
         /// <summary>
         /// Error-test state changes can be raised off the UI thread. The delegate is posted with
         /// BeginInvoke when needed, so the caller does not wait for the UI. It runs directly when

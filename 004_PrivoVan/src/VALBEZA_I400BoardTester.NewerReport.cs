@@ -1,5 +1,5 @@
 // Kept out of the build: the newest generation of VALBEZA_I400BoardTester's setup check, text
-// report and CSV filing, moved here unchanged from VALBEZA_I400BoardTester.3.cs. They read
+// report and CSV filing, moved here unchanged from VALBEZA_I400BoardTester.Sequence.cs. They read
 // members that exist nowhere in the sources (the board's manufacture dates, lot number, board
 // revision, technician and test window inputs, tolerance data, the board's output factors and
 // offsets) and result grids of seven or eight columns holding LEDs, which no test fills.
