@@ -5,7 +5,7 @@ namespace Instruments
 {
     /// <summary>
     /// Stand-in for a Keithley 2000 multimeter measuring current over RS232, in the command and
-    /// reply forms that 004 Keithley2000DMM uses (commands end with a carriage return, and so do
+    /// reply forms that PrivoVan Keithley2000DMM uses (commands end with a carriage return, and so do
     /// replies). Its input carries a DC current and an AC current (rms), set by whoever creates it;
     /// ":read?" answers the one the configured function measures, or the overflow reading when it
     /// exceeds 120 % of a fixed range.

@@ -1,5 +1,5 @@
 /*
- * Stand-in for G3_DLL, the native library of the G3 PCI link controller (004 G3Loop), with the
+ * Stand-in for G3_DLL, the native library of the G3 PCI link controller (PrivoVan G3Loop), with the
  * functions G3Loop calls.  No link controller hardware: each link controller keeps a table of the
  * boards added to it, and a board's channels hold what was last written to them (analog on C
  * boards, digital on B and D boards); a serial port of an F board is looped back, so
