@@ -118,10 +118,10 @@ namespace Tests.PrivoVan
         [Fact]
         public void BlockingFetchFromABoardThatDoesNotAnswerReturnsTheTimeoutCode()
         {
-            using (CoreBench bench = new CoreBench(new byte[] { 1 }, new byte[] { 1, 9 }))
+            using (CoreBench bench = new CoreBench(new byte[] { 1 }, new byte[] { 9 }))
             {
                 bench.Loop.Timeout_ms = 200;
-                bench.Start(1);
+                bench.Start();
                 float bias = 0;
                 Assert.Equal(-902, CoreBench.Within(() => bench.I400(9).GetSignalBiasI400(ref bias), 10000));
             }
