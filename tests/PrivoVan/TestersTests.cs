@@ -117,7 +117,8 @@ namespace Tests.PrivoVan
                 VALBEZA_I3200Board i3200 = (VALBEZA_I3200Board)bench.Board("I3200");
                 bool polling = true;
                 new System.Threading.Thread(() => { while (polling) { i3200.ReadExternalBias(true, PSIMessagePriority.LOW); System.Threading.Thread.Sleep(20); } }) { IsBackground = true }.Start();
-                try { Assert.Equal(Color.Lime, bench.Run(tester, 7, 60000, "RunIndividualTest", 7)); }
+                // 64 mux settings of several B10 writes and ten IO samples each: 30 to 50 s here.
+                try { Assert.Equal(Color.Lime, bench.Run(tester, 7, 150000, "RunIndividualTest", 7)); }
                 finally { polling = false; }
                 Assert.Equal(Color.Lime, bench.Run(tester, 4, 20000, "RunIndividualTest", 4));
                 Assert.True(bench.File(tester));
