@@ -768,7 +768,7 @@ namespace PrivoVan
 			});
 		}
 
-		private void UploadWaveform()
+		private void UploadWaveform(byte number, float[] waveform)
 		{
 			// Stops a second upload thread from starting while one is still running, since both
 			// would use the same status flags.
@@ -780,8 +780,8 @@ namespace PrivoVan
 			this.scopeAssignOutputSuccess = false;
 			// A channel count above 1 sends byte.MaxValue as the channel number instead of a
 			// single channel.
-			byte channel = (this.scopeChannels[(int)this.selectedWaveformNumber].channelCount > 1) ? byte.MaxValue : this.scopeChannels[(int)this.selectedWaveformNumber].channel;
-			this.A500.ScopeAssignWaveform(this.selectedWaveformNumber, (byte)this.scopeChannels[(int)this.selectedWaveformNumber].loopNumber, (byte)this.scopeChannels[(int)this.selectedWaveformNumber].address, channel, true, true, PSIMessagePriority.HIGH);
+			byte channel = (this.scopeChannels[(int)number].channelCount > 1) ? byte.MaxValue : this.scopeChannels[(int)number].channel;
+			this.A500.ScopeAssignWaveform(number, (byte)this.scopeChannels[(int)number].loopNumber, (byte)this.scopeChannels[(int)number].address, channel, true, true, PSIMessagePriority.HIGH);
 			long ticks = HighResClock.TicksToMs(HighResClock.NowTicks);
 			// The assign reply is given three master timeouts; without success the slot is
 			// unassigned and nothing is uploaded.
@@ -795,8 +795,8 @@ namespace PrivoVan
 				{
 					MessageBox.Show(this, "Could not assign output.", "Error");
 				});
-				this.scopeChannels[(int)this.selectedWaveformNumber].UnassignWaveform();
-				this.scopeChannels[(int)this.selectedWaveformNumber].TriggerUpdate();
+				this.scopeChannels[(int)number].UnassignWaveform();
+				this.scopeChannels[(int)number].TriggerUpdate();
 				this.inUploadWaveform = false;
 				return;
 			}
@@ -806,7 +806,7 @@ namespace PrivoVan
 			{
 				// The length is cast to short, so waveforms longer than short.MaxValue points do
 				// not fit this loop's indices.
-				short num2 = (short)this.selectedWaveform.Length;
+				short num2 = (short)waveform.Length;
 				if ((short)num >= (short)num2)
 				{
 					break;
@@ -815,10 +815,10 @@ namespace PrivoVan
 				// 50 and 20 starting at 0, 50 and 100.
 				short num3 = (short)Math.Min(50, (int)num2 - (int)num);
 				float[] array = new float[(int)num3];
-				Array.Copy(this.selectedWaveform, (int)num, array, 0, (int)num3);
+				Array.Copy(waveform, (int)num, array, 0, (int)num3);
 				this.scopeUploadSuccess = false;
 				this.scopeUploadWaveformIn = false;
-				this.A500.ScopeUploadWaveformSegment(this.selectedWaveformNumber, (short)num, num3, array, true, PSIMessagePriority.HIGH);
+				this.A500.ScopeUploadWaveformSegment(number, (short)num, num3, array, true, PSIMessagePriority.HIGH);
 				ticks = HighResClock.TicksToMs(HighResClock.NowTicks);
 				while (!this.scopeUploadWaveformIn && HighResClock.TicksToMs(HighResClock.NowTicks) - ticks < (long)(VALBEZALoop.MasterTimeout * 3))
 				{
@@ -828,7 +828,7 @@ namespace PrivoVan
 				// same block, up to the sixth failure in total.
 				if (!this.scopeUploadWaveformIn)
 				{
-					this.SetOutputSuccess(false, this.selectedWaveformNumber);
+					this.SetOutputSuccess(false, number);
 					this.inUploadWaveform = false;
 					return;
 				}
@@ -841,14 +841,14 @@ namespace PrivoVan
 					b++;
 					if (b > 5)
 					{
-						this.SetOutputSuccess(false, this.selectedWaveformNumber);
+						this.SetOutputSuccess(false, number);
 						this.inUploadWaveform = false;
 						return;
 					}
 				}
 				System.Threading.Thread.Sleep(1);
 			}
-			this.SetOutputSuccess(true, this.selectedWaveformNumber);
+			this.SetOutputSuccess(true, number);
 			this.inUploadWaveform = false;
 		}
 
@@ -941,7 +941,12 @@ namespace PrivoVan
 					if (this.scopeChannels[index].GetOutputWaveform() != null)
 					{
 						this.selectedWaveform = this.scopeChannels[index].GetOutputWaveformData();
-						this.UploadWaveformThread = new System.Threading.Thread(new System.Threading.ThreadStart(this.UploadWaveform));
+						// Each upload keeps its own slot and waveform, and starts once the upload
+						// before it has ended.
+						byte number = this.selectedWaveformNumber;
+						float[] waveform = this.selectedWaveform;
+						System.Threading.Thread previous = this.UploadWaveformThread;
+						this.UploadWaveformThread = new System.Threading.Thread(delegate () { if (previous != null) previous.Join(); this.UploadWaveform(number, waveform); });
 						this.UploadWaveformThread.Start();
 					}
 				}

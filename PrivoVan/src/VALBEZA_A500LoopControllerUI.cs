@@ -324,9 +324,9 @@ namespace PrivoVan
         private Thread RunThread;
         private Thread UploadWaveformThread;
         /// <summary>
-        /// This holds the waveform chosen for editing or uploading. It is kept in a field so
-        /// UploadWaveformThread can reach it after the handler that started the upload has
-        /// returned.
+        /// This holds the waveform chosen for editing or uploading. Each upload thread is handed
+        /// its own reference to it when it is started, so a later choice does not change an
+        /// upload already under way.
         /// </summary>
         private float[] selectedWaveform;
         private VALBEZA_A500LoopController.ScopeReadData scopeReadData;

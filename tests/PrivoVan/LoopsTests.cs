@@ -186,6 +186,38 @@ namespace Tests.PrivoVan
             }
         }
 
+        /// <summary>
+        /// A second output assigned while the first one's waveform is still being sent gets its
+        /// own waveform uploaded to its own slot, after the first.
+        /// </summary>
+        [Fact]
+        public void A500WindowUploadsASecondOutputAssignedDuringAnUpload()
+        {
+            VALBEZA_A500LoopController a500 = (VALBEZA_A500LoopController)Start(LoopController9Bit.TypeA500, "1/M400:1");
+            VALBEZA_A500LoopControllerUI window = (VALBEZA_A500LoopControllerUI)a500.UI;
+            UiThread.Until(() => a500.scopeOutput.sampleCount == 200, 3000, "scope settings read");
+            WaveformEditor editor = UiThread.Field<WaveformEditor>(window, "waveFormEdit");
+            ScopeChannel[] channels = UiThread.Field<ScopeChannel[]>(window, "scopeChannels");
+            ui.Run(() =>
+            {
+                UiThread.Field<TextBox>(editor, "NameText").Text = "sine";
+                UiThread.Click(UiThread.Field<Button>(editor, "AddStandardButton"));
+                UiThread.Field<TextBox>(editor, "NameText").Text = "square";
+                UiThread.Field<ComboBox>(editor, "TypeCombo").SelectedItem = NationalInstruments.Analysis.SignalGeneration.BasicFunctionGeneratorSignal.Square;
+                UiThread.Click(UiThread.Field<Button>(editor, "AddStandardButton"));
+                foreach (int slot in new[] { 0, 2 })
+                {
+                    UiThread.Field<RadioButton>(channels[slot], "OutputRadio").Checked = true;
+                    UiThread.Field<ComboBox>(channels[slot], "WaveformCombo").SelectedItem = slot == 0 ? "sine" : "square";
+                    UiThread.Click(UiThread.Field<Button>(channels[slot], "AssignButton"));
+                }
+            });
+            float[] sine = channels[0].GetOutputWaveformData(), square = channels[2].GetOutputWaveformData();
+            LoopController9Bit.Slot first = simulator.Controller.Slots[0], second = simulator.Controller.Slots[2];
+            UiThread.Until(() => second.Assigned && second.Output && second.Waveform.SequenceEqual(square), 10000, "second waveform uploaded");
+            Assert.Equal(sine, first.Waveform);
+        }
+
         [Fact]
         public void A500GateCounterSendsConfigurationAndShowsScalerCounts()
         {
