@@ -395,13 +395,12 @@ namespace PrivoVan
 			if (selectedItem == "Zeroed Current")
 				divisor = Zeroes[data.triggerCount] / pct;
 
-			// The first plot call adds a zero-valued point at time zero so the scope has a trace
-			// for every channel before real data arrives.
-			if (Scope.ChartGraphics.PlotCount == 0)
-				Scope.Add(I3200.GetTime(0, 0f), 1.0f, new float[VALBEZA_I3200Board.CHANNEL_COUNT]);
-
 			this.Invoke(new MethodInvoker(delegate
 				{
+					// The first plot call adds a zero-valued point at time zero so the scope has a trace
+					// for every channel before real data arrives.
+					if (Scope.ChartGraphics.PlotCount == 0)
+						Scope.Add(I3200.GetTime(0, 0f), 1.0f, new float[VALBEZA_I3200Board.CHANNEL_COUNT]);
 					Scope.Add(I3200.GetTime(data.triggerCount, data.time), (float)divisor, data.data, data.triggerCount, data.overrangeMask);
 				}
 			));

@@ -204,6 +204,28 @@ namespace Tests.PrivoVan
         }
 
         [Fact]
+        public void I3200PlotsItsFirstPacketOnTheWindowThread()
+        {
+            using (Windows1Bench bench = Open("I3200", board => ((VALBEZA_I3200Board)board).output.resetTime != null))
+            {
+                ShowMainWindow(bench);
+                Settle(bench);
+                bool checkThreads = Control.CheckForIllegalCrossThreadCalls;
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    Click(bench, "InitiateButton");
+                    NumericEdit triggers = bench.Field<NumericEdit>("TriggerCount");
+                    UiThread.Until(() => triggers.Value > 0, 5000, "packets plotted");
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = checkThreads;
+                }
+            }
+        }
+
+        [Fact]
         public void I400ReadsBackCurrentsGaugesAndDataFeed()
         {
             using (Windows1Bench bench = Open("I400", board => ((VALBEZA_I400Board)board).output.resetTime != null))
