@@ -767,11 +767,11 @@ namespace PrivoVan
 
                                                 CurrentAxis.Caption = mode;
                                                 MonitorAxis.Caption = "ADC (V)";
-
-                                                // Each display refresh clears the PID plot history.
-                                                _pidDataError.Clear();
-                                                _pidOutput.Clear();
 				                       		});
+			// Each display refresh clears the PID plot history, here on the board's thread, which
+			// also adds to it and copies it.
+			_pidDataError.Clear();
+			_pidOutput.Clear();
 		}
 
 
