@@ -362,9 +362,10 @@ namespace PrivoVan
 		/// <param name="instance"></param>
         protected override void DestroyInstance(Object instance)
         {
-            // Removing any channel lowers the counter. After wires 0 and 1 exist and one is
-            // removed, the next new channel again gets wire 1 and suffix 2.
-            count--;
+            // Only removing the channel on the highest wire lowers the counter, so a wire that a
+            // remaining channel holds is never given to a new one.
+            if (((Channel)instance).wire == count - 1)
+                count--;
             base.DestroyInstance(instance);
         }
 
