@@ -108,6 +108,23 @@ namespace Tests.Gateway
         }
 
         [Fact]
+        public void TwoPreparesInQuickSuccessionEachReadTheirOwnMap()
+        {
+            string first = Maps.Write(Maps.Row(0, 1, 1, 1, 1, 2)), second = Maps.Write(Maps.Row(0, 1, 1, 1, 1, 2), Maps.Row(1, 1, 1, 2, 2, 2));
+            var read = new System.Collections.Concurrent.ConcurrentQueue<RpcClient.OutputSet>();
+            RpcClient.DataHandler data = set => read.Enqueue(set);
+            w.Client.DataEvent += data;
+            // As the repeat-prepare debug loop sends them: the second before the first map is read.
+            w.Client.Prepare(first);
+            w.Client.Prepare(second);
+            Assert.True(GatewayWindow.WaitFor(() => read.Count == 2));
+            w.Client.DataEvent -= data;
+            Assert.Equal(new[] { (first, 1), (second, 2) }, read.Select(set => (set.fileName, set.dataEntries.Length)).OrderBy(r => r.Item2));
+            Assert.True(w.WaitState("LAYER_PREPARED"));
+            w.Client.Cancel();
+        }
+
+        [Fact]
         public void ModifiedMapChangesOneFieldOfOneSubmapAtItsFirstTimeslice()
         {
             string map = Maps.Write(Maps.Row(0, 1, 1, 1, 1, 5), Maps.Row(1, 2, 0, 0, 0, 0), Maps.Row(2, 1, 1, 2, 2, 2), Maps.Row(3, 1, 1, 2, 2, 1));

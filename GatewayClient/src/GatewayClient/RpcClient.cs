@@ -271,8 +271,8 @@ namespace GatewayClient
         }
 
         /// <summary>
-        /// Prepare stores the path in a field, then hands the work to a new ReadInputFile thread. A
-        /// second call made before that thread reads filePath replaces the path it will see.
+        /// Prepare hands the path to a new ReadInputFile thread, so a second call made before that
+        /// thread has read its map does not change the map it reads.
         /// </summary>
         public void Prepare(string filePath)
         {
@@ -286,7 +286,7 @@ namespace GatewayClient
             {
                 prepareWithXDR = true;
                 this.filePath = filePath;
-                thread = new Thread(ReadInputFile);
+                thread = new Thread(() => ReadInputFile(filePath));
                 thread.Start();
             }
         }
@@ -307,7 +307,7 @@ namespace GatewayClient
             {
                 prepareWithXDR = false;
                 this.filePath = filePath;
-                thread = new Thread(ReadInputFile);
+                thread = new Thread(() => ReadInputFile(filePath));
                 thread.Start();
             }
         }
@@ -329,7 +329,7 @@ namespace GatewayClient
                 prepareWithXDR = true;
                 readXDRFile = true;
                 this.filePath = filePath;
-                thread = new Thread(ReadInputFile);
+                thread = new Thread(() => ReadInputFile(filePath));
                 thread.Start();
             }
         }
@@ -340,7 +340,7 @@ namespace GatewayClient
         /// XDR elements (Prepare, PrepareXDRFile) or by file name (PrepareWithFile). A map that cannot be read or a
         /// refused layer raises DataEvent without success and FailureCauseEvent with the reason.
         /// </summary>
-        private unsafe void ReadInputFile()
+        private unsafe void ReadInputFile(string filePath)
         {
             OutputSet outputSet = new OutputSet();
             ScanningControllerRpcStatusMD5* status = null;
