@@ -1381,7 +1381,7 @@ namespace PrivoVan
 				sr.Close();
 
 				//Split buffer into 64 byte blocks
-				for(uint addr=0x1000;addr<maxAddr;addr+=64)
+				for(uint addr=0x1000;addr<=maxAddr;addr+=64)
 				{
 					// Each block is a 4-byte little-endian address followed by 64 data bytes.
 					// Bytes that no record filled are sent as 0xFF.
@@ -1581,8 +1581,8 @@ namespace PrivoVan
 				sr.Close();
 
 				// Blocks start at address 0 and step by 128. Each one carries 4 address bytes, a
-				// length byte of 128 and 128 data bytes. When maxAddr is 0 no block is produced.
-				for(uint addr=0;addr<maxAddr;addr+=128)
+				// length byte of 128 and 128 data bytes. The last block is the one holding maxAddr.
+				for(uint addr=0;addr<=maxAddr;addr+=128)
 				{
 					byte[] writeBuffer=new byte[5+128];
 					//Address

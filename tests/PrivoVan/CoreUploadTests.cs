@@ -60,6 +60,16 @@ namespace Tests.PrivoVan
         }
 
         [Fact]
+        public void ProgramUploadSendsTheBlockHoldingOnlyTheLastByte()
+        {
+            // The image's last byte is the first one of the 64-byte block at 0x1040.
+            string hex = HexFile("1.1", 0x1031);
+            Upload(board => board.UploadProgram(hex), (board, simulated) => board.DeviceVersion == "1.1.a"
+                && simulated.Program.Skip(0x1031).Take(16).SequenceEqual(image));
+            File.Delete(hex);
+        }
+
+        [Fact]
         public void FpgaImageIsErasedWrittenAndVerified()
         {
             string hex = HexFile("1.0", 0x0100);
@@ -70,6 +80,21 @@ namespace Tests.PrivoVan
                 if (told != null)
                     told.BeginInvoke((MethodInvoker)told.Close);
                 return told != null && simulated.Fpga.Skip(0x100).Take(16).SequenceEqual(image) && simulated.Fpga[0] == 0xFF;
+            });
+            File.Delete(hex);
+        }
+
+        [Fact]
+        public void FpgaUploadSendsTheBlockHoldingOnlyTheLastByte()
+        {
+            // The image's last byte is the first one of the 128-byte block at 0x180.
+            string hex = HexFile("1.0", 0x0171);
+            Upload(board => board.UploadFpga(hex), (board, simulated) =>
+            {
+                Form told = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Info");
+                if (told != null)
+                    told.BeginInvoke((MethodInvoker)told.Close);
+                return told != null && simulated.Fpga.Skip(0x171).Take(16).SequenceEqual(image);
             });
             File.Delete(hex);
         }
