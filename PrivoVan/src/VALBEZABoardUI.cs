@@ -293,7 +293,11 @@ namespace PrivoVan
         void board_CommandProtected(VALBEZALoopInMessage message)
         {
             ProtectedCommand = message;
-            board.SetPassword(12345, true, PSIMessagePriority.MEDIUM);
+            // The password is the one testparameters.ini beside the program names; without it 0
+            // goes out, the device refuses it and the user is asked.
+            UInt16 password;
+            UInt16.TryParse(new IniFile(Application.StartupPath + "\\testparameters.ini").IniReadValue("Board", "password"), out password);
+            board.SetPassword(password, true, PSIMessagePriority.MEDIUM);
         }
 
         /// <summary>
@@ -442,7 +446,8 @@ namespace PrivoVan
             //Get initial values
             board.GetConfigurationSystem(true, PSIMessagePriority.MEDIUM);
             UpdateThread = new System.Threading.Thread(new System.Threading.ThreadStart(UpdateLoop));
-            // Nothing clears update when the program closes, so the poll must not keep it running.
+            // Shutdown clears update when the board stops; until then the poll must not keep the
+            // program running.
             UpdateThread.IsBackground = true;
             update = true;
             UpdateThread.Start();
@@ -490,7 +495,7 @@ namespace PrivoVan
 
         #region Main Interface calls; these methods call the UI graphics.
         public virtual void ChannelReadback(Object IOData) { }
-        public virtual void Shutdown() { }
+        public virtual void Shutdown() { update = false; }
 
         public virtual void MessagePending(bool pending)
         {

@@ -19,9 +19,18 @@ namespace Tests.PrivoVan
         public readonly VALBEZASystem System;
         public readonly VALBEZABoard Board;
         public readonly Form Window;
+        private readonly string shipped;
 
         public Windows1Bench(string type, byte address = 3)
         {
+            // A board window reads the password from testparameters.ini beside the executable,
+            // which for a test is the test host's: the shipped one is put there while the bench
+            // runs if it is missing.
+            if (!File.Exists(Path.Combine(Application.StartupPath, "testparameters.ini")))
+            {
+                shipped = Path.Combine(Application.StartupPath, "testparameters.ini");
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testparameters.ini"), shipped);
+            }
             UdpLoop server = Simulator.AddLoop(0);
             Simulated = server.Loop.AddBoard(type, address);
             RunValidFirmware(Simulated);
@@ -107,6 +116,8 @@ namespace Tests.PrivoVan
             Ui.Stop(System);
             Simulator.Dispose();
             Ui.Dispose();
+            if (shipped != null)
+                File.Delete(shipped);
         }
     }
 }

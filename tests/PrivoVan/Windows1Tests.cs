@@ -50,6 +50,66 @@ namespace Tests.PrivoVan
             }
         }
 
+        /// <summary>
+        /// While the loop is stopped, as the main window stops it to detect again or to close, the
+        /// window asks nothing more of its board (the status on its page, and what the board's own
+        /// window polls); started again, it polls again.
+        /// </summary>
+        [Theory]
+        [InlineData("N2400")]
+        public void BoardWindowAsksNothingWhileItsLoopIsStoppedAndPollsAgainAfter(string type)
+        {
+            using (Windows1Bench bench = new Windows1Bench(type))
+            {
+                YaTabControl pages = bench.Field<YaTabControl>("PagesTabControl");
+                bench.Ui.Run(() => pages.SelectedTab = pages.Controls.OfType<YaTabPage>().Single(page => page.Text == "Status"));
+                bench.Handle("PagesTabControl_Click", pages);
+                VALBEZALoop loop = bench.System.Loops.Single();
+                Func<int> asked = () => Enum.GetValues(typeof(PSIMessagePriority)).Cast<PSIMessagePriority>().Sum(priority => loop.ExplicitMessageCount(priority));
+                int quiet = 0;
+                UiThread.Until(() => (quiet = asked() == 0 ? quiet + 1 : 0) >= 25, 10000, "start-up requests through");
+                bench.Ui.Run(() => loop.stopAcquisition());
+                System.Threading.Thread.Sleep(1500);
+                int stopped = asked();
+                System.Threading.Thread.Sleep(2500);
+                Assert.Equal(stopped, asked());
+
+                bench.Simulated.Measuring = true;
+                bench.Ui.Run(() => loop.startAcquisition());
+                UiThread.Until(() => bench.Field<Led>("StatusOperMeasLED").Value, 10000, "status polled again");
+            }
+        }
+
+        /// <summary>
+        /// The password sent for a protected setting is the one testparameters.ini beside the program
+        /// names.
+        /// </summary>
+        [Fact]
+        public void BoardWindowSendsThePasswordItsSettingNames()
+        {
+            string ini = Path.Combine(Application.StartupPath, "testparameters.ini");
+            string kept = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            File.WriteAllText(ini, "[Board]\npassword=4711\n");
+            try
+            {
+                using (Windows1Bench bench = new Windows1Bench("M400"))
+                {
+                    bench.Simulated.Password = 4711;
+                    LengthCheckInput serial = bench.Field<LengthCheckInput>("SerialNumberTextBox");
+                    bench.Ui.Run(() => serial.Text = "SN00000042");
+                    bench.Ui.Run(() => typeof(VALBEZABoardUI).GetMethod("SerialNumberTextBox_UserChangeEvent", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bench.Window, new object[] { true }));
+                    UiThread.Until(() => new System.Text.ASCIIEncoding().GetString(bench.Simulated.SerialNumber) == "SN00000042", 10000, "serial number written after the password");
+                }
+            }
+            finally
+            {
+                if (kept == null)
+                    File.Delete(ini);
+                else
+                    File.WriteAllText(ini, kept);
+            }
+        }
+
         [Fact]
         public void B10DrivesAnOutputAndShowsInputsEncodersAndCounters()
         {
