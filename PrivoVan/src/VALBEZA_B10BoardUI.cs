@@ -149,13 +149,23 @@ namespace PrivoVan
 			// The poll thread starts before the first value and configuration requests; their
 			// replies arrive through the handlers subscribed in the constructor.
 			UpdateThread = new System.Threading.Thread(new System.Threading.ThreadStart(UpdateLoop));
-			// Nothing clears update when the program closes, so the poll must not keep it running.
+			// Shutdown clears update when the board stops; until then the poll must not keep the
+			// program running.
 			UpdateThread.IsBackground = true;
 			update = true;
 			UpdateThread.Start();
 
 			B10.GetValue(true, PSIMessagePriority.MEDIUM);
 			B10.GetConfiguration(true, PSIMessagePriority.MEDIUM);
+		}
+
+		/// <summary>
+		/// Ends this window's polls when the board stops; Initialize starts them again.
+		/// </summary>
+		public override void Shutdown()
+		{
+			base.Shutdown();
+			update = false;
 		}
 
 		/// <summary>

@@ -57,6 +57,7 @@ namespace Tests.PrivoVan
         /// </summary>
         [Theory]
         [InlineData("N2400")]
+        [InlineData("B10")]
         public void BoardWindowAsksNothingWhileItsLoopIsStoppedAndPollsAgainAfter(string type)
         {
             using (Windows1Bench bench = new Windows1Bench(type))
