@@ -429,6 +429,7 @@ namespace PrivoVan
 
 		public override void Shutdown()
 		{
+			base.Shutdown();
 			update = false;
 		}
 

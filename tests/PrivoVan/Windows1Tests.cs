@@ -58,6 +58,7 @@ namespace Tests.PrivoVan
         [Theory]
         [InlineData("N2400")]
         [InlineData("B10")]
+        [InlineData("E1223")]
         public void BoardWindowAsksNothingWhileItsLoopIsStoppedAndPollsAgainAfter(string type)
         {
             using (Windows1Bench bench = new Windows1Bench(type))
