@@ -515,6 +515,7 @@ namespace PrivoVan
 
 		public override void Shutdown()
 		{
+			base.Shutdown();
 		   
 			// Clearing update ends the polling loop. Nothing waits here for the thread to finish.
 			update = false;

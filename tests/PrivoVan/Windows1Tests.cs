@@ -59,6 +59,7 @@ namespace Tests.PrivoVan
         [InlineData("N2400")]
         [InlineData("B10")]
         [InlineData("E1223")]
+        [InlineData("F100")]
         public void BoardWindowAsksNothingWhileItsLoopIsStoppedAndPollsAgainAfter(string type)
         {
             using (Windows1Bench bench = new Windows1Bench(type))
