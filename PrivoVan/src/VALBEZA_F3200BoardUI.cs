@@ -724,6 +724,7 @@ namespace PrivoVan
 
 		public override void Shutdown()
 		{
+            base.Shutdown();
             // Only clears the flag that the update loop reads. The thread itself is not joined
             // here.
             update = false;

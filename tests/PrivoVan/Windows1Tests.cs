@@ -60,6 +60,7 @@ namespace Tests.PrivoVan
         [InlineData("B10")]
         [InlineData("E1223")]
         [InlineData("F100")]
+        [InlineData("F3200")]
         public void BoardWindowAsksNothingWhileItsLoopIsStoppedAndPollsAgainAfter(string type)
         {
             using (Windows1Bench bench = new Windows1Bench(type))
