@@ -697,6 +697,7 @@ namespace PrivoVan
 		}
 		public override void Shutdown()
 		{
+			base.Shutdown();
 			// Only clears the flag. Both loops finish their current sleep before they exit.
 			update = false;
 		}

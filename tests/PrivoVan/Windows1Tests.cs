@@ -61,6 +61,7 @@ namespace Tests.PrivoVan
         [InlineData("E1223")]
         [InlineData("F100")]
         [InlineData("F3200")]
+        [InlineData("I400")]
         public void BoardWindowAsksNothingWhileItsLoopIsStoppedAndPollsAgainAfter(string type)
         {
             using (Windows1Bench bench = new Windows1Bench(type))
