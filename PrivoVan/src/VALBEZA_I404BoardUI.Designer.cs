@@ -531,6 +531,7 @@ namespace PrivoVan
 		//kill
 		public override void Shutdown()
 		{
+			base.Shutdown();
 			update = false;
 		}//
 

@@ -62,6 +62,7 @@ namespace Tests.PrivoVan
         [InlineData("F100")]
         [InlineData("F3200")]
         [InlineData("I400")]
+        [InlineData("I404")]
         public void BoardWindowAsksNothingWhileItsLoopIsStoppedAndPollsAgainAfter(string type)
         {
             using (Windows1Bench bench = new Windows1Bench(type))
