@@ -450,6 +450,7 @@ namespace PrivoVan
 		/// </summary>
 		public override void Shutdown()
 		{
+			base.Shutdown();
 			// Clearing the flag ends the poll loop within about one sleep period. Readback display
 			// is also suppressed.
 			update = false;

@@ -63,6 +63,7 @@ namespace Tests.PrivoVan
         [InlineData("F3200")]
         [InlineData("I400")]
         [InlineData("I404")]
+        [InlineData("M10")]
         public void BoardWindowAsksNothingWhileItsLoopIsStoppedAndPollsAgainAfter(string type)
         {
             using (Windows1Bench bench = new Windows1Bench(type))
