@@ -361,6 +361,7 @@ namespace PrivoVan
      /// </summary>
      public override void Shutdown()
      {
+       base.Shutdown();
        //Stop any running threads
        update = false;
      }

@@ -64,6 +64,7 @@ namespace Tests.PrivoVan
         [InlineData("I400")]
         [InlineData("I404")]
         [InlineData("M10")]
+        [InlineData("M400")]
         public void BoardWindowAsksNothingWhileItsLoopIsStoppedAndPollsAgainAfter(string type)
         {
             using (Windows1Bench bench = new Windows1Bench(type))
