@@ -196,6 +196,7 @@ namespace PrivoVan
         CheckBox Rev3Check;
 
         IContainer components = null;
+        UInt16 password;
 
 		/// <summary>
 		/// Board setup is skipped when testparameters.ini is missing, and the control is disabled
@@ -222,8 +223,9 @@ namespace PrivoVan
 		}
 
         /// <summary>
-        /// All tolerances come from the I3200 section. A missing or non-numeric entry throws, and
-        /// values before it stay assigned while values after it keep their old contents.
+        /// All tolerances come from the I3200 section, the password from the Board section. A
+        /// missing or non-numeric entry throws, and values before it stay assigned while values
+        /// after it keep their old contents.
         /// </summary>
         void UpdateParameters()
         {
@@ -248,6 +250,7 @@ namespace PrivoVan
                 ZeroCurrentAverage_SmallCap_LowTolerance = Convert.ToDouble(iniFile.IniReadValue("I3200", "ZeroCurrentAverage_SmallCap_LowTolerance"));
                 ExternalCalibration_BigCap_Tolerance = Convert.ToDouble(iniFile.IniReadValue("I3200", "ExternalCalibration_BigCap_Tolerance"));
                 ExternalCalibration_SmallCap_Tolerance = Convert.ToDouble(iniFile.IniReadValue("I3200", "ExternalCalibration_SmallCap_Tolerance"));
+                password = Convert.ToUInt16(iniFile.IniReadValue("Board", "password"));
             }
             catch (Exception)
             {
@@ -501,7 +504,7 @@ namespace PrivoVan
 	    bool SaveI3200Calibration() {
 			ResponseIn = false;
 			ResponseError = VALBEZABoard.ErrorCodes.None;
-			i3200.SetPassword(12345, true, PSIMessagePriority.MEDIUM);
+			i3200.SetPassword(password, true, PSIMessagePriority.MEDIUM);
 	    	long startTime = HighResClock.TicksToMs(HighResClock.NowTicks);
 	    	while (!ResponseIn && HighResClock.TicksToMs(HighResClock.NowTicks) - startTime < VALBEZALoop.MasterTimeout * 10)
 				Thread.Sleep(1);
@@ -625,7 +628,7 @@ namespace PrivoVan
 	    bool SetI3200Password() {
 			ResponseIn = false;
 			ResponseError = VALBEZABoard.ErrorCodes.None;
-			i3200.SetPassword(12345, true, PSIMessagePriority.MEDIUM);
+			i3200.SetPassword(password, true, PSIMessagePriority.MEDIUM);
 	    	long startTime = HighResClock.TicksToMs(HighResClock.NowTicks);
 	    	while (!ResponseIn && HighResClock.TicksToMs(HighResClock.NowTicks) - startTime < VALBEZALoop.MasterTimeout * 10)
 				Thread.Sleep(10);
