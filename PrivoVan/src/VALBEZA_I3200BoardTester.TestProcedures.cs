@@ -242,7 +242,7 @@ namespace PrivoVan {
             for (int i = 0; i < testVoltages.Length; i++)
             {
                 if (_Cancel)
-                    return TestErrors.Cancelled;
+                    return HighVoltageOff(TestErrors.Cancelled);
 
                 // This copy gives the grid-writing delegate below its row index.
                 int j = i;
@@ -254,7 +254,7 @@ namespace PrivoVan {
                 // The cast to short truncates the fraction, so 333.3 is commanded as 333. The
                 // logged output on the data line uses the same truncated value.
                 if (!SetI3200Voltage(false, (short)testVoltages[i]))
-                    return TestErrors.CommsError;
+                    return HighVoltageOff(TestErrors.CommsError);
                 // The first step comes up from the zero setting, so it gets 5 s to settle; each
                 // later step is a 10% increment and gets 2 s.
                 if (i == 0)
@@ -262,15 +262,15 @@ namespace PrivoVan {
                 else
                     Thread.Sleep(2000);//delay for external power supply settling
                 if (!GetI3200Voltage())
-                    return TestErrors.CommsError;
+                    return HighVoltageOff(TestErrors.CommsError);
 
                 if (_Cancel)
-                    return TestErrors.Cancelled;
+                    return HighVoltageOff(TestErrors.Cancelled);
 
                 if (!InitiateM10())
-                    return TestErrors.CommsError;
+                    return HighVoltageOff(TestErrors.CommsError);
                 if (!CollectM10IOSample())
-                    return TestErrors.CommsError;
+                    return HighVoltageOff(TestErrors.CommsError);
                 // The external readback is scaled by 500 to get volts; for example, 2.4 on
                 // volts[0] reads as 1200. The error is a fraction, so 0.02 means 2%. The divisor
                 // is never zero while maxExternalHV is nonzero, because the smallest test point is
@@ -312,8 +312,8 @@ namespace PrivoVan {
                 }));
             }
 
-            // This is reached only when all ten steps finish. A cancel or comms error returns
-            // earlier and leaves the last commanded voltage in place.
+            // This is reached only when all ten steps finish. A cancel or comms error inside the
+            // sweep returns through HighVoltageOff, which also commands zero volts.
             if (!SetI3200Voltage(false, 0))
                 return TestErrors.CommsError;
 
@@ -334,6 +334,12 @@ namespace PrivoVan {
                 }));
                 return TestErrors.TestFail;
             }
+        }
+
+        // Commands zero volts as the sweep ends early, so the board is not left at its last step.
+        // A failed zero setting is reported as a comms error, even after a cancel.
+        TestErrors HighVoltageOff(TestErrors error) {
+            return SetI3200Voltage(false, 0) ? error : TestErrors.CommsError;
         }
 
         //====================//====================//====================//====================
@@ -769,19 +775,19 @@ namespace PrivoVan {
                 bool capacitorPass = true;
                 Invoke(new MethodInvoker(delegate() { graphs[c].CaptionBackColor = Color.Yellow; }));
                 if (!SetI3200Capacitor(c) || !SetI3200Period(0.1f))
-                    return TestErrors.CommsError;
+                    return KeithleyOff(TestErrors.CommsError);
                 for (int j = 0; j < 32; j++)
                 {
                     if (_Cancel)
-                        return TestErrors.Cancelled;
+                        return KeithleyOff(TestErrors.Cancelled);
                     if (SetTestMux(j) != TestErrors.None)
-                        return TestErrors.CommsError;
+                        return KeithleyOff(TestErrors.CommsError);
                     System.Threading.Thread.Sleep(100);
                     double[] d = new double[10];
                     for (int i = 0; i < d.Length; i++)
                     {
                         if (!CollectI3200IOSample())
-                            return TestErrors.CommsError;
+                            return KeithleyOff(TestErrors.CommsError);
                         d[i] = i3200IOState.data[j] / i3200IOState.time;
                     }
                     averages[c][j] = new statistics(d).mean();
@@ -820,6 +826,12 @@ namespace PrivoVan {
                 ExternalCalibrationLED.OnColor = Pass ? Color.Lime : Color.Red;
             }));
             return Pass ? TestErrors.None : TestErrors.TestFail;
+        }
+
+        // Turns the Keithley's output off as the calibration ends early, so it does not go on
+        // sourcing current. A failed stop is reported as a Keithley error, even after a cancel.
+        TestErrors KeithleyOff(TestErrors error) {
+            return keithley.Stop() ? error : TestErrors.KeithleyError;
         }
 
         /// <summary>

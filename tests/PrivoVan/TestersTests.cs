@@ -47,6 +47,23 @@ namespace Tests.PrivoVan
         }
 
         [Fact]
+        public void I3200HighVoltageTestCommandsZeroVoltsWhenCancelledMidSweep()
+        {
+            using (TesterBench bench = new TesterBench("I3200:1", "M10:2", "B10:3"))
+            {
+                VALBEZA_I3200BoardTester tester = bench.Tester<VALBEZA_I3200BoardTester>("I3200", "valbeZa_I3200BoardTester1");
+                BoardSimulator.I3200 i3200 = (BoardSimulator.I3200)bench.Bench.Board;
+                bench.Ui.Run(() => UiThread.Field<CheckBox>(tester, "EnableHVCheck").Checked = true);
+                bench.Ui.Run(() => UiThread.Call(tester, "RunIndividualTest", 3));
+                // The operator cancels once the sweep has put out its first step.
+                UiThread.Until(() => i3200.ExternalBias != 0, 20000, "first step");
+                bench.Ui.Run(() => UiThread.Click(UiThread.Field<Button>(tester, "CancelButton")));
+                UiThread.Until(() => !UiThread.Field<Button>(tester, "CancelButton").Enabled, 20000, "test thread done");
+                Assert.Equal(0, i3200.ExternalBias);
+            }
+        }
+
+        [Fact]
         public void I404HighVoltageTestReadsTheBiasOnTheJigAndFailsWhenItIsOpen()
         {
             using (TesterBench bench = new TesterBench("I404:1", "M10:2", "B10:3"))
@@ -133,6 +150,20 @@ namespace Tests.PrivoVan
                 Assert.Equal("PASS", row["Gates_BNC_Result"]);
                 Assert.Equal("PASS", row["ExternalCalibration_BigCap_Result"]);
                 Assert.Equal(83.3e-9, double.Parse(row["ExternalCalibration_SmallCap_Channel32"]), 12);
+            }
+        }
+
+        [Fact]
+        public void I3200ExternalCalibrationTurnsTheKeithleyOffWhenCancelled()
+        {
+            using (TesterBench bench = new TesterBench("I3200:1", "M10:2", "B10:3"))
+            {
+                VALBEZA_I3200BoardTester tester = bench.Tester<VALBEZA_I3200BoardTester>("I3200", "valbeZa_I3200BoardTester1");
+                bench.Ui.Run(() => UiThread.Call(tester, "RunIndividualTest", 7));
+                UiThread.Until(() => bench.Bench.Keithley.Output != 0, 20000, "Keithley sourcing");
+                bench.Ui.Run(() => UiThread.Click(UiThread.Field<Button>(tester, "CancelButton")));
+                UiThread.Until(() => !UiThread.Field<Button>(tester, "CancelButton").Enabled, 20000, "test thread done");
+                Assert.Equal(0, bench.Bench.Keithley.Output);
             }
         }
 
