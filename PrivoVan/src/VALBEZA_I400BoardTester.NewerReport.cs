@@ -195,6 +195,10 @@ namespace PrivoVan {
                 headers.Add("Test Time"); data.Add(DateTime.Now.ToString("HH:mm:ss"));
 
                 #region Headers            
+                // Six blank columns over the six blank fields that follow the identity fields.
+                for (int i = 0; i < 6; i++) {
+                    headers.Add("");
+                }
                 for (int i = 0; i < CalibrationDataGrid.Rows.Count; i++) {
                     headers.Add("Calibration Constant " + CalibrationDataGrid.Rows[i].Cells[1].Value + " Primary Unit Of Measure");
                     headers.Add("Calibration Constant " + CalibrationDataGrid.Rows[i].Cells[1].Value + " Low Limit");
@@ -252,7 +256,6 @@ namespace PrivoVan {
                     headers.Add("Internal HVPS " + InternalHVPSDataGrid.Rows[i].Cells[1].Value + " Low Limit");
                     headers.Add("Internal HVPS " + InternalHVPSDataGrid.Rows[i].Cells[1].Value + " Actual");
                     headers.Add("Internal HVPS " + InternalHVPSDataGrid.Rows[i].Cells[1].Value + " High Limit");
-                    headers.Add("Internal HVPS " + InternalHVPSDataGrid.Rows[i].Cells[1].Value + " T1587 Accuracy");
                     headers.Add("Internal HVPS " + InternalHVPSDataGrid.Rows[i].Cells[1].Value + " Tolerance");
                     headers.Add("Internal HVPS " + InternalHVPSDataGrid.Rows[i].Cells[1].Value + " Tolerance Status");
                 }
