@@ -423,19 +423,19 @@ namespace PrivoVan
             bool success = true;
             for (byte capacitor = 0; capacitor < 2; capacitor++)
             {
-                if (!SetI404Capacitor(capacitor) || !SetI404Period(0.01f)) return TestErrors.CommsError;
+                if (!SetI404Capacitor(capacitor) || !SetI404Period(0.01f)) return KeithleyOff(TestErrors.CommsError);
                 for (int i = 0; i < 4; i++)
                 {
                     keithley.Mode = Keithley238.SourceModes.SourceCurrent_MeasureVoltage;
                     keithley.SourceLevel = currents[capacitor][i];
-                    if (!keithley.Run()) return TestErrors.KeithleyError;
+                    if (!keithley.Run()) return KeithleyOff(TestErrors.KeithleyError);
                     for (int ch = 0; ch < VALBEZA_I404Board.CHANNEL_COUNT; ch++)
                     {
-                        if (!RouteCurrent(ch) || !InitiateI404()) return TestErrors.CommsError;
+                        if (!RouteCurrent(ch) || !InitiateI404()) return KeithleyOff(TestErrors.CommsError);
                         Thread.Sleep(100);
                         double[] mean = new double[VALBEZA_I404Board.CHANNEL_COUNT], rms = new double[VALBEZA_I404Board.CHANNEL_COUNT];
                         TestErrors sampled = SampleChannels(10, mean, rms);
-                        if (sampled != TestErrors.None) return sampled;
+                        if (sampled != TestErrors.None) return KeithleyOff(sampled);
                         double error = 100.0 * (mean[ch] - currents[capacitor][i]) / currents[capacitor][i];
                         bool pass = Math.Abs(error) < ExternalCalibration_PercentTolerance;
                         success &= pass;

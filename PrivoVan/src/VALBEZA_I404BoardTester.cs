@@ -529,13 +529,13 @@ namespace PrivoVan
 
             for (int i = 0; i < current.Length; i++)
             {
-                if (!SetI404Period(period[i])) { return TestErrors.CommsError; }
-                if (_Cancel) { return TestErrors.Cancelled; }
+                if (!SetI404Period(period[i])) { return KeithleyOff(TestErrors.CommsError); }
+                if (_Cancel) { return KeithleyOff(TestErrors.Cancelled); }
 
                 // Configure keithley
                 keithley.Mode = Keithley238.SourceModes.SourceCurrent_MeasureVoltage;
                 keithley.SourceLevel = current[i];
-                if (!keithley.Run()) { return TestErrors.KeithleyError; }
+                if (!keithley.Run()) { return KeithleyOff(TestErrors.KeithleyError); }
                 // Gives the source output time to settle before the first range is selected.
                 Thread.Sleep(100);
 
@@ -551,18 +551,18 @@ namespace PrivoVan
                         };
                     Invoke(ranger);
                     if (!(SetM10Digital(0, range[j, 0]) && SetM10Digital(1, range[j, 1]) && SetM10Digital(2, range[j,2]))) 
-                    { return TestErrors.CommsError; }
+                    { return KeithleyOff(TestErrors.CommsError); }
 
                     // At 0 A, channel 2 is forced high on top of the range pattern.
                     if (i == 0)
                     {
-                        if (!SetM10Digital(2, true)) { return TestErrors.CommsError; }
+                        if (!SetM10Digital(2, true)) { return KeithleyOff(TestErrors.CommsError); }
                     }
 
                     // Initiate B10 and (if required) I404 capture
-                    if (!(InitiateB10() && InitiateI404())) { return TestErrors.CommsError; }
+                    if (!(InitiateB10() && InitiateI404())) { return KeithleyOff(TestErrors.CommsError); }
 
-                    if (_Cancel) { return TestErrors.Cancelled; }
+                    if (_Cancel) { return KeithleyOff(TestErrors.Cancelled); }
 
                     // Read B10 counters
 
@@ -571,8 +571,8 @@ namespace PrivoVan
 
                     for (int k = 0; k < 2; k++)
                     {
-                        if (_Cancel) { return TestErrors.Cancelled; }
-                        if (!CollectB10IOSample()) { return TestErrors.CommsError; }
+                        if (_Cancel) { return KeithleyOff(TestErrors.Cancelled); }
+                        if (!CollectB10IOSample()) { return KeithleyOff(TestErrors.CommsError); }
 
                         t[k] = b10IOState.header.a500Time;
                         count[k] = b10IOState.counters[j];
@@ -621,17 +621,17 @@ namespace PrivoVan
             // Ranges (M10 digital channels 0,1,2)
             range = new bool[,] { { true, true, false }, { false, true, false }, { true, false, false }, {false, false, false} };
 
-            if (!SetI404Capacitor(1)) { return TestErrors.CommsError; }
+            if (!SetI404Capacitor(1)) { return KeithleyOff(TestErrors.CommsError); }
 
             for (int i = 0; i < current.Length; i++)
             {
-                if (!SetI404Period(period[i])) { return TestErrors.CommsError; }
-                if (_Cancel) { return TestErrors.Cancelled; }
+                if (!SetI404Period(period[i])) { return KeithleyOff(TestErrors.CommsError); }
+                if (_Cancel) { return KeithleyOff(TestErrors.Cancelled); }
 
                 // Configure keithley
                 keithley.Mode = Keithley238.SourceModes.SourceCurrent_MeasureVoltage;
                 keithley.SourceLevel = current[i];
-                if (!keithley.Run()) { return TestErrors.KeithleyError; }
+                if (!keithley.Run()) { return KeithleyOff(TestErrors.KeithleyError); }
                 Thread.Sleep(100);
 
                 MethodInvoker ranger = null;
@@ -644,17 +644,17 @@ namespace PrivoVan
                         };
                     Invoke(ranger);
                     if (!(SetM10Digital(0, range[j, 0]) && SetM10Digital(1, range[j, 1]) && SetM10Digital(2, range[j,2]))) 
-                   { return TestErrors.CommsError; }
+                   { return KeithleyOff(TestErrors.CommsError); }
 
                     if (i == 0)
                     {
-                        if (!SetM10Digital(2, true)) { return TestErrors.CommsError; }
+                        if (!SetM10Digital(2, true)) { return KeithleyOff(TestErrors.CommsError); }
                     }
 
                     // Initiate B10 and (if required) I404 capture
-                    if (!(InitiateB10() && InitiateI404())) { return TestErrors.CommsError; }
+                    if (!(InitiateB10() && InitiateI404())) { return KeithleyOff(TestErrors.CommsError); }
 
-                    if (_Cancel) { return TestErrors.Cancelled; }
+                    if (_Cancel) { return KeithleyOff(TestErrors.Cancelled); }
 
                     // Read B10 counters
 
@@ -663,8 +663,8 @@ namespace PrivoVan
 
                     for (int k = 0; k < 2; k++)
                     {
-                        if (_Cancel) { return TestErrors.Cancelled; }
-                        if (!CollectB10IOSample()) { return TestErrors.CommsError; }
+                        if (_Cancel) { return KeithleyOff(TestErrors.Cancelled); }
+                        if (!CollectB10IOSample()) { return KeithleyOff(TestErrors.CommsError); }
 
                         t[k] = b10IOState.header.a500Time;
                         count[k] = b10IOState.counters[j];
@@ -693,6 +693,9 @@ namespace PrivoVan
             }
 
 
+            // Turn the source off once every point has run, as the external calibration does.
+            if (!keithley.Stop()) { return TestErrors.KeithleyError; }
+
             // Store the overall result before the LED colour is set, so a caller reading
             // PulseRatePass sees the final value.
             PulseRatePass = success;
@@ -715,6 +718,15 @@ namespace PrivoVan
                 Invoke(invoker);
                 return TestErrors.TestFail; 
             }
+        }
+
+        /// <summary>
+        /// Turns the Keithley's output off as a test that drives it ends early, so it does not go
+        /// on sourcing current. A failed stop is reported as a Keithley error, even after a cancel.
+        /// </summary>
+        TestErrors KeithleyOff(TestErrors error)
+        {
+            return keithley.Stop() ? error : TestErrors.KeithleyError;
         }
 
         /// <summary>
@@ -769,7 +781,7 @@ namespace PrivoVan
 
             for (int j = 0; j < testVoltages.Length; j++)
             {
-                if (_Cancel) { return TestErrors.Cancelled; }
+                if (_Cancel) { return HighVoltageOff(TestErrors.Cancelled); }
 
                 if (drv == null)
                     drv = delegate()
@@ -780,7 +792,7 @@ namespace PrivoVan
 
                 // The voltage is truncated to short when sent, while the error below still uses
                 // the unrounded testVoltages[j].
-                if (!SetI404Voltage(false, (short)testVoltages[j])) { return TestErrors.CommsError; }
+                if (!SetI404Voltage(false, (short)testVoltages[j])) { return HighVoltageOff(TestErrors.CommsError); }
                 // The first step waits 5 s because it starts the climb from 0 V. Later steps
                 // change by only 10 % of full scale, so they get 2 s.
                 if (j == 0)
@@ -793,14 +805,14 @@ namespace PrivoVan
                 }
 
                 // Read back from I404
-                if (!GetI404Voltage()) { return TestErrors.CommsError; }
+                if (!GetI404Voltage()) { return HighVoltageOff(TestErrors.CommsError); }
 
-                if (_Cancel) { return TestErrors.Cancelled; }
+                if (_Cancel) { return HighVoltageOff(TestErrors.Cancelled); }
 
                 // Read channel 0 from M10
-                if (!InitiateM10()) { return TestErrors.CommsError; }
+                if (!InitiateM10()) { return HighVoltageOff(TestErrors.CommsError); }
 
-                if (!CollectM10IOSample()) { return TestErrors.CommsError; }
+                if (!CollectM10IOSample()) { return HighVoltageOff(TestErrors.CommsError); }
 
                 // Calculate error
                 double externalPctError = Math.Abs((testVoltages[j] - m10IOState.volts[0] * 100) / testVoltages[j]);
@@ -833,8 +845,8 @@ namespace PrivoVan
                         }));
             }
 
-            // Return the bias to 0 V after a completed sweep. Early returns on cancel or comms
-            // error exit before this line.
+            // Return the bias to 0 V after a completed sweep. A cancel or comms error inside the
+            // sweep returns through HighVoltageOff, which also commands 0 V.
             if (!SetI404Voltage(false, 0)) { return TestErrors.CommsError; }
 
             HighVoltagePass = success;
@@ -857,6 +869,15 @@ namespace PrivoVan
                 Invoke(invoker);
                 return TestErrors.TestFail; 
             }
+        }
+
+        /// <summary>
+        /// Commands 0 V as the sweep ends early, so the bias is not left at its last step. A
+        /// failed 0 V setting is reported as a comms error, even after a cancel.
+        /// </summary>
+        TestErrors HighVoltageOff(TestErrors error)
+        {
+            return SetI404Voltage(false, 0) ? error : TestErrors.CommsError;
         }
     }
 }

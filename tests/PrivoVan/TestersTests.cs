@@ -76,6 +76,23 @@ namespace Tests.PrivoVan
                 Assert.Equal(Color.Red, bench.Run(tester, 6, 60000, "RunIndividualTest", 6));
             }
         }
+
+        [Fact]
+        public void I404HighVoltageTestCommandsZeroVoltsWhenCancelledMidSweep()
+        {
+            using (TesterBench bench = new TesterBench("I404:1", "M10:2", "B10:3"))
+            {
+                VALBEZA_I404BoardTester tester = bench.Tester<VALBEZA_I404BoardTester>("I404", "valbeZa_I404BoardTester1");
+                BoardSimulator.I404 i404 = (BoardSimulator.I404)bench.Bench.Board;
+                bench.Ui.Run(() => UiThread.Field<CheckBox>(tester, "EnableHVCheck").Checked = true);
+                bench.Ui.Run(() => UiThread.Call(tester, "RunIndividualTest", 6));
+                // The operator cancels once the sweep has put out its first step.
+                UiThread.Until(() => i404.ExternalBias != 0, 20000, "first step");
+                bench.Ui.Run(() => UiThread.Click(UiThread.Field<Button>(tester, "CancelButton")));
+                UiThread.Until(() => !UiThread.Field<Button>(tester, "CancelButton").Enabled, 20000, "test thread done");
+                Assert.Equal(0, i404.ExternalBias);
+            }
+        }
     
 
         [Fact]
