@@ -491,7 +491,7 @@ namespace PrivoVan
             for (byte x = 0; x < testPattern.Length; x++)
             {
                 if (F100.value.range[x] < 0) continue;
-                if (_Cancel) return TestErrors.Cancelled;
+                if (_Cancel) return KeithleyOff(TestErrors.Cancelled);
                 // The delegate is built once and reused. It reads x from the shared loop variable,
                 // and Invoke runs it synchronously, so it always marks the range of the current
                 // iteration.
@@ -505,15 +505,15 @@ namespace PrivoVan
 
                 // Set range
                 if (!SetF100Range(x))
-                    return TestErrors.CommsError;
+                    return KeithleyOff(TestErrors.CommsError);
 
                 // Set Transducer - output
                 keithley.Mode = Keithley238.SourceModes.SourceCurrent_MeasureVoltage;
                 // The source is set again for each range because the operator panel can change the
                 // mode and level between runs.
                 keithley.SourceLevel = testPattern[x];
-                if (!keithley.Run()) return TestErrors.KeithleyError;
-                if (!InitiateF100()) return TestErrors.CommsError;
+                if (!keithley.Run()) return KeithleyOff(TestErrors.KeithleyError);
+                if (!InitiateF100()) return KeithleyOff(TestErrors.CommsError);
 
                 // Delay
 
@@ -524,7 +524,7 @@ namespace PrivoVan
                 // 100 samples, about 1 ms apart plus the collect wait, are averaged.
                 for (byte i = 0; i < samples.Length; i++)
                 {
-                    if (!CollectF100IOSample()) return TestErrors.CommsError;
+                    if (!CollectF100IOSample()) return KeithleyOff(TestErrors.CommsError);
                     samples[i] = F100IOState.data[0];
                     Thread.Sleep(1);
                 }
@@ -549,7 +549,9 @@ namespace PrivoVan
                 }));
             }
             // A cancel after the last range still stops the test before a result is recorded.
-            if (_Cancel) return TestErrors.Cancelled;
+            if (_Cancel) return KeithleyOff(TestErrors.Cancelled);
+            // The source is turned off once every range has run.
+            if (!keithley.Stop()) return TestErrors.KeithleyError;
             ExternalCalibrationHeaderString += ("ExternalCalibration_Result,");
             ExternalCalibrationDataString += success ? "PASS," : "FAIL,";
             ExternalCalibrationPass = success;
@@ -575,6 +577,15 @@ namespace PrivoVan
                 Invoke(ExternalCalibrationLED2MethodInvoker);
                 return TestErrors.TestFail;
             }
+        }
+
+        /// <summary>
+        /// Turns the Keithley's output off as the calibration ends early, so it does not go on
+        /// sourcing current. A failed stop is reported as a Keithley error, even after a cancel.
+        /// </summary>
+        private TestErrors KeithleyOff(TestErrors error)
+        {
+            return keithley.Stop() ? error : TestErrors.KeithleyError;
         }
 
         private TestErrors RunZeroNoiseTest()
@@ -702,11 +713,11 @@ namespace PrivoVan
                 return TestErrors.CommsError;
             for (int i = 0; i < 10; i++)
             {
-                if (_Cancel) return TestErrors.Cancelled;
+                if (_Cancel) return HighVoltageOff(TestErrors.Cancelled);
                 double volts = (i + 1) / 10.0 * F100.value.maxExternalHV;
-                if (!SetF100Voltage(false, (short)volts)) return TestErrors.CommsError;
+                if (!SetF100Voltage(false, (short)volts)) return HighVoltageOff(TestErrors.CommsError);
                 Thread.Sleep(i == 0 ? 5000 : 2000);
-                if (!GetF100Voltage() || !InitiateM10() || !CollectM10IOSample()) return TestErrors.CommsError;
+                if (!GetF100Voltage() || !InitiateM10() || !CollectM10IOSample()) return HighVoltageOff(TestErrors.CommsError);
                 double external = m10IOState.volts[0] * 500.0;
                 bool internalPass = Math.Abs(volts - F100BiasReadback) < (HV_Internal_FullScaleTolerance * F100.value.maxExternalHV + HV_Internal_CommandTolerance * volts) / 100.0;
                 bool externalPass = Math.Abs(volts - external) < (HV_External_FullScaleTolerance * F100.value.maxExternalHV + HV_External_CommandTolerance * volts) / 100.0;
@@ -736,6 +747,15 @@ namespace PrivoVan
                 HighVoltageLED.OnColor = success ? Color.Lime : Color.Red;
             }));
             return success ? TestErrors.None : TestErrors.TestFail;
+        }
+
+        /// <summary>
+        /// Commands 0 V as the sweep ends early, so the bias is not left at its last step. A
+        /// failed 0 V setting is reported as a comms error, even after a cancel.
+        /// </summary>
+        private TestErrors HighVoltageOff(TestErrors error)
+        {
+            return SetF100Voltage(false, 0) ? error : TestErrors.CommsError;
         }
     }
 }
