@@ -683,8 +683,10 @@ namespace PrivoVan
 
         private enum TestErrors { None, CommsError, TestFail, KeithleyError, Cancelled };
 
-        // Files and limits, read from the [F100] section of testparameters.ini by UpdateParameters.
+        // Files and limits, read from the [F100] section of testparameters.ini by UpdateParameters,
+        // and the device password from its [Board] section.
         private string dataFilePath;
+        private UInt16 password;
         private string reportFileFolder;
         private bool includeDataHeaders;
         private double InternalCalibration_GainLow, InternalCalibration_GainHigh, InternalCalibration_OffsetPct;

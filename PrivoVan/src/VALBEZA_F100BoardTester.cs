@@ -83,7 +83,7 @@ namespace PrivoVan
         {
             try
             {
-                // All limits come from the [F100] section of the INI. A missing or non-numeric
+                // All limits come from the [F100] section of the INI, the password from [Board]. A missing or non-numeric
                 // entry throws, and every later setting is then left at its previous value. The
                 // error is reported but not treated as fatal.
                 IniFile iniFile = new IniFile(Application.StartupPath + "\\testparameters.ini");
@@ -101,6 +101,7 @@ namespace PrivoVan
                 HV_External_FullScaleTolerance = Convert.ToDouble(iniFile.IniReadValue("F100", "HV_External_FullScaleTolerance"));
                 HV_External_CommandTolerance = Convert.ToDouble(iniFile.IniReadValue("F100", "HV_External_CommandTolerance"));
                 ExternalCalibration_KeithleyOutputPercentageFullScale = Convert.ToDouble(iniFile.IniReadValue("F100", "ExternalCalibration_KeithleyOutputPercentageFullScale"));
+                password = Convert.ToUInt16(iniFile.IniReadValue("Board", "password"));
             }
             catch (Exception)
             {
@@ -334,7 +335,7 @@ namespace PrivoVan
             // The password must be accepted before SaveCalibration is sent. Each step returns
             // false as soon as its reply is missing or carries an error, so a failed password
             // never reaches the save.
-            F100.SetPassword(12345, true, PSIMessagePriority.MEDIUM);
+            F100.SetPassword(password, true, PSIMessagePriority.MEDIUM);
             long time = HighResClock.TicksToMs(HighResClock.NowTicks);
             while (!ResponseIn && (HighResClock.TicksToMs(HighResClock.NowTicks) - time < (VALBEZALoop.MasterTimeout * 10)))
             {
@@ -410,7 +411,7 @@ namespace PrivoVan
         {
             ResponseIn = false;
             ResponseError = VALBEZABoard.ErrorCodes.None;
-            F100.SetPassword(12345, true, PSIMessagePriority.MEDIUM);
+            F100.SetPassword(password, true, PSIMessagePriority.MEDIUM);
             long time = HighResClock.TicksToMs(HighResClock.NowTicks);
             while (!ResponseIn && (HighResClock.TicksToMs(HighResClock.NowTicks) - time < (VALBEZALoop.MasterTimeout * 10)))
             {

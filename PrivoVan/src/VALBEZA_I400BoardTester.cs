@@ -590,6 +590,12 @@ namespace PrivoVan
             return true;
         }
 
+        // The device password, from the [Board] section of testparameters.ini beside the program.
+        private ushort Password
+        {
+            get { ushort password; ushort.TryParse(new IniFile(Application.StartupPath + "\\testparameters.ini").IniReadValue("Board", "password"), out password); return password; }
+        }
+
         private bool I400SetPassword(ushort password, PSIMessagePriority priority, long timeout)
         {
             // Clear the flag before sending, so that a reply left over from an earlier command
@@ -604,7 +610,7 @@ namespace PrivoVan
         {
             // Changing a maximum needs the password first. If the password is not acknowledged
             // within 10 s, the maximum is never sent.
-            if (!I400SetPassword(12345, PSIMessagePriority.HIGH, 10000))
+            if (!I400SetPassword(Password, PSIMessagePriority.HIGH, 10000))
                 return false;
             // This short pause is kept between the password reply and the next command. The
             // signal-maximum path has no such pause.
@@ -626,7 +632,7 @@ namespace PrivoVan
         private bool I400SetHighVoltageSignalMax(short volts, PSIMessagePriority priority, long timeout)
         {
             // The password wait here is 1 s, shorter than the 10 s used for the external maximum.
-            if (!I400SetPassword(12345, PSIMessagePriority.HIGH, 1000))
+            if (!I400SetPassword(Password, PSIMessagePriority.HIGH, 1000))
                 return false;
             this.SignalBiasMaxResponse = false;
             I400.SetBias(VALBEZA_I400Board.StandardBSMessageCodes.CONFIGUREHIVOLTAGESIGNALMAXVALUE, volts, false, priority);
@@ -822,7 +828,7 @@ namespace PrivoVan
         /// </summary>
         private bool SaveI400Calibration()
         {
-            I400.SetPassword(12345, true, PSIMessagePriority.MEDIUM);
+            I400.SetPassword(Password, true, PSIMessagePriority.MEDIUM);
             System.Threading.Thread.Sleep(50);
             I400.SaveCalibration(true, true, PSIMessagePriority.MEDIUM);
             System.Threading.Thread.Sleep(50);

@@ -38,8 +38,10 @@ namespace PrivoVan
 
         bool GatesPass, CalibrationCheckPass, ZeroCurrentNoisePass, ExternalCalibrationPass, PulseRatePass, HighVoltagePass;
 
-        // Files and limits, read from the [I404] section of testparameters.ini by UpdateParameters.
+        // Files and limits, read from the [I404] section of testparameters.ini by UpdateParameters,
+        // and the device password from its [Board] section.
         string dataFilePath;
+        UInt16 password;
         string reportFileFolder;
         bool includeDataHeaders;
         double HV_Internal_FullScaleTolerance, HV_Internal_CommandTolerance, HV_External_FullScaleTolerance, HV_External_CommandTolerance;
@@ -133,6 +135,7 @@ namespace PrivoVan
                 ZeroCurrentAverage_Tolerance = Convert.ToDouble(iniFile.IniReadValue("I404", "ZeroCurrentAverage_Tolerance"));
                 ZeroCurrentNoise_Tolerance = Convert.ToDouble(iniFile.IniReadValue("I404", "ZeroCurrentNoise_Tolerance"));
                 ExternalCalibration_PercentTolerance = Convert.ToDouble(iniFile.IniReadValue("I404", "ExternalCalibration_PercentTolerance"));
+                password = Convert.ToUInt16(iniFile.IniReadValue("Board", "password"));
             }
             catch (Exception)
             {
@@ -279,7 +282,7 @@ namespace PrivoVan
         /// </summary>
         bool SetI404Voltage(bool max, short volts)
         {
-            if (max && !I404Command(delegate { I404.SetPassword(12345, true, PSIMessagePriority.MEDIUM); }))
+            if (max && !I404Command(delegate { I404.SetPassword(password, true, PSIMessagePriority.MEDIUM); }))
                 return false;
             return I404Command(delegate
             {
@@ -372,7 +375,7 @@ namespace PrivoVan
                     SetResult(CalibrationDataGrid, channel, capacitor + 1, gain.ToString("F4"), pass);
                 }
             }
-            if (success && !I404Command(delegate { I404.SetPassword(12345, true, PSIMessagePriority.MEDIUM); })) return TestErrors.CommsError;
+            if (success && !I404Command(delegate { I404.SetPassword(password, true, PSIMessagePriority.MEDIUM); })) return TestErrors.CommsError;
             if (success && !I404Command(delegate { I404.SaveCalibration(true, PSIMessagePriority.MEDIUM); })) return TestErrors.CommsError;
             CalibrationCheckPass = success;
             SetLED(CalibrationCheckLED, success ? Color.Lime : Color.Red);
