@@ -431,15 +431,19 @@ namespace PrivoVan
                     yAxis1.Mode = AxisMode.AutoScaleLoose;
                 }
 
-                // The width view always plots the first 50 entries of SpectrumData.
-                double[] wx = new double[50];
-                double[] wy = new double[50];
-                for (int i=0;i<50;i++)
+                // The width view always plots the first 50 entries of SpectrumData, once a
+                // spectrum has arrived.
+                if (SpectrumData != null)
                 {
-                    wx[i] = i;
-                    wy[i] = SpectrumData[i];
+                    double[] wx = new double[50];
+                    double[] wy = new double[50];
+                    for (int i=0;i<50;i++)
+                    {
+                        wx[i] = i;
+                        wy[i] = SpectrumData[i];
+                    }
+                    SpectrumGraph.Plots[0].PlotXY(wx, wy);
                 }
-                SpectrumGraph.Plots[0].PlotXY(wx, wy);
             }
             
             if (RawModeRadio.Checked)
@@ -472,7 +476,8 @@ namespace PrivoVan
                     yAxis1.Mode = AxisMode.AutoScaleLoose;
                 }
    
-                SpectrumGraph.Plots[0].PlotXY(XAxisValues,SpectrumData);
+                if (SpectrumData != null)
+                    SpectrumGraph.Plots[0].PlotXY(XAxisValues,SpectrumData);
             }            
 
             // Cleared last so every mode block above can see that a rebuild was requested in this
@@ -3062,6 +3067,12 @@ namespace PrivoVan
                     {
                         if (c == "[Setups]")
                         {
+                            // Offset and gain go in one command, as do the minimum and maximum
+                            // width, so each pair starts from its edits and keeps what the file
+                            // has given of it.
+                            short shOffset = (short)OffsetEdit.Value, shGain = (short)GainEdit.Value;
+                            byte byteKPWMin = (this.OptionSetupsInBinary.Checked ? (byte)KPWMinEdit.Value : VALBEZA_D100Board.ConvertTimeToBinary(KPWMinEdit.Value));
+                            byte byteKPWMax = (this.OptionSetupsInBinary.Checked ? (byte)KPWMaxEdit.Value : VALBEZA_D100Board.ConvertTimeToBinary(KPWMaxEdit.Value));
                             // Reads setup lines until the empty line that ends the section.
                             while (true)
                             {
@@ -3071,6 +3082,8 @@ namespace PrivoVan
 
                                 // The setups go out at medium priority: the high queue holds one
                                 // message, so a burst of high ones would keep only the first.
+                                // Time-type values are in the units the edits show, so they are
+                                // converted as the edit handlers convert them.
                                 if(OptionReadSetup.Checked)
                                 {
                                     switch (st[0])
@@ -3079,7 +3092,7 @@ namespace PrivoVan
                                             int iKDT;
                                             // Values are parsed as double first and then narrowed,
                                             // so "12.0" and "12" load alike.
-                                            iKDT = (int)Convert.ToDouble(st[1]);
+                                            iKDT = (this.OptionSetupsInBinary.Checked ? (int)Convert.ToDouble(st[1]) : VALBEZA_D100Board.ConvertDecayTimeToBinary(Convert.ToDouble(st[1])));
                                             D100.SetKDT(iKDT, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "DerivativeDiscriminator":
@@ -3088,31 +3101,24 @@ namespace PrivoVan
                                             D100.SetKDD(byteKDD, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "Gain":
-                                            short shGain;
                                             shGain = (short)Convert.ToDouble(st[1]);
-                                            // Offset and gain go in one command, so the other half
-                                            // is taken from its current edit.
-                                            D100.SetKOG((short)OffsetEdit.Value, shGain, true, PSIMessagePriority.MEDIUM);
+                                            D100.SetKOG(shOffset, shGain, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "Offset":
-                                            short shOffset;
                                             shOffset = (short)Convert.ToDouble(st[1]);
-                                            D100.SetKOG(shOffset, (short)GainEdit.Value, true, PSIMessagePriority.MEDIUM);
+                                            D100.SetKOG(shOffset, shGain, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "PeakWidthMaximum":
-                                            byte byteKPW;
-                                            byteKPW = (byte)Convert.ToDouble(st[1]);
-                                            // Minimum and maximum width go together; the other
-                                            // bound comes from its current edit.
-                                            D100.SetKPW((byte)KPWMinEdit.Value, byteKPW, true, PSIMessagePriority.MEDIUM);
+                                            byteKPWMax = (this.OptionSetupsInBinary.Checked ? (byte)Convert.ToDouble(st[1]) : VALBEZA_D100Board.ConvertTimeToBinary(Convert.ToDouble(st[1])));
+                                            D100.SetKPW(byteKPWMin, byteKPWMax, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "PeakWidthMinimum":
-                                            byteKPW = (byte)Convert.ToDouble(st[1]);
-                                            D100.SetKPW(byteKPW, (byte)KPWMaxEdit.Value, true, PSIMessagePriority.MEDIUM);
+                                            byteKPWMin = (this.OptionSetupsInBinary.Checked ? (byte)Convert.ToDouble(st[1]) : VALBEZA_D100Board.ConvertTimeToBinary(Convert.ToDouble(st[1])));
+                                            D100.SetKPW(byteKPWMin, byteKPWMax, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "PileUpTime":
                                             byte byteKPU;
-                                            byteKPU = (byte)Convert.ToDouble(st[1]);
+                                            byteKPU = (this.OptionSetupsInBinary.Checked ? (byte)Convert.ToDouble(st[1]) : VALBEZA_D100Board.ConvertTimeToBinary(Convert.ToDouble(st[1])));
                                             D100.SetKPU(byteKPU, true, PSIMessagePriority.MEDIUM);
                                             break;
                                         case "PulseDiscriminator":
@@ -3127,7 +3133,7 @@ namespace PrivoVan
                                             break;
                                         case "SmoothingTime":
                                             byte byteKST;
-                                            byteKST = (byte)Convert.ToDouble(st[1]);
+                                            byteKST = (this.OptionSetupsInBinary.Checked ? (byte)Convert.ToDouble(st[1]) : VALBEZA_D100Board.ConvertTimeToBinary(Convert.ToDouble(st[1])));
                                             D100.SetKST(byteKST, true, PSIMessagePriority.MEDIUM);
                                             break;
                                     }
@@ -3175,13 +3181,21 @@ namespace PrivoVan
                         }
                         else if (c == "[ROI]")
                         {
-                            // Exactly 50 lines are read; column 0 becomes the ROI axis position
-                            // and column 1 the count.
+                            // Up to 50 lines are read, to the end of the file or an empty line,
+                            // as the file holds one per region; column 0 becomes the ROI axis
+                            // position and column 1 the count.
                             uint[] plotTemp = new uint[50];
+                            ROIAxisValues = new double[50];
 
                             for (int i = 0; i < 50; i++)
                             {
                                 c = sr.ReadLine();
+                                if (string.IsNullOrEmpty(c))
+                                {
+                                    Array.Resize(ref plotTemp, i);
+                                    Array.Resize(ref ROIAxisValues, i);
+                                    break;
+                                }
                                 string[] st = c.Split(splitter);
 
                                 ROIAxisValues[i] = Convert.ToDouble(st[0]);

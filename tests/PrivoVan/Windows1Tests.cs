@@ -159,6 +159,24 @@ namespace Tests.PrivoVan
         }
 
         /// <summary>
+        /// The width and histogrammed raw views can be chosen before any spectrum has arrived: the
+        /// mode goes to the board and the view waits for data.
+        /// </summary>
+        [Fact]
+        public void D100WidthViewChosenBeforeAnySpectrumGoesToTheBoard()
+        {
+            using (Windows1Bench bench = new Windows1Bench("D100"))
+            {
+                D100 simulated = (D100)bench.Simulated;
+                bench.Ui.Run(() => bench.Field<CheckBox>("OptionAllowWidthRaw").Checked = true);
+                bench.Ui.Run(() => bench.Field<RadioButton>("WidthModeRadio").Checked = true);
+                UiThread.Until(() => simulated.AcquireMode == 3, 10000, "width mode sent");
+                bench.Ui.Run(() => bench.Field<RadioButton>("RawModeHRadio").Checked = true);
+                UiThread.Until(() => simulated.AcquireMode == 5, 10000, "histogrammed raw mode sent");
+            }
+        }
+
+        /// <summary>
         /// The saved file's sections come back: the spectrum and ROI counts replace the board's
         /// histograms, and with "read setup" the setups are sent to the board under their names.
         /// </summary>
@@ -201,6 +219,94 @@ namespace Tests.PrivoVan
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// Setups saved as the edits show them, in microseconds and percent, go back to the board
+        /// in its binary form; the gain and maximum width read first stay when the offset and
+        /// minimum width that share their commands follow.
+        /// </summary>
+        [Fact]
+        public void D100FileSavedInMicrosecondsRestoresItsSetups()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N").Substring(0, 8) + ".csv");
+            try
+            {
+                using (Windows1Bench bench = new Windows1Bench("D100"))
+                {
+                    D100 simulated = (D100)bench.Simulated;
+                    UiThread.Until(() => bench.Field<NumericEdit>("KPWMaxEdit").Value == 0.5, 10000, "setups shown in microseconds");
+                    UiThread.Until(() => bench.Field<double[]>("ROIData") != null, 15000, "regions read");
+                    bench.AnswerFileDialog(bench.Field<SaveFileDialog>("saveFileDialog1"), path);
+                    Click(bench, "SavePlotButton");
+                    Assert.Contains("PeakWidthMaximum,0.5", File.ReadAllLines(path));
+
+                    bench.Ui.Run(() => bench.Field<NumericEdit>("GainEdit").Value = 250);
+                    UiThread.Until(() => simulated.Gain == 250, 10000, "gain changed");
+                    bench.Ui.Run(() => bench.Field<NumericEdit>("KPWMaxEdit").Value = 1);
+                    UiThread.Until(() => simulated.PeakWidthMaximum == 80, 10000, "maximum width changed");
+                    bench.Ui.Run(() => bench.Field<NumericEdit>("KSTEdit").Value = 0.2);
+                    UiThread.Until(() => simulated.ShapingTime == 16, 10000, "shaping time changed");
+                    bench.Ui.Run(() => bench.Field<CheckBox>("OptionReadSetup").Checked = true);
+                    bench.AnswerFileDialog(bench.Field<SaveFileDialog>("saveFileDialog1"), path);
+                    bench.Handle("ReadPlotButton_Click", bench.Field<Control>("ReadPlotData"));
+                    UiThread.Until(() => simulated.ShapingTime == 8, 10000, "shaping time, the last setup, read back");
+                    Assert.Equal(new int[] { 4000, 20, 2, 40, 200 }, new int[] { simulated.DecayTime, simulated.PileUpTime, simulated.PeakWidthMinimum, simulated.PeakWidthMaximum, simulated.Gain });
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// With fewer region boundaries loaded than the board's 50 regions, the saved file holds
+        /// one ROI line per boundary, and it reads back whole.
+        /// </summary>
+        [Fact]
+        public void D100FileSavedWithFewerRegionsReadsBackItsRegionCounts()
+        {
+            string name = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N").Substring(0, 8));
+            try
+            {
+                File.WriteAllLines(name + ".txt", new[] { "10", "20", "35" });
+                using (Windows1Bench bench = new Windows1Bench("D100"))
+                {
+                    D100 simulated = (D100)bench.Simulated;
+                    VALBEZA_D100Board board = (VALBEZA_D100Board)bench.Board;
+                    bench.AnswerFileDialog(bench.Field<OpenFileDialog>("OpenROIFileDialog"), name + ".txt");
+                    Click(bench, "UploadROIButton");
+                    UiThread.Until(() => simulated.Roi.Length == 3, 10000, "boundaries uploaded");
+                    Form uploaded = null;
+                    UiThread.Until(() => (uploaded = bench.Ui.Run(() => Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == "ROI Uploaded"))) != null, 10000, "upload confirmed");
+                    bench.Ui.Run(() => uploaded.Close());
+                    Click(bench, "InitiateButton");
+                    UiThread.Until(() => board.HistogramRoi.Length == 50 && board.HistogramRoi[2] > 100, 15000, "regions counted");
+                    Click(bench, "AbortButton");
+                    UiThread.Until(() => !simulated.Measuring, 10000, "stopped");
+
+                    bench.AnswerFileDialog(bench.Field<SaveFileDialog>("saveFileDialog1"), name + ".csv");
+                    Click(bench, "SavePlotButton");
+                    string[] regions = File.ReadAllLines(name + ".csv").SkipWhile(line => line != "[ROI]").Skip(1).ToArray();
+                    Assert.Equal(new[] { "10", "20", "35" }, regions.Select(line => line.Split(',')[0]));
+
+                    Click(bench, "ClearAcquisitionButton");
+                    bench.AnswerFileDialog(bench.Field<SaveFileDialog>("saveFileDialog1"), name + ".csv");
+                    bench.Ui.Post(() => bench.Handle("ReadPlotButton_Click", bench.Field<Control>("ReadPlotData")));
+                    Func<bool> readBack = () => board.HistogramRoi.Take(3).Select(count => count.ToString()).SequenceEqual(regions.Select(line => line.Split(',')[1]));
+                    Form error = null;
+                    UiThread.Until(() => readBack() || (error = bench.Ui.Run(() => Application.OpenForms.OfType<GrayIris.Utilities.General.ExceptionForm>().FirstOrDefault())) != null, 10000, "file read");
+                    bench.Ui.Run(() => error?.Close());
+                    Assert.True(error == null, "the file could not be read");
+                    Assert.True(readBack(), "region counts read back");
+                }
+            }
+            finally
+            {
+                File.Delete(name + ".txt");
+                File.Delete(name + ".csv");
             }
         }
 
