@@ -725,6 +725,7 @@ namespace PrivoVan
         /// </summary>
         public override void Shutdown()
         {
+            base.Shutdown();
             update = false;
         }
 

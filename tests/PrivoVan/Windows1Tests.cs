@@ -58,6 +58,7 @@ namespace Tests.PrivoVan
         [Theory]
         [InlineData("N2400")]
         [InlineData("B10")]
+        [InlineData("D100")]
         [InlineData("E1223")]
         [InlineData("F100")]
         [InlineData("F3200")]
