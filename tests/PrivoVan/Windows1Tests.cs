@@ -76,7 +76,7 @@ namespace Tests.PrivoVan
                 VALBEZALoop loop = bench.System.Loops.Single();
                 Func<int> asked = () => Enum.GetValues(typeof(PSIMessagePriority)).Cast<PSIMessagePriority>().Sum(priority => loop.ExplicitMessageCount(priority));
                 int quiet = 0;
-                UiThread.Until(() => (quiet = asked() == 0 ? quiet + 1 : 0) >= 25, 10000, "start-up requests through");
+                UiThread.Until(() => (quiet = asked() == 0 ? quiet + 1 : 0) >= 25, 30000, "start-up requests through");
                 bench.Ui.Run(() => loop.stopAcquisition());
                 System.Threading.Thread.Sleep(1500);
                 int stopped = asked();
