@@ -115,7 +115,6 @@ namespace GatewayClient
         private unsafe sbyte* host_cstr;
         private string caller;
         private unsafe sbyte* caller_cstr;
-        private string filePath;
         private PrivoVan.IniFile ini = null;
         private string linuxPath;
         private bool linux;
@@ -285,7 +284,6 @@ namespace GatewayClient
             else
             {
                 prepareWithXDR = true;
-                this.filePath = filePath;
                 thread = new Thread(() => ReadInputFile(filePath));
                 thread.Start();
             }
@@ -306,7 +304,6 @@ namespace GatewayClient
             else
             {
                 prepareWithXDR = false;
-                this.filePath = filePath;
                 thread = new Thread(() => ReadInputFile(filePath));
                 thread.Start();
             }
@@ -328,7 +325,6 @@ namespace GatewayClient
             {
                 prepareWithXDR = true;
                 readXDRFile = true;
-                this.filePath = filePath;
                 thread = new Thread(() => ReadInputFile(filePath));
                 thread.Start();
             }
